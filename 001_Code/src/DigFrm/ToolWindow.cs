@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace Code.DigFrm {
+	public partial class ToolWindow :WeifenLuo.WinFormsUI.Docking.DockContent {
+		public ToolWindow() {
+			InitializeComponent();
+            WeifenLuo.WinFormsUI.Docking.DockContent.LANG = LanguageHelper.LANG;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace Code
+{
+   public class Helper
+    {
+       public static bool CheckBoxSign = false;
+    }
+}

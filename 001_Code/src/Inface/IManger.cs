@@ -1,0 +1,10 @@
+namespace Code.Inface
+{
+    public interface IManger
+    {
+        /// <summary>
+        /// Each call returns a new dialog form.
+        /// </summary>
+        BDigForm CreateNewDigFrom();
+    }
+}

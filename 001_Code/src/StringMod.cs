@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Code
+{
+    /// <summary>
+    /// Declares no members, so it holds no state or behavior.
+    /// </summary>
+    internal class StringMod
+    {
+    }
+}

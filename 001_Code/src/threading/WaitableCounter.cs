@@ -1,0 +1,9 @@
+namespace Code.threading
+{
+    /// <summary>
+    /// Declares no members, so it holds no state or behavior.
+    /// </summary>
+    class WaitableCounter
+    {
+    }
+}
