@@ -766,10 +766,10 @@ namespace Code
         }
 
         //重写关闭页面函数。
-        protected override void DockCloseActivePageEvent(object sender, EventArgs e)
+        protected virtual void DockCloseActivePageEvent(object sender, EventArgs e)
         {
             // Hiding keeps the page, its node and its data, so a closed tab can be shown again.
-            DockHandler.Hide(); // 只是隐藏，方便恢复
+            Hide(); // 只是隐藏，方便恢复
         }
         /// <summary>
         /// 关闭所有页面
@@ -778,11 +778,10 @@ namespace Code
         /// <param name="e"></param>
         private void ToolStripCloseAll_Click(object sender, EventArgs e)
         {
-            // DocumentsToArray gives a copy, so hiding documents cannot disturb the loop. Every
-            // document in the panel is hidden, this one included.
-            IDockContent[] documents = this.DockPanel.DocumentsToArray();
-            foreach (IDockContent content in documents)
-                content.DockHandler.Hide();  // 只是隐藏，方便恢复
+            // MdiChildren gives a copy, so hiding pages cannot disturb the loop. Every page of the
+            // main window is hidden, this one included.
+            foreach (Form content in this.MdiParent.MdiChildren)
+                content.Hide();  // 只是隐藏，方便恢复
         }
 
         Form FatherHandle = null;
@@ -809,7 +808,7 @@ namespace Code
         }
 
         //重写双击Tab事件
-        protected override void DockDoubleClickTabEvent(object sender, EventArgs e)
+        protected virtual void DockDoubleClickTabEvent(object sender, EventArgs e)
         {
             // Double-clicking a tab opens the same rename dialog as the tab menu.
             this.ToolStripEditTitle_Click(sender, e);

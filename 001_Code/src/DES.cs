@@ -8,7 +8,7 @@ namespace Code
     /// <summary>
     /// DES加密类
     /// </summary>
-    public class DES
+    public class DESHex
     {
         //加密
         public string DesEncrypt(string pToEncrypt, string sKey)

@@ -37,7 +37,7 @@ namespace Code
         //rootNode 的sqlite db，可以保存版本和当前会议结点
         private DigSqlite m_sqlite = new DigSqlite();
         //rootSingle的投影窗口
-        private Projection.ProjectionFrm m_ProjectionFrm = new Projection.ProjectionFrm();
+        private object m_ProjectionFrm;
         //投票出现错误时，弹窗只弹一次
         public int saveerr = 1;
         //投票工具
@@ -188,7 +188,7 @@ namespace Code
         /// <summary>
         /// 获取或设置 投影窗口
         /// </summary>
-        public Projection.ProjectionFrm ProjectionFrm
+        public object ProjectionFrm
         {
             get { return m_ProjectionFrm; }
             set { m_ProjectionFrm = value; }

@@ -240,10 +240,10 @@ namespace DrawTools
 
             switch (mode)
             {
-                case ApplyButtonMode.SELECT:
+                case ApplyButtonMode.Hover:
                     colorBegin = ColorPaint.GetLightColor(color, 0.7f);
                     break;
-                case ApplyButtonMode.PRESS:
+                case ApplyButtonMode.Pressed:
                     colorBegin = ColorPaint.GetLightColor(color, 0.2f);
                     colorEnd = ColorPaint.GetLightColor(color, 0.6f);
                     break;
@@ -275,7 +275,7 @@ namespace DrawTools
                 rect.Y + rect.Height / 2 - sizef.Height / 2);
             // Pressed buttons shift their glyph down and right by one pixel to match the reversed
             // gradient.
-            if (mode == ApplyButtonMode.PRESS)
+            if (mode == ApplyButtonMode.Pressed)
                 point = new PointF(point.X + 1, point.Y + 1);
             g.DrawString(text, fon, brush, point);
         }
@@ -464,7 +464,7 @@ namespace DrawTools
                         }
                         // The button mode is reset to NORMAL and the control is refreshed so the
                         // pressed look set in OnMouseDown is cleared.
-                        ccTemp.YesButtonMode = ApplyButtonMode.NORMAL;
+                        ccTemp.YesButtonMode = ApplyButtonMode.Normal;
                         this.ParentControl.Refresh();
                     }
                     else
@@ -483,7 +483,7 @@ namespace DrawTools
                             RootNodeSingle.GetInstance().CurMeet?.SendAll(NetCommunicate.ProtocolAssembly.WaitUnitOpenMic(ccTemp.ApplyId, false));
                             RootNodeSingle.GetInstance().CurMeet?.SendAll(NetCommunicate.ProtocolAssembly.TurnID(ccTemp.ApplyId, false));
                         }
-                        ccTemp.NoButtonMode = ApplyButtonMode.NORMAL;
+                        ccTemp.NoButtonMode = ApplyButtonMode.Normal;
                         this.ParentControl.Refresh();
                     }
                 }
@@ -523,12 +523,12 @@ namespace DrawTools
                 {
                     if (leftOrRight)
                     {
-                        ccTemp.YesButtonMode = ApplyButtonMode.PRESS;
+                        ccTemp.YesButtonMode = ApplyButtonMode.Pressed;
                         this.ParentControl.Refresh();
                     }
                     else
                     {
-                        ccTemp.NoButtonMode = ApplyButtonMode.PRESS;
+                        ccTemp.NoButtonMode = ApplyButtonMode.Pressed;
                         this.ParentControl.Refresh();
                     }
                 }

@@ -1427,7 +1427,7 @@ namespace DrawTools
             }
 
             // Guests get no editing shortcuts beyond this point.
-            if (Owner.LoginType == Code.ELoginType.Guest)
+            if (Owner.LoginType == Code.ELoginType.COMMAND_USER_LOGIN)
             {
                 return;
             }

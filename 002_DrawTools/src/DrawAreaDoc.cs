@@ -267,11 +267,11 @@ namespace DrawTools
         /// <summary>
         /// 设置缩放的比例
         /// </summary>
-        public double Zoom
+        public float Zoom
         {
             get
             {
-                return Math.Round(drawing.Zoom * 100, 0);
+                return (float)Math.Round(drawing.Zoom * 100, 0);
             }
             set
             {
@@ -893,7 +893,7 @@ namespace DrawTools
             if (draw != null &&isSameElement())
                 draw.OpenContextMenu(m,(int)drawArea.Owner .LoginType ,drawArea.PointToScreen(pt));
 
-            else if (drawArea.Owner.LoginType != Code.ELoginType.User)
+            else if (drawArea.Owner.LoginType != Code.ELoginType.COMMAND_USER_LOGIN)
             drawArea.contextMenu.Show(drawArea.PointToScreen(pt));
 
         }
@@ -1286,10 +1286,8 @@ namespace DrawTools
             if (this.GraphicsList.SmartCopySelection(drawArea))
             {
                 drawArea.Refresh(); 
+                drawArea.AddCommandToHistory(new CommandSmartCopy(this.GraphicsList, drawing.BoundingBox.Location, drawing.BoundingBox.Size));
             }
-            // A smart-copy command is recorded even when nothing was arranged.
-            CommandSmartCopy command = new CommandSmartCopy(this.GraphicsList, drawing.BoundingBox.Location, drawing.BoundingBox.Size);
-            drawArea.AddCommandToHistory(command);
         }
         /// <summary>
         /// 全选

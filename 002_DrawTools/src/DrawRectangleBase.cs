@@ -9,6 +9,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Data;
 using Code.DataInfo;
+using DataInfo = Code.DataInfo;
 
 namespace DrawTools
 {

@@ -257,7 +257,7 @@ namespace DrawTools
                 command.ParametersAddWithValue("@fontSize", textparam.font.Size);
                 command.ParametersAddWithValue("@fontWidth", textparam.Width);
                 command.ParametersAddWithValue("@fontHeight", textparam.Height);
-                command.ParametersAddWithValue("@tabindex", this.ID);
+                command.ParametersAddWithValue("@tabIndex", this.ID);
                 // The id column records each line's order within the box.
                 command.ParametersAddWithValue("@id", i);
                 msqlite.InsertIntoSQLiteCmdList(command);

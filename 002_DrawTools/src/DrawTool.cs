@@ -273,7 +273,7 @@ namespace DrawTools
             foreach (DrawObject selection in drawArea.drawAreaDoc.GraphicsList.Selection)
             {
                 int handle = selection.HitTest(CurrentPoint);
-                if (handle > 0 && drawArea.Owner.LoginType != Code.ELoginType.SPEAK)
+                if (handle > 0 && drawArea.Owner.LoginType != Code.ELoginType.ADMIN_USER_LOGIN)
                 {
                     selectMode = SelectionMode.Size;
                     resizedObject = selection;
@@ -308,11 +308,11 @@ namespace DrawTools
                     }
                 }
 
-                if (selectedObject != null && drawArea.Owner.LoginType != Code.ELoginType.SPEAK)
+                if (selectedObject != null && drawArea.Owner.LoginType != Code.ELoginType.ADMIN_USER_LOGIN)
                 {
                     // CHAIR users operate controls instead of moving them. selectMode stays None
                     // here, so the block below still starts a net selection.
-                    if (drawArea.Owner.LoginType == Code.ELoginType.CHAIR)
+                    if (drawArea.Owner.LoginType == Code.ELoginType.COMMAND_USER_LOGIN)
                     {
                         if (selectedObject is DrawButton)
                         {
@@ -354,7 +354,7 @@ namespace DrawTools
                         drawArea.Cursor = Cursors.SizeAll;
                     }
                 }
-                else if (selectedObject != null && drawArea.Owner.LoginType == Code.ELoginType.SPEAK)
+                else if (selectedObject != null && drawArea.Owner.LoginType == Code.ELoginType.ADMIN_USER_LOGIN)
                 {
                     if (selectedObject is DrawButton)
                     {
@@ -597,7 +597,7 @@ namespace DrawTools
                     }
                 }
 
-                if (selectedObject != null && (drawArea.Owner.LoginType == Code.ELoginType.SPEAK || drawArea.Owner.LoginType == Code.ELoginType.CHAIR))
+                if (selectedObject != null && (drawArea.Owner.LoginType == Code.ELoginType.ADMIN_USER_LOGIN || drawArea.Owner.LoginType == Code.ELoginType.COMMAND_USER_LOGIN))
                 {
                     if (selectedObject is DrawButton)
                     {

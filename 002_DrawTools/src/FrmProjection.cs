@@ -18,7 +18,7 @@ namespace DrawTools
         /// 预演图片
         /// </summary>
         private Bitmap ProjectionShowMap = null;
-        private EPageType Projective_type = EPageType.PageTypeDraw;
+        private EPageType Projective_type = EPageType.SCENE_PAGE;
         /// <summary>
         /// pdf的大小
         /// </summary>
@@ -119,14 +119,14 @@ namespace DrawTools
         public void SetGraphicslist(DrawArea m_draw)
         {
             draw = m_draw;
-            Projective_type = EPageType.PageTypeDraw;
+            Projective_type = EPageType.SCENE_PAGE;
         }
 
         public void SetPDFInfo(Bitmap bmp, RectangleF m_rf)
         {
             pdfbmp = bmp;
             PDFrf = m_rf;
-            Projective_type = EPageType.PageTypePDF;
+            Projective_type = EPageType.WORDPDF_PAGE;
         }
 
         public void ZoomOut()

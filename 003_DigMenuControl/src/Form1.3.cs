@@ -45,6 +45,7 @@ namespace DigMenuControl
 				default :
 					return;
 			}
+			LineVolume[3] = (byte)((trbID == 0x28) ? 9 : 1);
 			LineVolume[4] = trbID;
 			if(trbValue == ValumeMax){ LineVolume[5] = 0xFF; }
 			else{LineVolume[5] = trbValue;}

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using NetCommunicate;
 using IPAddressControlLib;
-using FlexFieldControlLib;
 
 namespace DigMenuControl
 {

@@ -224,7 +224,7 @@ namespace DigMenuControl
                     default:
                         break;
                     case (byte)0x01:
-                        UseDsp1Value = 0;
+                        UseDsp1Value = 0x01;
 
                         ckbDsp1Out1.CheckState = CheckState.Checked;
                         ckbDsp1Out2.CheckState = CheckState.Unchecked;
@@ -241,7 +241,7 @@ namespace DigMenuControl
                         btnUnitDspClose.Enabled = false;
                         break;
                     case (byte)0x02:
-                        UseDsp1Value = 1;
+                        UseDsp1Value = 0x02;
 
                         ckbDsp1Out1.CheckState = CheckState.Unchecked;
                         ckbDsp1Out2.CheckState = CheckState.Checked;
@@ -258,7 +258,7 @@ namespace DigMenuControl
                         btnUnitDspClose.Enabled = false;
                         break;
                     case (byte)0x04:
-                        UseDsp1Value = 2;
+                        UseDsp1Value = 0x04;
 
                         ckbDsp1Out1.CheckState = CheckState.Unchecked;
                         ckbDsp1Out2.CheckState = CheckState.Unchecked;
@@ -275,7 +275,7 @@ namespace DigMenuControl
                         btnUnitDspClose.Enabled = false;
                         break;
                     case (byte)0x08:
-                        UseDsp1Value = 3;
+                        UseDsp1Value = 0x08;
 
                         ckbDsp1Out1.CheckState = CheckState.Unchecked;
                         ckbDsp1Out2.CheckState = CheckState.Unchecked;
@@ -292,7 +292,7 @@ namespace DigMenuControl
                         btnUnitDspClose.Enabled = false;
                         break;
                     case (byte)0x0F:
-                        UseDsp1Value = 0;
+                        UseDsp1Value = 0x0F;
 
                         ckbDsp1Out1.CheckState = CheckState.Unchecked;
                         ckbDsp1Out2.CheckState = CheckState.Unchecked;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Threading;
-using ClassXml;
 using NetCommunicate;
 using Code;
 namespace DigMenuControl
@@ -26,6 +25,7 @@ namespace DigMenuControl
             if (flg)
             {
                 i = 0;
+                listMapInfo.Items.Clear();
             }
 
             // Going from 15 down to 0 while inserting at one fixed index leaves channel 1 at the
@@ -57,7 +57,7 @@ namespace DigMenuControl
         private bool TcpClient_SendCmd(byte[] Cmd, int Size)
         {
             // With no current meeting there is nothing to send to.
-            MyMeeting Default = RootNodeSingle.GetInstance().CurMeet;
+            Code.DataInfo.MeetNode Default = RootNodeSingle.GetInstance().CurMeet;
 
             if (null == Default)
                 return false;
@@ -109,7 +109,7 @@ namespace DigMenuControl
                 int _x = w + (x_size - _x_size) / 2;
                 int _y = h + (y_size - _y_size) / 2;
                 DetectForm.Location = new Point(_x, _y);
-                DetectForm.DetectIPEvent += new DetectIPDelegate(DetectIPForm_Event);
+                DetectForm.DetectIPEvent += new AutoDetectIp.DetectIPDelegate(DetectIPForm_Event);
                 // ShowDialog blocks, so the code after it runs only once the dialog has closed.
                 DetectForm.ShowDialog();
             }
@@ -733,22 +733,21 @@ namespace DigMenuControl
             {
                 case "rdoFollowAuto":
                     {
-                        // Byte 5 is 0x01 for auto and 0x00 for preset, sent in the same buffer
-                        // used by the language command.
-                        SysLanguage[5] = 0x01;
+                        // Byte 5 is 0x01 for auto and 0x00 for preset.
+                        FollowMode[5] = 0x01;
                         _Data = 0x02;
                         break;
                     }
                 case "rdoFollowPreset":
                     {
-                        SysLanguage[5] = 0x00;
+                        FollowMode[5] = 0x00;
                         _Data = 0x01;
                         break;
                     }
                 default: return;
             }
 
-            TcpClient_SendCmd(SysLanguage, 8);
+            TcpClient_SendCmd(FollowMode, 8);
 
             if (_Data != 0x00)
                 SelFollowMode(_Data);
@@ -935,7 +934,7 @@ namespace DigMenuControl
                 _x = (int)(w + (x_size - _x_size) / 2);
                 _y = (int)(h + (y_size - _y_size) / 2);
                 ConnForm.Location = new Point(_x, _y);
-                ConnForm.CsEvent += new CsDelegate(ConnForm_Event);
+                ConnForm.CsEvent += new ConnectSetUp.CsDelegate(ConnForm_Event);
                 ConnForm.ShowDialog();
             }
             else
@@ -1062,9 +1061,9 @@ namespace DigMenuControl
         // 定时改变处理单片机RX TX数据图标
         private void tmrChangeICO_Tick(object sender, EventArgs e)
         {
-            // isConnect 0 means connected. The icon shows TX and RX together, TX only, RX only, or
+            // isConnect false means connected. The icon shows TX and RX together, TX only, RX only, or
             // idle, and each flag is cleared once it has been shown.
-            if (isConnect == 0)      // 已连接
+            if (isConnect == false)      // 已连接
             {
                 if (isTxActive && isRxActive)
                 {

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Code;
 using Code.DataInfo;
-using Code.MeetMode;
 
 namespace Code.DataInfo
 {

@@ -10,14 +10,12 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Code.CentralMridge;
-using Code.Common;
-using Code.Reporttable;
 using Code.Sqlite;
 using NetCommunicate;
 
 namespace Code.DataInfo
 {
+    using Common = Code; // 本文件以 Common.Common.X 访问 Code.Common
     public class MeetNode : BaseNode
     {
         #region 成员变量和属性
@@ -1999,7 +1997,7 @@ namespace Code.DataInfo
             List<ShowData> datas = new List<ShowData>();
             foreach (var node in ListNodes)
             {
-                if (!(node.PageType == EPageType.WORDPDF_PAGE))
+                if (!((node as BDigForm).PageType == EPageType.WORDPDF_PAGE))
                 {
                     datas = (node as BDigForm).GetMikeInfo(datas);
 
@@ -2014,7 +2012,7 @@ namespace Code.DataInfo
             List<int> datas = new List<int>();
             foreach (var node in ListNodes)
             {
-                if (!(node.PageType == EPageType.WORDPDF_PAGE))
+                if (!((node as BDigForm).PageType == EPageType.WORDPDF_PAGE))
                 {
                      (node as BDigForm).MikeTotal();
                 }
@@ -2025,7 +2023,7 @@ namespace Code.DataInfo
         {
             foreach (var node in ListNodes)
             {
-                if (!(node.PageType == EPageType.WORDPDF_PAGE))
+                if (!((node as BDigForm).PageType == EPageType.WORDPDF_PAGE))
                 {
                     (node as BDigForm).FirstMikeState(Recmsg);
 
@@ -2102,7 +2100,7 @@ namespace Code.DataInfo
                 }
                 //获取会议应到人数
 
-                int ComplianceWithTheLaw = Code.Common.Common.TotalPeople;
+                int ComplianceWithTheLaw = Common.Common.TotalPeople;
 
                 if (Common.Common.is_SignBeforeForm)
                 {
@@ -2164,7 +2162,7 @@ namespace Code.DataInfo
                                 Sqlite.insert_tb_result(int.Parse(d[0].ToString()), d[1].ToString(), d[2].ToString(), rowid,IsSignVote);
                             }
                         }
-                        Code.Common.Common.ReportListInformation[Code.Common.Common.ReportListInformation.Count - 1].ActualNumber = Code.Common.Common.SignedNum.ToString();
+                        Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].ActualNumber = Common.Common.SignedNum.ToString();
                     }
                     else
                     {
@@ -2208,7 +2206,7 @@ namespace Code.DataInfo
                                 }
                             }
                         }
-                        Code.Common.Common.ReportListInformation[Code.Common.Common.ReportListInformation.Count - 1].ActualNumber = Code.Common.Common.SignedNum.ToString();
+                        Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].ActualNumber = Common.Common.SignedNum.ToString();
                     }
                     Sqlite.insert_db(Sqlite.m_sqliteCmdList2);
                 }
@@ -2290,7 +2288,7 @@ namespace Code.DataInfo
                                 Common.Common.numBeradd++;
                             }
                         }
-                        Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].ActualNumber = Code.Common.Common.numBeradd.ToString();
+                        Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].ActualNumber = Common.Common.numBeradd.ToString();
                         Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].NumberPWSA = Common.Common.mNumToSign.ToString();
 
                         int max = 0;
@@ -2332,7 +2330,7 @@ namespace Code.DataInfo
                                 Common.Common.numBeradd++;
                             }
                         }
-                        Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].ActualNumber = Code.Common.Common.numBeradd.ToString();
+                        Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].ActualNumber = Common.Common.numBeradd.ToString();
                         Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].NumberPWSA = Common.Common.TotalPeople.ToString();
                         int max = 0;
                         foreach (DataRow d in dt.Rows)

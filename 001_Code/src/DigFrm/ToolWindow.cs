@@ -4,7 +4,6 @@ namespace Code.DigFrm {
 	public partial class ToolWindow :WeifenLuo.WinFormsUI.Docking.DockContent {
 		public ToolWindow() {
 			InitializeComponent();
-            WeifenLuo.WinFormsUI.Docking.DockContent.LANG = LanguageHelper.LANG;
 		}
 	}
 }

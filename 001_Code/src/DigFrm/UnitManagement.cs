@@ -956,7 +956,7 @@ namespace Code.DigFrm
         {
             if (!Common.ConnectionStatus)
             {
-                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
+                MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
                 return;
             }
             // Reached only with exactly one row selected, since the button is enabled only then.
@@ -991,7 +991,7 @@ namespace Code.DigFrm
         {
             if (!Common.ConnectionStatus)
             {
-                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
+                MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
                 return;
             }
             // Selecting index 0 first makes the record take avatar 0 and flag 1 (item "99" minus
@@ -1024,7 +1024,7 @@ namespace Code.DigFrm
         {
             if (!Common.ConnectionStatus)
             {
-                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
+                MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
                 return;
             }
             string cid = listView_UserData.SelectedItems[0].SubItems[1].Text;
@@ -1049,7 +1049,7 @@ namespace Code.DigFrm
                     // A limit of 64 hex digits means a name field of at most 32 bytes.
                     if (name.Length > 64)
                     {
-                        System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("用户名称过长，应用设置失败!"), "Tip");
+                        MessageBox.Show(LanguageSwitching.ObtainTranslation("用户名称过长，应用设置失败!"), "Tip");
                         return;
                     }
                     // Pads the name to an even byte count with FF. Example: "Tom" becomes 546F6D
@@ -1097,13 +1097,13 @@ namespace Code.DigFrm
         {
             if (!Common.ConnectionStatus)
             {
-                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
+                MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
                 return;
             }
             // Refuses a new batch while commands from a previous one are still queued.
             if (ListofOnebyone.Count > 0)
             {
-                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("数据仍在处理中,请勿频繁操作!"), "Tip");
+                MessageBox.Show(LanguageSwitching.ObtainTranslation("数据仍在处理中,请勿频繁操作!"), "Tip");
                 return;
             }
             bool flag = false;
@@ -1206,12 +1206,12 @@ namespace Code.DigFrm
         {
             if (!Common.ConnectionStatus)
             {
-                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
+                MessageBox.Show(LanguageSwitching.ObtainTranslation("当前网络处于断开，请连接网络再操作！"), "Tip");
                 return;
             }
             if (ListofOnebyone.Count > 0)
             {
-                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("数据仍在处理中,请勿频繁操作!"), "Tip");
+                MessageBox.Show(LanguageSwitching.ObtainTranslation("数据仍在处理中,请勿频繁操作!"), "Tip");
                 return;
             }
             ListofOnebyone.Clear();
@@ -1238,7 +1238,7 @@ namespace Code.DigFrm
                             }
                             if (name.Length > 64)
                             {
-                                System.Windows.MessageBox.Show(LanguageSwitching.ObtainTranslation("用户名称过长，应用设置失败!"), "Tip");
+                                MessageBox.Show(LanguageSwitching.ObtainTranslation("用户名称过长，应用设置失败!"), "Tip");
                                 // Returns before the sender task starts. Commands already added
                                 // for earlier checked units stay in the queue.
                                 return;

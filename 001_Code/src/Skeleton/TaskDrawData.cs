@@ -1,5 +1,4 @@
 using System.Drawing;
-using RobotConfig;
 namespace Skeleton
 {
     /// <summary>
