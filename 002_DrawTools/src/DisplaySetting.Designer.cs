@@ -25,17 +25,17 @@ namespace DrawTools
             // 
             // checkBoxShowID
             // 
-            this.checkBoxShowID.AutoSize = true;
             this.checkBoxShowID.Location = new System.Drawing.Point(14, 14);
             this.checkBoxShowID.Name = "checkBoxShowID";
+            this.checkBoxShowID.Size = new System.Drawing.Size(80, 20);
             this.checkBoxShowID.TabIndex = 0;
             this.checkBoxShowID.Text = "显示ID";
             // 
             // checkBoxShowName
             // 
-            this.checkBoxShowName.AutoSize = true;
             this.checkBoxShowName.Location = new System.Drawing.Point(100, 14);
             this.checkBoxShowName.Name = "checkBoxShowName";
+            this.checkBoxShowName.Size = new System.Drawing.Size(80, 20);
             this.checkBoxShowName.TabIndex = 1;
             this.checkBoxShowName.Text = "显示姓名";
             // 

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Code;
 using Code.Sqlite;
 using System.Drawing.Drawing2D;
-using Code.Log;
-using Code.Aspose;
 
 
 

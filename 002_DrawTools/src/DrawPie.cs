@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Code;
-using Code.Log;
 using System.Windows.Forms;
 using Code.Sqlite;
 using System.Drawing.Drawing2D;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Code;
 using Code.Sqlite;
-using Code.PDF;
 using NetCommunicate;
 using System.Net.Sockets;
 using System.Threading;

@@ -235,18 +235,6 @@ namespace DrawTools
             }
         }
 
-        private void itemType_Click(object sender, EventArgs e)
-        {
-            SetDynamicTextDlg setDynamicText = new SetDynamicTextDlg(this);
-            if (setDynamicText.ShowDialog() == DialogResult.OK)
-            {
-                mainType = setDynamicText.MainType;
-                subType = setDynamicText.SubType;
-                showType = setDynamicText.ShowType;
-                totalPeople = setDynamicText.TotalPeople;
-            }
-        }
-
         public override void OpenContextMenu(bool isSignal, int permission, Point pos)
         {
             if (contextMenu.Items.Count == 0)

@@ -4,7 +4,6 @@ using System.IO;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Code;
-using Code.PDF;
 using Code.Sqlite;
 using NetCommunicate;
 using System.Collections.Generic;

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using NetCommunicate;
 using Excel;
-using DrawTools.DrawpaperControl;
 using Code;
-using DrawTools.Code;
 using DigMenuControl;
-using General;
 
 namespace DrawTools
 {

@@ -75,17 +75,17 @@ namespace DrawTools
             // 
             // radioEnableSpeech
             // 
-            this.radioEnableSpeech.AutoSize = true;
             this.radioEnableSpeech.Location = new System.Drawing.Point(10, 20);
             this.radioEnableSpeech.Name = "radioEnableSpeech";
+            this.radioEnableSpeech.Size = new System.Drawing.Size(130, 20);
             this.radioEnableSpeech.TabIndex = 1;
             this.radioEnableSpeech.Text = "允许开话筒";
             // 
             // radioForbidSpeech
             // 
-            this.radioForbidSpeech.AutoSize = true;
             this.radioForbidSpeech.Location = new System.Drawing.Point(150, 20);
             this.radioForbidSpeech.Name = "radioForbidSpeech";
+            this.radioForbidSpeech.Size = new System.Drawing.Size(130, 20);
             this.radioForbidSpeech.TabIndex = 2;
             this.radioForbidSpeech.Text = "禁止开话筒";
             // 
@@ -159,25 +159,25 @@ namespace DrawTools
             // 
             // radioShowName
             // 
-            this.radioShowName.AutoSize = true;
             this.radioShowName.Location = new System.Drawing.Point(10, 20);
             this.radioShowName.Name = "radioShowName";
+            this.radioShowName.Size = new System.Drawing.Size(75, 20);
             this.radioShowName.TabIndex = 11;
             this.radioShowName.Text = "姓名";
             // 
             // radioShowOffice
             // 
-            this.radioShowOffice.AutoSize = true;
             this.radioShowOffice.Location = new System.Drawing.Point(90, 20);
             this.radioShowOffice.Name = "radioShowOffice";
+            this.radioShowOffice.Size = new System.Drawing.Size(75, 20);
             this.radioShowOffice.TabIndex = 12;
             this.radioShowOffice.Text = "职务";
             // 
             // radioShowBoth
             // 
-            this.radioShowBoth.AutoSize = true;
             this.radioShowBoth.Location = new System.Drawing.Point(170, 20);
             this.radioShowBoth.Name = "radioShowBoth";
+            this.radioShowBoth.Size = new System.Drawing.Size(120, 20);
             this.radioShowBoth.TabIndex = 13;
             this.radioShowBoth.Text = "姓名和职务";
             // 
@@ -194,17 +194,17 @@ namespace DrawTools
             // 
             // checkMustSign
             // 
-            this.checkMustSign.AutoSize = true;
             this.checkMustSign.Location = new System.Drawing.Point(10, 20);
             this.checkMustSign.Name = "checkMustSign";
+            this.checkMustSign.Size = new System.Drawing.Size(150, 20);
             this.checkMustSign.TabIndex = 15;
             this.checkMustSign.Text = "签到后才能表决";
             // 
             // checkFirstEnable
             // 
-            this.checkFirstEnable.AutoSize = true;
             this.checkFirstEnable.Location = new System.Drawing.Point(170, 20);
             this.checkFirstEnable.Name = "checkFirstEnable";
+            this.checkFirstEnable.Size = new System.Drawing.Size(120, 20);
             this.checkFirstEnable.TabIndex = 16;
             this.checkFirstEnable.Text = "首次按键有效";
             // 
@@ -223,33 +223,33 @@ namespace DrawTools
             // 
             // radioConference
             // 
-            this.radioConference.AutoSize = true;
             this.radioConference.Location = new System.Drawing.Point(10, 20);
             this.radioConference.Name = "radioConference";
+            this.radioConference.Size = new System.Drawing.Size(65, 20);
             this.radioConference.TabIndex = 18;
             this.radioConference.Text = "会议";
             // 
             // radioVote
             // 
-            this.radioVote.AutoSize = true;
             this.radioVote.Location = new System.Drawing.Point(80, 20);
             this.radioVote.Name = "radioVote";
+            this.radioVote.Size = new System.Drawing.Size(65, 20);
             this.radioVote.TabIndex = 19;
             this.radioVote.Text = "表决";
             // 
             // radioElection
             // 
-            this.radioElection.AutoSize = true;
             this.radioElection.Location = new System.Drawing.Point(150, 20);
             this.radioElection.Name = "radioElection";
+            this.radioElection.Size = new System.Drawing.Size(65, 20);
             this.radioElection.TabIndex = 20;
             this.radioElection.Text = "选举";
             // 
             // radioRating
             // 
-            this.radioRating.AutoSize = true;
             this.radioRating.Location = new System.Drawing.Point(220, 20);
             this.radioRating.Name = "radioRating";
+            this.radioRating.Size = new System.Drawing.Size(65, 20);
             this.radioRating.TabIndex = 21;
             this.radioRating.Text = "评级";
             // 

@@ -219,7 +219,7 @@ namespace DrawTools
             // Must run before the loop below. The matching compares against translated captions,
             // so translating afterwards would compare the saved key with the designer's Chinese
             // text.
-            DrawTools.Code.LanguageHelper.SetLang(DrawTools.Code.LanguageHelper.LANG, this, this.GetType(), false);
+            Code.LanguageHelper.SetLang(Code.LanguageHelper.LANG, this, this.GetType(), false);
 
             this.textDynamic = _textDynamic;
 
@@ -272,7 +272,7 @@ namespace DrawTools
         public NewTextDialog()
         {
             InitializeComponent();
-            DrawTools.Code.LanguageHelper.SetLang(DrawTools.Code.LanguageHelper.LANG, this, this.GetType(), false);
+            Code.LanguageHelper.SetLang(Code.LanguageHelper.LANG, this, this.GetType(), false);
             // Starts from the hidden button's font, which the designer sets to Arial 9 pt.
             _font = button1.Font;
         }

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data;
 using Excel;
 using Code;
-using ConferenceMenu;
 using System.Linq;
 using NetCommunicate;
 

@@ -120,24 +120,24 @@ namespace DigMenuControl
             this.grpFollowMode = Group(this.tbpAudio, "grpFollowMode", 212, 68, 118, 62);
             this.rdoFollowAuto = Radio(this.grpFollowMode, "rdoFollowAuto", null, 8, 16, 104, this.FollowMode_CheckedChanged, langFont);
             this.rdoFollowPreset = Radio(this.grpFollowMode, "rdoFollowPreset", null, 8, 38, 104, this.FollowMode_CheckedChanged, langFont);
-            this.grpDspCH1 = Group(this.tbpAudio, "grpDspCH1", 334, 4, 132, 82);
-            this.chkAGC1 = Check(this.grpDspCH1, "chkAGC1", "AGC", 10, 16, 110, this.AudioBoard_CheckedChanged);
-            this.chkANC1 = Check(this.grpDspCH1, "chkANC1", "ANC", 10, 37, 110, this.AudioBoard_CheckedChanged);
-            this.chkAFC1 = Check(this.grpDspCH1, "chkAFC1", "AFC", 10, 58, 110, this.AudioBoard_CheckedChanged);
-            this.grpDspCH2 = Group(this.tbpAudio, "grpDspCH2", 470, 4, 130, 82);
-            this.chkAGC2 = Check(this.grpDspCH2, "chkAGC2", "AGC", 10, 16, 110, this.AudioBoard_CheckedChanged);
-            this.chkANC2 = Check(this.grpDspCH2, "chkANC2", "ANC", 10, 37, 110, this.AudioBoard_CheckedChanged);
-            this.chkAFC2 = Check(this.grpDspCH2, "chkAFC2", "AFC", 10, 58, 110, this.AudioBoard_CheckedChanged);
-            this.grpSpeaker = Group(this.tbpAudio, "grpSpeaker", 334, 88, 132, 42);
-            this.btnSpeakerOpen = Btn(this.grpSpeaker, "btnSpeakerOpen", 6, 14, 58, 22, this.Speaker_Click);
-            this.btnSpeakerClose = Btn(this.grpSpeaker, "btnSpeakerClose", 68, 14, 58, 22, this.Speaker_Click);
-            this.grpUnitUseDsp = Group(this.tbpAudio, "grpUnitUseDsp", 470, 88, 130, 42);
-            this.btnUnitDspOpen = Btn(this.grpUnitUseDsp, "btnUnitDspOpen", 6, 14, 58, 22, this.UnitUseDsp_Click);
-            this.btnUnitDspClose = Btn(this.grpUnitUseDsp, "btnUnitDspClose", 66, 14, 58, 22, this.UnitUseDsp_Click);
+            this.grpDspCH1 = Group(this.tbpAudio, "grpDspCH1", 334, 4, 132, 76);
+            this.chkAGC1 = Check(this.grpDspCH1, "chkAGC1", "AGC", 10, 15, 110, this.AudioBoard_CheckedChanged);
+            this.chkANC1 = Check(this.grpDspCH1, "chkANC1", "ANC", 10, 34, 110, this.AudioBoard_CheckedChanged);
+            this.chkAFC1 = Check(this.grpDspCH1, "chkAFC1", "AFC", 10, 53, 110, this.AudioBoard_CheckedChanged);
+            this.grpDspCH2 = Group(this.tbpAudio, "grpDspCH2", 470, 4, 130, 76);
+            this.chkAGC2 = Check(this.grpDspCH2, "chkAGC2", "AGC", 10, 15, 110, this.AudioBoard_CheckedChanged);
+            this.chkANC2 = Check(this.grpDspCH2, "chkANC2", "ANC", 10, 34, 110, this.AudioBoard_CheckedChanged);
+            this.chkAFC2 = Check(this.grpDspCH2, "chkAFC2", "AFC", 10, 53, 110, this.AudioBoard_CheckedChanged);
+            this.grpSpeaker = Group(this.tbpAudio, "grpSpeaker", 334, 82, 132, 48);
+            this.btnSpeakerOpen = Btn(this.grpSpeaker, "btnSpeakerOpen", 6, 16, 58, 26, this.Speaker_Click);
+            this.btnSpeakerClose = Btn(this.grpSpeaker, "btnSpeakerClose", 68, 16, 58, 26, this.Speaker_Click);
+            this.grpUnitUseDsp = Group(this.tbpAudio, "grpUnitUseDsp", 470, 82, 130, 48);
+            this.btnUnitDspOpen = Btn(this.grpUnitUseDsp, "btnUnitDspOpen", 6, 16, 58, 26, this.UnitUseDsp_Click);
+            this.btnUnitDspClose = Btn(this.grpUnitUseDsp, "btnUnitDspClose", 66, 16, 58, 26, this.UnitUseDsp_Click);
 
             // 声场与均衡器：均衡器0..40，0x14为0dB
             this.grpVoiceSet = Group(this.tbpAudio, "grpVoiceSet", 4, 134, 276, 226);
-            this.lblVoiceSel = Lbl(this.grpVoiceSet, "lblVoiceSel", 6, 20, 70);
+            this.lblVoiceSel = Lbl(this.grpVoiceSet, "lblVoiceSel", 6, 18, 70);
             this.cmbVoiceSel = Combo(this.grpVoiceSet, "cmbVoiceSel", 76, 16, 100, this.cmbVoiceSel_SelectedIndexChanged);
             this.btnResetCustom = Btn(this.grpVoiceSet, "btnResetCustom", 180, 15, 90, 23, this.tsbtnResetCustom_Click);
             this.btnResetCustom.Enabled = false;
@@ -159,48 +159,48 @@ namespace DigMenuControl
 
             // 音量：0..ValumeMax，最大为0dB，0为静音；高低音与均衡器同刻度
             this.grpVolume = Group(this.tbpAudio, "grpVolume", 284, 134, 176, 226);
-            this.lblLineIn = Lbl(this.grpVolume, "lblLineIn", 6, 16, 42);
+            this.lblLineIn = Lbl(this.grpVolume, "lblLineIn", 6, 14, 42);
             this.tbrLineIn = Track(this.grpVolume, "tbrLineIn", 12, 32, 160, ValumeMax, this.LineVolume_Scroll, this.LineVolume_KeyUp, this.LineVolume_MouseUp);
             this.lblLineInValue = Lbl(this.grpVolume, "lblLineInValue", 4, 196, 44);
-            this.lblLineOut = Lbl(this.grpVolume, "lblLineOut", 48, 16, 42);
+            this.lblLineOut = Lbl(this.grpVolume, "lblLineOut", 48, 14, 42);
             this.tbrLineOut = Track(this.grpVolume, "tbrLineOut", 54, 32, 160, ValumeMax, this.LineVolume_Scroll, this.LineVolume_KeyUp, this.LineVolume_MouseUp);
             this.lblLineOutValue = Lbl(this.grpVolume, "lblLineOutValue", 46, 196, 44);
-            this.lblAtl = Lbl(this.grpVolume, "lblAtl", 90, 16, 42);
+            this.lblAtl = Lbl(this.grpVolume, "lblAtl", 90, 14, 42);
             this.tbrAlt = Track(this.grpVolume, "tbrAlt", 96, 32, 160, StrAltBass.Length - 1, this.AltBass_Scroll, this.AltBass_KeyUp, this.AltBass_MouseUp);
             this.lblAltValue = Lbl(this.grpVolume, "lblAltValue", 88, 196, 44);
-            this.lblBass = Lbl(this.grpVolume, "lblBass", 132, 16, 42);
+            this.lblBass = Lbl(this.grpVolume, "lblBass", 132, 14, 42);
             this.tbrBass = Track(this.grpVolume, "tbrBass", 138, 32, 160, StrAltBass.Length - 1, this.AltBass_Scroll, this.AltBass_KeyUp, this.AltBass_MouseUp);
             this.lblBassValue = Lbl(this.grpVolume, "lblBassValue", 130, 196, 44);
             this.grpUnitLineOut = Group(this.tbpAudio, "grpUnitLineOut", 464, 134, 66, 226);
-            this.lblUnitLineOut = Lbl(this.grpUnitLineOut, "lblUnitLineOut", 6, 16, 54);
+            this.lblUnitLineOut = Lbl(this.grpUnitLineOut, "lblUnitLineOut", 6, 14, 54);
             this.trbUnitLineOut = Track(this.grpUnitLineOut, "trbUnitLineOut", 18, 32, 160, ValumeMax, this.LineVolume_Scroll, this.LineVolume_KeyUp, this.LineVolume_MouseUp);
             this.lblUnitLineOutValue = Lbl(this.grpUnitLineOut, "lblUnitLineOutValue", 4, 196, 58);
             this.grpVideoMe = Group(this.tbpAudio, "grpVideoMe", 534, 134, 66, 226);
-            this.lblVideoMeLineIn = Lbl(this.grpVideoMe, "lblVideoMeLineIn", 6, 16, 54);
+            this.lblVideoMeLineIn = Lbl(this.grpVideoMe, "lblVideoMeLineIn", 6, 14, 54);
             this.trbVideoMeLineIn = Track(this.grpVideoMe, "trbVideoMeLineIn", 18, 32, 160, ValumeMax, this.LineVolume_Scroll, this.LineVolume_KeyUp, this.LineVolume_MouseUp);
             this.lblVideoMeLineInValue = Lbl(this.grpVideoMe, "lblVideoMeLineInValue", 4, 196, 58);
             #endregion
 
             #region 球机
-            this.lblCameraProtocol = Lbl(this.tbpCamera, "lblCameraProtocol", 8, 12, 80);
+            this.lblCameraProtocol = Lbl(this.tbpCamera, "lblCameraProtocol", 8, 10, 80);
             this.cmbCameraProtocol = Combo(this.tbpCamera, "cmbCameraProtocol", 92, 8, 120, this.cmbCameraProtocol_SelectedIndexChanged);
             this.grpCameraSet = Group(this.tbpCamera, "grpCameraSet", 4, 34, 220, 80);
             this.btnCameraSetStart = Btn(this.grpCameraSet, "btnCameraSetStart", 8, 18, 96, 24, this.CameraSet_Click);
             this.btnCameraSetStop = Btn(this.grpCameraSet, "btnCameraSetStop", 112, 18, 96, 24, this.CameraSet_Click);
             this.btnCameraSetStop.Enabled = false;
-            this.lblCameraSetID = Lbl(this.grpCameraSet, "lblCameraSetID", 8, 52, 80);
+            this.lblCameraSetID = Lbl(this.grpCameraSet, "lblCameraSetID", 8, 50, 80);
             this.cmbSetCameraID = Combo(this.grpCameraSet, "cmbSetCameraID", 92, 48, 80, this.cmbSetCameraID_SelectedIndexChanged);
             this.cmbSetCameraID.Enabled = false;
             this.grpAutoChannel = Group(this.tbpCamera, "grpAutoChannel", 4, 116, 220, 50);
             this.btnAutoChOpen = Btn(this.grpAutoChannel, "btnAutoChOpen", 8, 18, 96, 24, this.AutoFloor_Click);
             this.btnAutoChClose = Btn(this.grpAutoChannel, "btnAutoChClose", 112, 18, 96, 24, this.AutoFloor_Click);
             this.grpCameraMap = Group(this.tbpCamera, "grpCameraMap", 4, 168, 220, 104);
-            this.lblMapCameraID = Lbl(this.grpCameraMap, "lblMapCameraID", 8, 22, 64);
+            this.lblMapCameraID = Lbl(this.grpCameraMap, "lblMapCameraID", 8, 20, 64);
             this.cmbMapCameraID = Combo(this.grpCameraMap, "cmbMapCameraID", 76, 18, 70, this.cmbMapCameraID_SelectedIndexChanged);
-            this.lblMapCameraAddr = Lbl(this.grpCameraMap, "lblMapCameraAddr", 8, 48, 64);
+            this.lblMapCameraAddr = Lbl(this.grpCameraMap, "lblMapCameraAddr", 8, 46, 64);
             this.txtMapCameraAddr = Txt(this.grpCameraMap, "txtMapCameraAddr", 76, 44, 70, 3);
             this.txtMapCameraAddr.KeyPress += new KeyPressEventHandler(this.MapSetup_KeyPress);
-            this.lblMapMatrix = Lbl(this.grpCameraMap, "lblMapMatrix", 8, 74, 64);
+            this.lblMapMatrix = Lbl(this.grpCameraMap, "lblMapMatrix", 8, 72, 64);
             this.txtMapMatrixChannel = Txt(this.grpCameraMap, "txtMapMatrixChannel", 76, 70, 70, 3);
             this.txtMapMatrixChannel.KeyPress += new KeyPressEventHandler(this.MapSetup_KeyPress);
             this.btnMapSetSave = Btn(this.grpCameraMap, "btnMapSetSave", 152, 68, 60, 24, this.btnMapSetSave_Click);
@@ -227,10 +227,10 @@ namespace DigMenuControl
 
             #region 翻译
             this.grpChannelNum = Group(this.tbpInterpret, "grpChannelNum", 4, 4, 290, 52);
-            this.lblChannelNum = Lbl(this.grpChannelNum, "lblChannelNum", 8, 22, 196);
+            this.lblChannelNum = Lbl(this.grpChannelNum, "lblChannelNum", 8, 20, 196);
             this.comboBox3 = Combo(this.grpChannelNum, "comboBox3", 206, 18, 70, this.comboBox3_SelectedIndexChanged);
             this.grpInterpretSet = Group(this.tbpInterpret, "grpInterpretSet", 4, 60, 290, 110);
-            this.lblInterpretNum = Lbl(this.grpInterpretSet, "lblInterpretNum", 8, 22, 196);
+            this.lblInterpretNum = Lbl(this.grpInterpretSet, "lblInterpretNum", 8, 20, 196);
             this.comboBox2 = Combo(this.grpInterpretSet, "comboBox2", 206, 18, 70, this.comboBox2_SelectedIndexChanged);
             this.btnInterSetStart = Btn(this.grpInterpretSet, "btnInterSetStart", 8, 48, 96, 24, this.InterSet_Click);
             this.btnInterSetStop = Btn(this.grpInterpretSet, "btnInterSetStop", 112, 48, 96, 24, this.InterSet_Click);
@@ -241,7 +241,7 @@ namespace DigMenuControl
             for (int i = 0; i < 31; i++)
             {
                 int x = 8 + (i / 11) * 172, y = 18 + (i % 11) * 28;
-                Lbl(this.grpChannelLanguage, null, x, y + 4, 44).Text = "CH" + (i + 1);
+                Lbl(this.grpChannelLanguage, null, x, y + 2, 44).Text = "CH" + (i + 1);
                 this.cmbLangChannel[i] = Combo(this.grpChannelLanguage, "cmbLangCh" + (i + 1), x + 44, y, 112, this.InterpretLanguage_SelectedIndexChanged);
             }
             #endregion
@@ -260,11 +260,11 @@ namespace DigMenuControl
             for (int i = 0; i < 4; i++)
             {
                 int y = 6 + i * 28;
-                zoneLbl[i] = Lbl(this.plSetZone, "lblZoom" + (i + 1), 4, y + 3, 48);
+                zoneLbl[i] = Lbl(this.plSetZone, "lblZoom" + (i + 1), 4, y + 2, 48);
                 zoneSid[i] = Txt(this.plSetZone, "txtZone" + (i + 1) + "Sid", 54, y, 56, 4);
                 zoneSid[i].ReadOnly = true;
                 zoneSid[i].Text = (i * 1000 + 1).ToString();
-                Lbl(this.plSetZone, null, 112, y + 3, 12).Text = "-";
+                Lbl(this.plSetZone, null, 112, y + 2, 12).Text = "-";
                 zoneEid[i] = Txt(this.plSetZone, "txtZone" + (i + 1) + "Eid", 124, y, 56, 4);
                 zoneEid[i].Text = ((i + 1) * 1000).ToString();
                 zoneEid[i].KeyPress += new KeyPressEventHandler(this.txtZoneEndID_KeyPress);
@@ -290,9 +290,9 @@ namespace DigMenuControl
                 for (int z = 0; z < 4; z++)
                 {
                     string name = "Out" + n + "Zone" + (z + 1);
-                    zoneName[o, z] = Lbl(grpOut[o], "lbl" + name + "Name", 8 + z * 72, 62, 64);
+                    zoneName[o, z] = Lbl(grpOut[o], "lbl" + name + "Name", 8 + z * 72, 60, 64);
                     zoneGain[o, z] = Track(grpOut[o], "trb" + name, 22 + z * 72, 78, 96, ValumeMax, this.ZoneGain_Scroll, this.ZoneGain_KeyUp, this.ZoneGain_MouseUp);
-                    zoneDb[o, z] = Lbl(grpOut[o], "lbl" + name + "dB", 8 + z * 72, 178, 64);
+                    zoneDb[o, z] = Lbl(grpOut[o], "lbl" + name + "dB", 8 + z * 72, 176, 64);
                 }
             }
             this.grpGainOut1 = grpOut[0]; this.grpGainOut2 = grpOut[1]; this.grpGainOut3 = grpOut[2]; this.grpGainOut4 = grpOut[3];
@@ -356,7 +356,7 @@ namespace DigMenuControl
 
         private static Label Lbl(Control parent, string name, int x, int y, int w)
         {
-            return Place(parent, new Label { AutoSize = false }, name, x, y, w, 14);
+            return Place(parent, new Label { AutoSize = false }, name, x, y, w, 18);
         }
 
         private static RadioButton Radio(Control parent, string name, string text, int x, int y, int w, System.EventHandler checkedChanged, Font font)

@@ -11,8 +11,8 @@ namespace IPAddressControlLib
     public class IPAddressControl : UserControl
     {
         private readonly TextBox[] fields = new TextBox[4];
-        private readonly Label[] dots = new Label[3];
         private bool autoHeight = true;
+        private const int DotWidth = 8;
 
         /// <summary>
         /// 为true时Tab键在四个字段之间移动，到最后一个字段才离开控件
@@ -36,6 +36,7 @@ namespace IPAddressControlLib
 
         public IPAddressControl()
         {
+            SuspendLayout();
             for (int i = 0; i < 4; i++)
             {
                 int idx = i;
@@ -48,14 +49,10 @@ namespace IPAddressControlLib
                 f.Leave += (s, e) => Clamp(idx);
                 fields[i] = f;
                 Controls.Add(f);
-                if (i < 3)
-                {
-                    dots[i] = new Label { Text = ".", AutoSize = false, TextAlign = ContentAlignment.MiddleCenter };
-                    Controls.Add(dots[i]);
-                }
             }
             BackColor = SystemColors.Window;
             AdjustHeight();
+            ResumeLayout();
         }
 
         /// <summary>
@@ -79,7 +76,6 @@ namespace IPAddressControlLib
         {
             base.OnBackColorChanged(e);
             foreach (TextBox f in fields) f.BackColor = BackColor;
-            foreach (Label d in dots) d.BackColor = BackColor;
         }
 
         protected override void OnFontChanged(EventArgs e)
@@ -91,15 +87,22 @@ namespace IPAddressControlLib
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            // 四个字段平分宽度，点占6像素
-            int dotW = 6;
-            int w = Math.Max(1, (ClientSize.Width - 3 * dotW) / 4);
+            // 四个字段平分宽度，字段之间留出画点的位置
+            int w = Math.Max(1, (ClientSize.Width - 3 * DotWidth) / 4);
             int h = fields[0].PreferredHeight;
             int y = Math.Max(0, (ClientSize.Height - h) / 2);
             for (int i = 0; i < 4; i++)
+                fields[i].SetBounds(i * (w + DotWidth), y, w, h);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            for (int i = 0; i < 3; i++)
             {
-                fields[i].SetBounds(i * (w + dotW), y, w, h);
-                if (i < 3) dots[i].SetBounds(i * (w + dotW) + w, y, dotW, h);
+                Rectangle r = new Rectangle(fields[i].Right, fields[i].Top, DotWidth, fields[i].Height);
+                TextRenderer.DrawText(e.Graphics, ".", Font, r, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.Bottom | TextFormatFlags.NoPadding);
             }
         }
 

@@ -40,7 +40,7 @@ namespace Code.Sqlite
         private static readonly string[] MeetTables =
         {
             "CREATE TABLE IF NOT EXISTS TB_MEET_INFO(MeetName VARCHAR, MeetMemo VARCHAR, MeetStartTime DATETIME, MeetEndTime DATETIME, Iscurrmeet BIT)",
-            "CREATE TABLE IF NOT EXISTS TB_PAGE(PAGE_ID INT, title VARCHAR, TYPE INT, BOX_X INT, BOX_Y INT, BOX_WIDTH INT, BOX_HEIGHT INT, ZOOM VARCHAR)",
+            "CREATE TABLE IF NOT EXISTS TB_PAGE(PAGE_ID INT, title VARCHAR, TYPE INT, BOX_X INT, BOX_Y INT, BOX_WIDTH INT, BOX_HEIGHT INT, ZOOM VARCHAR, BACK_COLOR INT, BACK_IMAGE BLOB, IS_IMAGE INT)",
             // 与会人员：GraphicsList.getNameAndPosition 取第 2 列为姓名、第 9 列为职务，MeetNode.GetWeightById 取第 4 列为表决权重
             "CREATE TABLE IF NOT EXISTS TB_PERSON_INFO(ID INT, type VARCHAR, name VARCHAR, sex VARCHAR, vote_weight INT DEFAULT 1, language VARCHAR, nation VARCHAR, birthday VARCHAR, group_name VARCHAR, job VARCHAR, "
                 + "education VARCHAR, us_graduate VARCHAR, major VARCHAR, region VARCHAR, religion VARCHAR, zhenghao VARCHAR, zuncheng VARCHAR, company VARCHAR, department VARCHAR, delegation VARCHAR, party VARCHAR, "

@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Code;
+using Code.DataInfo;
+using Code.DigFrm;
+using Code.Sqlite;
+using NetCommunicate;
+
+namespace DrawTools
+{
+    /// <summary>
+    /// 场景页面：承载绘图区DrawArea及其工具栏、缩放框
+    /// </summary>
+    public partial class PageDrawFrom : BDigForm
+    {
+        /// <summary>
+        /// 复制页面时的背景图及缩放，粘贴为新页面时使用
+        /// </summary>
+        public static Bitmap bmp_copy = null;
+        public static ToolStripComboBox toolStripCbZoom_copy = null;
+
+        /// <summary>
+        /// 照片显示区域（ShowMouseUp调整）
+        /// </summary>
+        public Rectangle PicRec = new Rectangle(100, 100, 240, 320);
+
+        public PageDrawFrom(BMainFrm parentWin) : base(parentWin)
+        {
+            InitializeComponent();
+            drawArea.Initialize(this);
+            SetToolBar(false);
+        }
+
+        /// <summary>
+        /// 所属会议
+        /// </summary>
+        public MeetNode Model_mynode
+        {
+            get { return NodeParent as MeetNode; }
+        }
+
+        /// <summary>
+        /// 选中两个及以上图形时才可用对齐等工具
+        /// </summary>
+        public void SetToolBar(bool enable)
+        {
+            foreach (ToolStripItem item in alignItems)
+            {
+                item.Enabled = enable;
+            }
+        }
+
+        public void OnExecutedMainFrmSacaleCombox(SacaleComboxEventArgrs e)
+        {
+            toolStripCbZoom.Text = e.ComboxValue;
+        }
+
+        /// <summary>
+        /// 按表决、选举、评议、签到的阶段切换投影页面（投影打开且该阶段设置了页面时）
+        /// </summary>
+        public void m_MyEvent_switchProjectWindow(string mode)
+        {
+            int pageId = Model_mynode.ProjectWindowPage.GetPageID(mode);
+            if (Common.ProjectionState && pageId > 0)
+            {
+                Model_mynode.StartProject(pageId);
+            }
+        }
+
+        /// <summary>
+        /// 会议模式改变（表决结束等）后重画页面
+        /// </summary>
+        public void m_MyEvent_EndVodeEvent(string mode)
+        {
+            if (IsHandleCreated)
+            {
+                BeginInvoke(new Action(() => drawArea.Refresh()));
+            }
+        }
+
+        /// <summary>
+        /// 设置页面背景：PageSetFrm给出的图片或纯色画布
+        /// </summary>
+        public void SetBackground(PageSetFrm frm)
+        {
+            drawArea.isLoadBackgroudImage = !frm.IsCancelImage;
+            drawArea.backGroudColor = frm.ColorM;
+            drawArea.drawAreaDoc.Image = frm.MBitmap;
+            drawArea.drawAreaDoc.isbackimg = true;
+            drawArea.Refresh();
+        }
+
+        /// <summary>
+        /// 粘贴页面：取复制时的背景及缩放，并粘贴复制的全部图形
+        /// </summary>
+        public void PasteFromCopy()
+        {
+            if (bmp_copy != null)
+            {
+                drawArea.drawAreaDoc.Image = bmp_copy;
+            }
+            if (toolStripCbZoom_copy != null)
+            {
+                drawArea.drawAreaDoc.OverZoom(toolStripCbZoom, toolStripCbZoom_copy.Text);
+            }
+            drawArea.drawAreaDoc.OnPasteObject(true);
+        }
+
+        #region 保存与加载
+        public override void AddInsertCommand(DigSqlite msqlite)
+        {
+            GSQLiteCommand cmd = new GSQLiteCommand();
+            cmd.GCommandText = "INSERT INTO TB_PAGE(PAGE_ID,title,TYPE,BOX_X,BOX_Y,BOX_WIDTH,BOX_HEIGHT,ZOOM,BACK_COLOR,BACK_IMAGE,IS_IMAGE) "
+                + "VALUES(@pageid,@title,@type,@x,@y,@width,@height,@zoom,@backcolor,@backimage,@isimage)";
+            Rectangle box = drawArea.drawAreaDoc.drawing.BoundingBox;
+            cmd.ParametersAddWithValue("@pageid", PageId);
+            cmd.ParametersAddWithValue("@title", TitleName);
+            cmd.ParametersAddWithValue("@type", (int)PageType);
+            cmd.ParametersAddWithValue("@x", box.X);
+            cmd.ParametersAddWithValue("@y", box.Y);
+            cmd.ParametersAddWithValue("@width", box.Width);
+            cmd.ParametersAddWithValue("@height", box.Height);
+            cmd.ParametersAddWithValue("@zoom", toolStripCbZoom.Text);
+            cmd.ParametersAddWithValue("@backcolor", drawArea.backGroudColor.ToArgb());
+            byte[] image = null;
+            if (drawArea.drawAreaDoc.Image != null)
+            {
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    drawArea.drawAreaDoc.Image.Save(ms, ImageFormat.Png);
+                    image = ms.ToArray();
+                }
+            }
+            cmd.ParametersAddWithValue("@backimage", image);
+            cmd.ParametersAddWithValue("@isimage", drawArea.isLoadBackgroudImage ? 1 : 0);
+            msqlite.InsertIntoSQLiteCmdList(cmd);
+            drawArea.drawAreaDoc.SaveToSqlite(msqlite);
+        }
+
+        public override void LoadDataFromSqlite(MeetNode meet, DataRow dRow)
+        {
+            PageId = Convert.ToInt32(dRow["PAGE_ID"]);
+            TitleName = dRow["title"].ToString();
+            drawArea.isLoadBackgroudImage = Convert.ToInt32(dRow["IS_IMAGE"]) == 1;
+            drawArea.backGroudColor = Color.FromArgb(Convert.ToInt32(dRow["BACK_COLOR"]));
+            if (dRow["BACK_IMAGE"] is byte[] image)
+            {
+                drawArea.drawAreaDoc.Image = new Bitmap(new MemoryStream(image));
+                drawArea.drawAreaDoc.isbackimg = true;
+            }
+            drawArea.drawAreaDoc.LoadUIFromSqlite(meet, PageId, TitleName);
+            if (!string.IsNullOrEmpty(PageZoom))
+            {
+                drawArea.drawAreaDoc.OverZoom(toolStripCbZoom, PageZoom);
+            }
+            drawArea.drawAreaDoc.drawing.SetPositionX(PageRect.X);
+            drawArea.drawAreaDoc.drawing.SetPositionY(PageRect.Y);
+        }
+        #endregion
+
+        #region 会议运行时的页面响应（由会议节点转给绘图区）
+        public override void OnDataRecv(string hex) { drawArea.OnDataRecv(hex); }
+        public override void OnMicAction(string hex) { drawArea.OnMicAction(hex); }
+        public override void OnMicSignAction(int micId) { drawArea.OnMicSignAction(micId); }
+        public override void OnMicUnSignAction(int micId) { drawArea.OnMicUnSignAction(micId); }
+        public override void OnChangetype(string model) { drawArea.OnChangetype(model); }
+        public override void OnRefresh() { drawArea.Refresh(); }
+        public override void OnMiconline(bool flag, string hex) { drawArea.OnMiconline(flag, hex); }
+        public override void OnMiconline(bool flag, int micId, bool online) { drawArea.OnMiconline(flag, micId, online); }
+        public override int Pagegetmicnum() { return drawArea.Drawgetmicnum(); }
+        public override void InitTicket() { drawArea.InitTick(); }
+        public override void EnterSign() { drawArea.OnEnterSign(); }
+        public override void OnEndVoteChangeImage() { drawArea.EndOfVoteChangeImage(); }
+        public override void CheckVoteResult() { drawArea.VoteResult(); }
+        public override DataTable OnEndVote(string msg) { return drawArea.EndOfVote(msg); }
+        public override DataTable OnEndSign() { return drawArea.EndOfSign(); }
+        public override void SingChangeMicId(int newId, int oldId, string cuinfo) { drawArea.SingChangeMicId(newId, oldId, cuinfo); }
+        public override void SingleChangeImage(int oldId, int Id) { drawArea.SingleChangeImage(oldId, Id); }
+        public override void SendPicture(Bitmap image) { drawArea.OnSendPicture(image); }
+        public override void OnUpdeStatis(int one, int two, int three, int four, int five, bool is_CurrentRe = false) { drawArea.OnUpdeStatis(one, two, three, four, five, is_CurrentRe); }
+        public override void OnUpdateRectangle(int id, string name, string position, string sex, string oldinfo) { drawArea.OnUpdateRectangle(id, name, position, sex, oldinfo); }
+        public override int OnUpDestCard(ref int updatacount) { return drawArea.OnUpdateDestCard(ref updatacount); }
+        public override string OngetIDs(ref string idlst) { return drawArea.Ongetids(ref idlst); }
+        public override void OnUpdeDynamicText(int one, int two, int three, int four, int five, int people, bool flag = true)
+        {
+            if (flag)
+            {
+                drawArea.OnUpdeDynamicText(one, two, three, four, five, people);
+            }
+            else
+            {
+                drawArea.OnUpdeDynamicText2(one, two, three, four, five);
+            }
+        }
+        public override int OnHostIsonly() { return drawArea.OnHostIsonly(); }
+        public override int OnApplyListIsonly() { return drawArea.OnApplyListIsonly(); }
+        public override void OnVoteStatis(string msg, bool 显示投票结果 = false) { drawArea.OnVoteStatis(msg); }
+        public override void OnMickFunction(string msg, int n) { drawArea.OnMickFunc(msg, n); }
+        public override string MatchUnit(bool Arg, string id_name) { return drawArea.Matct(Arg, id_name); }
+        public override void ChangeWaterImage(string id) { drawArea.WaterImage(id); }
+        public override List<ShowData> GetMikeInfo(List<ShowData> listinfo) { return drawArea.MikeInfo(listinfo); }
+        public override void MikeTotal() { drawArea.MikeTotal(); }
+        public override int GetUnitTotal() { return drawArea.GetUnitTotal(); }
+        public override void MikeBreakdown(bool flag, Dictionary<int, BackSendObj> breakDownMicDict) { drawArea.OnBreakdown(flag, breakDownMicDict); }
+        public override void ICSign(bool flag, bool isSign, int micID) { drawArea.ICSign(flag, isSign, micID); }
+        public override List<string> GetStaticTextList() { return drawArea.GetStaticTextList(); }
+        public override void RefreshLanauge() { drawArea.refreshLangaue(); }
+        public override void AutoConnect(string ip) { drawArea.AutoConnect(ip); }
+        public override void OnAudioVolume(string ip, string[] volumes) { drawArea.OnAudioVolume(ip, volumes); }
+        public override void OnAudioVolume(string ip, string volume) { drawArea.OnAudioVolume(ip, volume); }
+        public override void OnSignalBatch(List<string> singalBatchList) { drawArea.OnSignalBatch(singalBatchList); }
+        public override void UpdateApplyList() { drawArea.UpdateApplyList(); }
+        public override void OnIcCardHandle(int id) { drawArea.IcCardHandle(id); }
+        public override void FirstMikeState(string msg) { drawArea.FirstMike(msg); }
+        public override void FirstHostMode(string msg) { drawArea.FirstMode(msg); }
+        public override void FirstHostArgs(string msg) { drawArea.FirstHostArgs(msg); }
+        public override void OnRefreshArea() { drawArea.RefreshArea(); }
+        public override bool DrawButtonState() { return drawArea.ButtonState(); }
+        public override bool DrawHostState(string votemode) { return drawArea.Hoststate(votemode); }
+        public override void OpenProjectChangButtonState(int id) { drawArea.OpenProjectButton(id); }
+        public override void CloseProjectChangeButtonState(int id) { drawArea.CloseProjectButton(id); }
+        public override void ClearGraphicsList() { drawArea.drawAreaDoc.GraphicsList.Clear(); }
+        #endregion
+
+        #region 工具栏
+        private void SelectTool(object sender, EventArgs e)
+        {
+            foreach (ToolStripButton button in toolButtons)
+            {
+                button.Checked = button == sender;
+            }
+            drawArea.ActiveTool = (DrawArea.DrawToolType)((ToolStripItem)sender).Tag;
+        }
+
+        private void toolStripCbZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            drawArea.OnCbZoomSelectedIndexChanged(toolStripCbZoom, sender, e);
+        }
+
+        private void toolStripCbZoom_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            drawArea.drawAreaDoc.OncbZoomKeyPress(toolStripCbZoom, sender, e);
+        }
+
+        private void toolStripSearch_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnSearch(toolStripSearchText.Text, toolStripSearchMatch.SelectedIndex);
+        }
+
+        private void toolStripSeat_Click(object sender, EventArgs e)
+        {
+            List<DrawRectangle> units = drawArea.drawAreaDoc.GraphicsList.Selection.OfType<DrawRectangle>().ToList();
+            if (units.Count == 0)
+            {
+                return;
+            }
+            SetSeat dlg = new SetSeat("Row", units[0].row);
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+            {
+                for (int i = 0; i < units.Count; i++)
+                {
+                    units[i].row = dlg.Row;
+                    units[i].number = dlg.Number + i;
+                }
+                drawArea.Refresh();
+            }
+        }
+        #endregion
+    }
+}
