@@ -487,7 +487,9 @@ namespace Code
             _VRPkey.Flush();
             _RegKey.Flush();
             // SHCNE_ASSOCCHANGED, so the shell picks up the new association without a restart.
-            SHChangeNotify(0x8000000, 0, IntPtr.Zero, IntPtr.Zero);
+            // The shell call exists only on the NT family of Windows.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SHChangeNotify(0x8000000, 0, IntPtr.Zero, IntPtr.Zero);
         }
 
         /// <summary>

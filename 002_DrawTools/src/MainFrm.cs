@@ -356,17 +356,7 @@ namespace DrawTools
 
         private void menuPageBackground_Click(object sender, EventArgs e)
         {
-            PageDrawFrom page = ActiveMdiChild as PageDrawFrom;
-            if (page == null)
-            {
-                return;
-            }
-            PageSetFrm frm = new PageSetFrm(this, page.drawArea.isLoadBackgroudImage);
-            if (frm.ShowDialog(this) == DialogResult.OK)
-            {
-                page.SetBackground(frm);
-                IsSave = false;
-            }
+            (ActiveMdiChild as BDigForm)?.OnPageOption(sender, e);
         }
 
         private void menuOnline_Click(object sender, EventArgs e)

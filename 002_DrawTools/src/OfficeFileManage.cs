@@ -1,17 +1,17 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using System.Data.OleDb;
 using System.Data;
 using Excel;
 using Code;
 using System.Linq;
 using NetCommunicate;
+using NPOI.SS.UserModel;
 
 namespace DrawTools
 {
     /// <summary>
-    /// Reads delegate details, and sign-in or vote results, from Excel sheets through OLE DB.
+    /// Reads delegate details, and sign-in or vote results, from Excel sheets through NPOI.
     /// </summary>
     class OfficeFileManage
     {
@@ -56,18 +56,6 @@ namespace DrawTools
         {
             try
             {
-                // HDR=YES makes the first row the column names. IMEX=1 reads mixed-type Jet
-                // columns as text. Any other version leaves strcon empty, so Open throws and the
-                // import returns false through the catch.
-                string strcon = "";
-                if (version == ExcelVersion.Excel8)
-                {
-                    strcon = "Provider=Microsoft.Jet.OleDb.4.0;data source=" + filenameurl + ";Extended Properties='Excel 8.0; HDR=YES; IMEX=1'";
-                }
-                if (version == ExcelVersion.Excel12)
-                {
-                    strcon = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filenameurl + ";Extended Properties='Excel 12.0 Xml;HDR=YES'";
-                }
                 string sColumns = "";
                 for (int i = 0; i < excelColumnNames.Count(); i++)
                 {                   
@@ -80,16 +68,8 @@ namespace DrawTools
                 // Remove(-1) throws and the import fails.
                 sColumns = sColumns.Remove(sColumns.Length - 1); 
 
-                // A worksheet is addressed as [name$], e.g. [Sheet1$].
-                string strCom = " select " + sColumns + " from [" + sheetName + "$]";
-                OleDbConnection strConn = new OleDbConnection(strcon);
-
-                strConn.Open();
-                DataSet ds = new DataSet();
-                OleDbDataAdapter adapter = new OleDbDataAdapter(strCom, strConn);
-                adapter.Fill(ds, "代表信息");
                 DrawRectangle unit = null;
-                DataTable table = ds.Tables[0];
+                DataTable table = ReadSheet(filenameurl, sheetName, sColumns.Split(','));
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
                     // Rows with an empty ID are skipped. A non-numeric ID makes Int32.Parse throw,
@@ -126,7 +106,7 @@ namespace DrawTools
                         }
                     }                   
                 }
-                ds.Dispose();
+                table.Dispose();
                 return true;
             }
             catch (Exception err)
@@ -145,17 +125,6 @@ namespace DrawTools
         {
             try
             {
-                string strcon = "";
-                if (version == ExcelVersion.Excel8)
-                {
-                    strcon = "Provider=Microsoft.Jet.OleDb.4.0;data source=" + filename + ";Extended Properties='Excel 8.0; HDR=YES; IMEX=1'";
-                }
-                if (version == ExcelVersion.Excel12)
-                {
-                    strcon = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename + ";Extended Properties='Excel 12.0 Xml;HDR=YES'";
-                }
-                // Checked after the connection string is built. strcon stays empty for an unknown
-                // version, and Open then fails into the catch.
                 if (!File.Exists(filename))
                 {
                     MessageBox.Show(filename, "not exist", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -184,27 +153,42 @@ namespace DrawTools
                 }
                 sColumns = sColumns.Remove(sColumns.Length - 1);
 
-                string strCom = "select " + sColumns + " from [" + SheetNam + "$]";
-                OleDbConnection strConn = new OleDbConnection(strcon);
-                
-                if(strConn.State == ConnectionState.Open)
-                {
-                    MessageBox.Show(LanguageHelper.get("office_file_manage_use_ing"), "Tip", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return null;
-                }
-                strConn.Open();
-
-                DataSet ds = new DataSet();
-                OleDbDataAdapter adapter = new OleDbDataAdapter(strCom, strConn);
-                adapter.Fill(ds);
-                System.Data.DataTable dt = ds.Tables[0];
-                return dt;
+                return ReadSheet(filename, SheetNam, sColumns.Split(','));
             }
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.ToString());
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Reads a sheet through NPOI, since OLE DB's Jet/ACE providers don't exist under Mono. As with
+        /// HDR=YES, the first row gives the column names; every value is read as text. Only the named
+        /// columns are kept, in their order. A name the sheet lacks makes ToTable throw, so the callers'
+        /// catch reports it as the OLE DB query did.
+        /// </summary>
+        private static DataTable ReadSheet(string filename, string sheet, string[] columns)
+        {
+            IWorkbook workbook;
+            using (FileStream fs = File.OpenRead(filename))
+                workbook = WorkbookFactory.Create(fs);
+            ISheet ws = workbook.GetSheet(sheet);
+            DataFormatter formatter = new DataFormatter();
+            DataTable dt = new DataTable();
+            IRow head = ws.GetRow(ws.FirstRowNum);
+            for (int c = 0; c < head.LastCellNum; c++)
+                dt.Columns.Add(formatter.FormatCellValue(head.GetCell(c)));
+            for (int r = ws.FirstRowNum + 1; r <= ws.LastRowNum; r++)
+            {
+                IRow row = ws.GetRow(r);
+                if (row == null) continue;
+                DataRow dr = dt.NewRow();
+                for (int c = 0; c < dt.Columns.Count; c++)
+                    dr[c] = formatter.FormatCellValue(row.GetCell(c));
+                dt.Rows.Add(dr);
+            }
+            return dt.DefaultView.ToTable(false, columns);
         }
     }
 }

@@ -226,6 +226,25 @@ namespace DrawTools
         public override void OpenProjectChangButtonState(int id) { drawArea.OpenProjectButton(id); }
         public override void CloseProjectChangeButtonState(int id) { drawArea.CloseProjectButton(id); }
         public override void ClearGraphicsList() { drawArea.drawAreaDoc.GraphicsList.Clear(); }
+        public override void OnUpdatDynamicMeetingInfo(int idx, string text) { drawArea.OnUpdatDynamicMeetingInfo(idx, text); }
+        public override void OnUpdatDynamicVoteCountdown(string discussion, string text) { drawArea.OnUpdatDynamicVoteCountdown(discussion, text); drawArea.Refresh(); }
+        public override void ShowNameOrPosition(bool showName, bool showPos) { drawArea.ShowNameOrPosition(showName, showPos); }
+        public override void SetMicNameToDynamicText(bool open, int micId, string name, string sex, bool isMaster) { drawArea.SetMicNameToDynamicText(open, micId, name, sex, isMaster); }
+        public override void SetButtonPageName(string oldName, string newName) { drawArea.SetButtonPageName(oldName, newName); }
+        public override void ProjectRefresh() { drawArea.Refresh(); }
+
+        /// <summary>
+        /// 页面属性：设置页面背景
+        /// </summary>
+        public override void OnPageOption(object sender, EventArgs e)
+        {
+            PageSetFrm frm = new PageSetFrm(ParentWin, drawArea.isLoadBackgroudImage);
+            if (frm.ShowDialog(this) == DialogResult.OK)
+            {
+                SetBackground(frm);
+                ParentWin.IsSave = false;
+            }
+        }
         #endregion
 
         #region 工具栏

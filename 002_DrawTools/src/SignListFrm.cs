@@ -341,10 +341,9 @@ namespace DrawTools
                 Point point = new Point();
                 // X is 1.5 times the primary work area width, which places the dialog to the right
                 // of the primary work area. For example, a 1920 × 1040 work area gives X 2880 and
-                // Y 104. WorkArea is in WPF device-independent units while DesktopLocation is in
-                // pixels, so on a scaled display the two differ.
-                point.X = (int)(1.5 * System.Windows.SystemParameters.WorkArea.Size.Width);
-                point.Y = (int)(0.1 * System.Windows.SystemParameters.WorkArea.Size.Height);
+                // Y 104.
+                point.X = (int)(1.5 * Screen.PrimaryScreen.WorkingArea.Width);
+                point.Y = (int)(0.1 * Screen.PrimaryScreen.WorkingArea.Height);
                 mSignDetailFrm.DesktopLocation = point;
                 mSignDetailFrm.StartPosition = FormStartPosition.Manual;
                 mSignDetailFrm.ShowDialog();
@@ -1268,7 +1267,7 @@ namespace DrawTools
 
             //Create the Xlsx file
 
-            t_Path += @"\" + t_Type + "-" + t_ApieceOfData.VotingTime + ".xlsx";//splicing
+            t_Path += Path.DirectorySeparatorChar + t_Type + "-" + t_ApieceOfData.VotingTime + ".xlsx";//splicing
 
             if (t_Path != "")//Confirm that the path is not empty, and export to that path
             {
@@ -1316,7 +1315,7 @@ namespace DrawTools
             }
             // The PDF is saved next to the workbook under the same base name. The workbook is
             // deleted after conversion, so only the PDF remains.
-            t_Path += @"\" + t_Type + "-" + t_ApieceOfData.VotingTime + ".pdf";//splicing
+            t_Path += Path.DirectorySeparatorChar + t_Type + "-" + t_ApieceOfData.VotingTime + ".pdf";//splicing
             //Derived excel supply pdf
             this.ConverterToPdf(Tpath, t_Path);
             //delete excel
@@ -1352,7 +1351,7 @@ namespace DrawTools
                     }
                 }
             }
-            t_Path += @"\" + t_Type + "-" + t_ApieceOfData.VotingTime + ".pdf";//splicing
+            t_Path += Path.DirectorySeparatorChar + t_Type + "-" + t_ApieceOfData.VotingTime + ".pdf";//splicing
             this.ConverterToPdf(Tpath, t_Path);
         }
 
@@ -1975,7 +1974,7 @@ namespace DrawTools
                 #endregion
 
                 //Create the Excel file
-                t_Path += @"\" + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".xlsx";
+                t_Path += Path.DirectorySeparatorChar + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".xlsx";
                 if (t_Path != "")//Confirm the path is not empty, will be exported to the path
                 {
                     // The merged file is named after Common.CurrentMeetingName plus a timestamp
@@ -2042,7 +2041,7 @@ namespace DrawTools
                 #endregion
 
                 //Create Excel file and create PDF file temporary save from Excel
-                string tempPath = t_Path + @"\" + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".xlsx";
+                string tempPath = t_Path + Path.DirectorySeparatorChar + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".xlsx";
                 if (tempPath != "")//Confirm the path is not empty, will be exported to the path
                 {
                     workbook.Save(tempPath);
@@ -2050,7 +2049,7 @@ namespace DrawTools
                 GC.Collect();
 
                 //Derived excel supply pdf
-                t_Path = t_Path + @"\" + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".pdf";
+                t_Path = t_Path + Path.DirectorySeparatorChar + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".pdf";
                 // The PDF name takes a fresh DateTime.Now, so it can be one second later than the
                 // temporary workbook's name.
                 this.ConverterToPdf(tempPath, t_Path);
@@ -2111,7 +2110,7 @@ namespace DrawTools
                 #endregion
 
                 //Create Excel file and create PDF file from Excel
-                string tempPath = t_Path + @"\" + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".xlsx";
+                string tempPath = t_Path + Path.DirectorySeparatorChar + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".xlsx";
                 if (tempPath != "")//Confirm the path is not empty, will be exported to the path
                 {
                     workbook.Save(tempPath);
@@ -2119,7 +2118,7 @@ namespace DrawTools
                 GC.Collect();
 
                 //Derived excel supply pdf
-                t_Path = t_Path + @"\" + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".pdf";
+                t_Path = t_Path + Path.DirectorySeparatorChar + Common.CurrentMeetingName + "-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".pdf";
                 // Here the merged workbook is kept beside the PDF.
                 this.ConverterToPdf(tempPath, t_Path);
 

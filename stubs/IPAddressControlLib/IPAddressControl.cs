@@ -201,7 +201,10 @@ namespace IPAddressControlLib
         {
             int v;
             if (int.TryParse(fields[idx].Text, out v) && v > 255)
+            {
                 fields[idx].Text = "255";
+                fields[idx].SelectionStart = 3;
+            }
         }
     }
 }

@@ -14,6 +14,14 @@ namespace DigMenuControl.Properties
             get { return defaultInstance; }
         }
 
+        public override void Save()
+        {
+            // Mono写入未改动过的设置时值为空，下次读出空串：保存前每项都赋值一次
+            foreach (SettingsProperty p in Properties)
+                this[p.Name] = this[p.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("192.168.10.100")]
         public string _LocalIP
         {

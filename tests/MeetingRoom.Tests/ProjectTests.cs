@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Code;
+using Code.DataInfo;
+using Code.DigFrm;
+using Code.Sqlite;
+using DrawTools;
+using Xunit;
+
+namespace MeetingRoom.Tests
+{
+    [Collection("program")]
+    public class ProjectTests
+    {
+        private readonly ProgramFixture p;
+
+        public ProjectTests(ProgramFixture fixture)
+        {
+            p = fixture;
+        }
+
+        /// <summary>
+        /// New project through the file menu's dialog; a locked project keeps its operator accounts.
+        /// </summary>
+        private string NewProject(string name, bool locked)
+        {
+            Ui.Answer<ProjectInfoSetFrm>(f =>
+            {
+                Ui.Type(f, "textBox_projectName", name);
+                Ui.Type(f, "textBox_projectLocation", p.Folder);
+                Ui.Find<CheckBox>(f, "checkBox1").Checked = locked;
+                Ui.Call(f, "checkBox1_Click", f, EventArgs.Empty);
+                Ui.Click(f, "btn_Project_OK");
+            });
+            Ui.Call(p.Main, "menuNewProject_Click", null, EventArgs.Empty);
+            return Path.Combine(p.Folder, name + ".dig");
+        }
+
+        /// <summary>
+        /// A blank meeting through the explorer and the meeting dialog.
+        /// </summary>
+        private MeetNode AddMeeting(string name)
+        {
+            Ui.Answer<MeetInfoFrm>(f =>
+            {
+                Ui.Type(f, "textBoxName", name);
+                Ui.Click(f, "buttonOK");
+            });
+            Ui.Call(p.Main.SolutionExplorer, "createNewMeet");
+            return (MeetNode)p.Root.ListNodeFindChirdByName(name);
+        }
+
+        private PageDrawFrom AddScenePage(MeetNode meet)
+        {
+            p.Main.SolutionExplorer.MineSelectNode = meet;
+            Ui.Call(p.Main.SolutionExplorer, "ContextNewPage_Click", null, EventArgs.Empty);
+            return meet.ListNodes.OfType<PageDrawFrom>().Last();
+        }
+
+        private static void AddPerson(MeetNode meet, int id, string name)
+        {
+            GSQLiteCommand cmd = new GSQLiteCommand();
+            cmd.GCommandText = "INSERT INTO TB_PERSON_INFO(ID,name,job) VALUES(@id,@name,@job)";
+            cmd.ParametersAddWithValue("@id", id);
+            cmd.ParametersAddWithValue("@name", name);
+            cmd.ParametersAddWithValue("@job", "代表");
+            meet.Sqlite.insert_db(new System.Collections.Generic.List<GSQLiteCommand> { cmd });
+        }
+
+        [Fact]
+        public void ProjectOfTwoMeetingsIsSavedToDigAndOpenedAgain()
+        {
+            string dig = NewProject("两次会议", true);
+            MeetNode first = AddMeeting("第一次会议");
+            MeetNode second = AddMeeting("第二次会议");
+            AddScenePage(first).TitleName = "主席台";
+            AddScenePage(second);
+            AddPerson(first, 1, "张三");
+            AddPerson(second, 2, "李四");
+            Ui.Call(p.Main, "menuSave_Click", null, EventArgs.Empty);
+            Assert.True(File.Exists(dig));
+
+            p.Root.instanceReset();
+            p.Root.clearOperUserInfo();
+            Assert.Empty(p.Root.ListNodes);
+            p.Main.OpenDig(dig);
+
+            Assert.Equal(new[] { "第一次会议", "第二次会议" }, p.Root.ListNodes.Select(n => n.TitleName).OrderBy(n => n));
+            MeetNode reopened = (MeetNode)p.Root.ListNodeFindChirdByName("第一次会议");
+            Assert.Equal("主席台", reopened.ListNodes.Single().TitleName);
+            Assert.Equal("主席台", reopened.Sqlite.GetTableTB_PAGE().Rows[0]["title"]);
+            Assert.Equal("张三", reopened.Sqlite.GetTableTB_PERSON_INFO("").Rows[0]["name"]);
+            Assert.Equal("李四", ((MeetNode)p.Root.ListNodeFindChirdByName("第二次会议")).Sqlite.GetTableTB_PERSON_INFO("").Rows[0]["name"]);
+            Assert.Equal(new[] { "root", "system", "user" }, p.Root.OperuserList.Select(u => u.UserName));
+        }
+    }
+}
