@@ -51,9 +51,9 @@ namespace DrawTools
             this.HeaderName,
             this.HeaderDate,
             this.HeaderVoteMode,
+            this.MeetingName,
             this.PassStatus,
-            this.TopicName,
-            this.MeetingName});
+            this.TopicName});
             this.listView_SignVote.Dock = System.Windows.Forms.DockStyle.Top;
             this.listView_SignVote.Font = new System.Drawing.Font("Arial", 11F);
             this.listView_SignVote.FullRowSelect = true;

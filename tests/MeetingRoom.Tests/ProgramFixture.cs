@@ -87,10 +87,27 @@ namespace MeetingRoom.Tests
     {
         public static void Answer<T>(Action<T> answer) where T : Form
         {
+            Answer(f => true, answer);
+        }
+
+        /// <summary>
+        /// Closes the next message box, handing its text to the test first.
+        /// </summary>
+        public static void DismissMessage(Action<string> read = null)
+        {
+            Answer<Form>(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                read?.Invoke(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string);
+                f.Close();
+            });
+        }
+
+        public static void Answer<T>(Func<T, bool> which, Action<T> answer) where T : Form
+        {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && which(f));
                 if (form != null)
                 {
                     timer.Dispose();
