@@ -163,12 +163,12 @@ namespace DrawTools
             contextMenu.Items[22].Text = Code.LanguageHelper.get("draw_area_select_all");
 
             // The arc submenu is filled in the order up, down, right, left. Its dropdown indexes 0
-            // to 3 follow that order, not the order of the text keys.
+            // to 3 follow that order.
             ToolStripMenuItem arcItem = contextMenu.Items[7] as ToolStripMenuItem;
             arcItem.DropDownItems[0].Text = Code.LanguageHelper.get("draw_area_arc_top");
             arcItem.DropDownItems[1].Text = Code.LanguageHelper.get("draw_area_arc_bottom");
-            arcItem.DropDownItems[2].Text = Code.LanguageHelper.get("draw_area_arc_left");
-            arcItem.DropDownItems[3].Text = Code.LanguageHelper.get("draw_area_arc_right");
+            arcItem.DropDownItems[2].Text = Code.LanguageHelper.get("draw_area_arc_right");
+            arcItem.DropDownItems[3].Text = Code.LanguageHelper.get("draw_area_arc_left");
         }
 
         public string TitleName
@@ -1442,11 +1442,11 @@ namespace DrawTools
             }
             else if (e.Control && e.KeyCode == Keys.C)
             {
-                return;
+                CopyToolStripMenuItem_Click(sender, e);
             }
             else if (e.Control && e.KeyCode == Keys.V)
             {
-                return;
+                PasteToolStripMenuItem_Click(sender, e);
             }
             else if (e.Control && e.KeyCode == Keys.A)
             {

@@ -2012,7 +2012,7 @@ namespace DrawTools
                 else if (dt.Rows.Count==1)
                 {
                     int imageId;
-                    int.TryParse(dt.Rows[0]["id"]?.ToString(), out imageId);
+                    int.TryParse(dt.Rows[0]["MICID"]?.ToString(), out imageId);
                     dttemp = meet.Sqlite.GetDataTable("select id,picture from TB_PERSON_IMG where id =" + imageId.ToString());
                     }
                 for (int i = 0; i < dt.Rows.Count; i++)

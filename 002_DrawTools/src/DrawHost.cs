@@ -17,7 +17,7 @@ namespace DrawTools
     {
         private const String entryHost = "Host";
         
-        Bitmap bm = new Bitmap(Application.StartupPath + "\\Picture\\Host.png");
+        Bitmap bm = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "Picture", "Host.png"));
 
         public enum ConnectState
         {

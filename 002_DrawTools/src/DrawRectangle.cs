@@ -120,6 +120,27 @@ namespace DrawTools
         }
 
         /// <summary>
+        /// 右键菜单：单元权限、给选中的单元发短消息、设置排号
+        /// </summary>
+        public override void InitContextMenu()
+        {
+            contextMenu.Items.Clear();
+            contextMenu.Items.Add(LanguageHelper.get("draw_rectangle_right_menu_property"), null, (s, e) => new ObjectProperty(this, RootNodeSingle.GetInstance()).ShowDialog());
+            contextMenu.Items.Add(LanguageHelper.get("draw_rectangle_right_menu_short_msg"), null, (s, e) => new MsgDlg(ParentControl).ShowDialog());
+            contextMenu.Items.Add(LanguageHelper.get("draw_rectangle_right_menu_set_row"), null, (s, e) => SetRowOrNumber("Row"));
+            contextMenu.Items.Add(LanguageHelper.get("draw_rectangle_right_menu_set_number"), null, (s, e) => SetRowOrNumber("Number"));
+        }
+
+        private void SetRowOrNumber(string type)
+        {
+            SetSeat dlg = new SetSeat(type, type == "Row" ? row : number);
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                if (type == "Row") row = dlg.Row; else number = dlg.Number;
+            }
+        }
+
+        /// <summary>
         /// 发言管理时点击单元：打开或关闭它的话筒，状态由主机的回报更新
         /// </summary>
         public void OnMouseDown(int x, int y)

@@ -109,7 +109,7 @@ namespace DrawTools
             this.fonSize = size;
             this.Color = textColor;
             this.nStyle = n;
-            this.ip = "255.255.255.255";
+            this.ip = ip;
             this.isVertical = isVertical;
             this.isMaster = isMaster;
         }
@@ -141,7 +141,7 @@ namespace DrawTools
             PointHostDialog phDialog = new PointHostDialog(ParentControl.GetHostList(), ip, isMaster);
             if (phDialog.ShowDialog() == DialogResult.OK)
             {
-                ip = "255.255.255.255";
+                ip = phDialog.IP;
                 isMaster = phDialog.IsMaster;
                 // Redraws the whole parent area so the change shows at once.
                 Refresh();

@@ -114,6 +114,11 @@ namespace DrawTools
 
         private void ProjectionFrm_Paint(object sender, PaintEventArgs e)
         {
+            // Word/PDF页面：当前页按比例缩放后画在窗体中央
+            if (Projective_type != EPageType.WORDPDF_PAGE || pdfbmp == null) return;
+            float scale = System.Math.Min(ClientSize.Width / PDFrf.Width, ClientSize.Height / PDFrf.Height) * scalVal;
+            e.Graphics.Clear(BackColor);
+            e.Graphics.DrawImage(pdfbmp, (ClientSize.Width - PDFrf.Width * scale) / 2, (ClientSize.Height - PDFrf.Height * scale) / 2, PDFrf.Width * scale, PDFrf.Height * scale);
         }
 
         public void SetGraphicslist(DrawArea m_draw)
@@ -127,6 +132,7 @@ namespace DrawTools
             pdfbmp = bmp;
             PDFrf = m_rf;
             Projective_type = EPageType.WORDPDF_PAGE;
+            this.Invalidate();
         }
 
         public void ZoomOut()

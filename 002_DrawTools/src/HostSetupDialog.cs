@@ -91,9 +91,10 @@ namespace DrawTools
             // 配置命令每次连接重新生成
             sendConfigList.Clear();
             host.SendHostConfigure();
-            host.DigConnect(host.ip);
+            // 先显示正在连接：DigConnect 等待的200ms里可能已经连上
             host.ConState = DrawHost.ConnectState.Connecting;
             ShowState(host.ConState);
+            host.DigConnect(host.ip);
         }
 
         private void btnDisconnect_Click(object sender, EventArgs e)

@@ -33,6 +33,9 @@ namespace DrawTools
             SolutionExplorer.Show();
             Controls.SetChildIndex(SolutionExplorer, 0);
             Showinfo._showinf.SetMainStatusBarLabel += OnSetStatusBarLabel;
+            // 主窗口激活时才刷新音量表（BackSendInfo.SetVolume）
+            Activated += (s, e) => isActive = true;
+            Deactivate += (s, e) => isActive = false;
             LanguageHelper.SetLang(LanguageHelper.LANG, this, GetType(), false);
             enablebtn(false);
             OnChageMainUIOfLoginType();
@@ -90,12 +93,23 @@ namespace DrawTools
         }
 
         /// <summary>
-        /// 打开.dig工程：先读出文件头的用户列表（4字节长度+序列化的用户），再由根节点解包各会议数据库
+        /// 打开模板或工程文件：模板复制为当前工程的.dig（尚无工程时以该文件为工程），
+        /// 先读出文件头的用户列表（4字节长度+序列化的用户），再由根节点解包各会议数据库
         /// </summary>
         public override void OpenDig(string templateFilePath)
         {
+            if (string.IsNullOrEmpty(RootNodeSingle.ProjectName))
+            {
+                RootNodeSingle.ProjectPath = Path.GetDirectoryName(Path.GetFullPath(templateFilePath));
+                RootNodeSingle.ProjectName = Path.GetFileNameWithoutExtension(templateFilePath);
+            }
+            string dig = Path.GetFullPath(Path.Combine(RootNodeSingle.ProjectPath, RootNodeSingle.ProjectName + ".dig"));
+            if (Path.GetFullPath(templateFilePath) != dig)
+            {
+                File.Copy(templateFilePath, dig, true);
+            }
             List<OperUserInfo> users = new List<OperUserInfo>();
-            using (FileStream fs = new FileStream(templateFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (FileStream fs = new FileStream(dig, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 byte[] lengthBytes = new byte[4];
                 fs.Read(lengthBytes, 0, 4);
@@ -108,8 +122,6 @@ namespace DrawTools
                 }
                 RootNodeSingle.userLength = 4 + length;
             }
-            RootNodeSingle.ProjectPath = Path.GetDirectoryName(Path.GetFullPath(templateFilePath));
-            RootNodeSingle.ProjectName = Path.GetFileNameWithoutExtension(templateFilePath);
             RootNodeSingle.SetUserlist(users);
             if (RootNodeSingle.LoadFromSqliteDatabase(this, ELoginType.PROJECT_USER_LOGIN))
             {
@@ -124,7 +136,19 @@ namespace DrawTools
             BDigForm page;
             if (pageType == EPageType.WORDPDF_PAGE)
             {
-                return null;
+                PdfSetFrm frm = new PdfSetFrm(this);
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                {
+                    return null;
+                }
+                page = NewPage(pageType);
+                page.TitleName = Path.GetFileNameWithoutExtension(frm.MPdfPath);
+                if (!((PdfPageFrom)page).LoadDocument(frm.MPdfPath))
+                {
+                    page.Dispose();
+                    return null;
+                }
+                return AddNewPage(mNode, page);
             }
             page = NewPage(pageType);
             page.TitleName = NewPageName(mNode, LanguageHelper.get("main_frm_new_scene_page"));
@@ -155,7 +179,7 @@ namespace DrawTools
 
         private BDigForm NewPage(EPageType pageType)
         {
-            BDigForm page = new PageDrawFrom(this);
+            BDigForm page = pageType == EPageType.WORDPDF_PAGE ? new PdfPageFrom(this) : (BDigForm)new PageDrawFrom(this);
             page.PageType = pageType;
             page.MdiParent = this;
             return page;
@@ -164,6 +188,7 @@ namespace DrawTools
         private BDigForm AddNewPage(MeetNode mNode, BDigForm page)
         {
             string errMsg;
+            page.PageId = mNode.ListNodes.OfType<BDigForm>().Select(p => p.PageId).DefaultIfEmpty(0).Max() + 1;
             if (!RootNodeSingle.AddPage(mNode, page, out errMsg))
             {
                 MessageBox.Show(errMsg);
@@ -198,14 +223,24 @@ namespace DrawTools
             statusProgress.Visible = on;
         }
 
+        /// <summary>
+        /// 结束在线检测：各页面的单元回到会议状态
+        /// </summary>
         public override void exitonline()
         {
             OnSetStatusBarLabel("Online", string.Empty);
+            foreach (BDigForm page in RootNodeSingle.CurMeet?.ListNodes.OfType<BDigForm>() ?? Enumerable.Empty<BDigForm>())
+                page.OnMiconline(false, null);
         }
 
+        /// <summary>
+        /// 结束故障检测：各页面的单元清除故障显示
+        /// </summary>
         public override void exitbreakdown()
         {
             OnSetStatusBarLabel("Breakdown", string.Empty);
+            foreach (BDigForm page in RootNodeSingle.CurMeet?.ListNodes.OfType<BDigForm>() ?? Enumerable.Empty<BDigForm>())
+                page.MikeBreakdown(false, null);
         }
 
         public override void exiticsign()
@@ -267,6 +302,7 @@ namespace DrawTools
             OpenFileDialog ofd = new OpenFileDialog { Filter = "*.dig|*.dig" };
             if (ofd.ShowDialog(this) == DialogResult.OK)
             {
+                RootNodeSingle.ProjectName = null;
                 OpenDig(ofd.FileName);
             }
         }
@@ -298,6 +334,7 @@ namespace DrawTools
         {
             RootNodeSingle.ProjectName = frm.ProjName;
             RootNodeSingle.ProjectPath = frm.ProjLoaction;
+            Directory.CreateDirectory(frm.ProjLoaction);
             RootNodeSingle.ProjectMemo = frm.ProjMemo;
             m_isLock = frm.islock;
             Save();

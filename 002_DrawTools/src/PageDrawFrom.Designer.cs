@@ -8,6 +8,7 @@ namespace DrawTools
     {
         public DrawArea drawArea;
         private ToolStrip toolStrip;
+        private ToolStrip toolStripEdit;
         public ToolStripComboBox toolStripCbZoom;
         private ToolStripTextBox toolStripSearchText;
         private ToolStripComboBox toolStripSearchMatch;
@@ -18,10 +19,12 @@ namespace DrawTools
         {
             this.drawArea = new DrawArea();
             this.toolStrip = new ToolStrip();
+            this.toolStripEdit = new ToolStrip();
             this.toolStripCbZoom = new ToolStripComboBox();
             this.toolStripSearchText = new ToolStripTextBox();
             this.toolStripSearchMatch = new ToolStripComboBox();
             this.toolStrip.SuspendLayout();
+            this.toolStripEdit.SuspendLayout();
             this.SuspendLayout();
             // 
             // toolStrip：绘图工具
@@ -42,10 +45,12 @@ namespace DrawTools
             AddTool("toolBeepBtn", "蜂鸣", DrawArea.DrawToolType.BeepBtn);
             AddTool("toolSpeakCtrl", "发言控制", DrawArea.DrawToolType.SpeakCtrl);
             AddTool("toolApplyList", "申请列表", DrawArea.DrawToolType.ApplyList);
-            AddTool("toolTemplate", "模板", DrawArea.DrawToolType.Template);
             AddTool("toolDrag", "平移", DrawArea.DrawToolType.Drag);
             AddTool("toolZoomSelection", "区域缩放", DrawArea.DrawToolType.ZoomSelection);
-            this.toolStrip.Items.Add(new ToolStripSeparator());
+            // 
+            // toolStripEdit：编辑、缩放、排列、查找
+            // 
+            this.toolStripEdit.Name = "toolStripEdit";
             AddCommand("toolUndo", "撤销", (s, e) => drawArea.Undo());
             AddCommand("toolRedo", "重做", (s, e) => drawArea.Redo());
             AddCommand("toolZoomIn", "放大", (s, e) => drawArea.drawAreaDoc.OnZoomIn(s, e));
@@ -56,8 +61,8 @@ namespace DrawTools
             this.toolStripCbZoom.Text = "100%";
             this.toolStripCbZoom.SelectedIndexChanged += new EventHandler(this.toolStripCbZoom_SelectedIndexChanged);
             this.toolStripCbZoom.KeyPress += new KeyPressEventHandler(this.toolStripCbZoom_KeyPress);
-            this.toolStrip.Items.Add(this.toolStripCbZoom);
-            this.toolStrip.Items.Add(new ToolStripSeparator());
+            this.toolStripEdit.Items.Add(this.toolStripCbZoom);
+            this.toolStripEdit.Items.Add(new ToolStripSeparator());
             alignItems.Add(AddCommand("toolAlign", "水平对齐", (s, e) => drawArea.drawAreaDoc.OnAlignTool()));
             alignItems.Add(AddCommand("toolValign", "垂直对齐", (s, e) => drawArea.drawAreaDoc.OnValignTool()));
             alignItems.Add(AddCommand("toolEqualHSpace", "水平等距", (s, e) => drawArea.drawAreaDoc.OnEqualHSpaceTool()));
@@ -66,20 +71,20 @@ namespace DrawTools
             layout.DropDownItems.Add("矩阵排列单元", null, (s, e) => drawArea.drawAreaDoc.CreateUnitMatrix()).Name = "toolUnitMatrix";
             layout.DropDownItems.Add("椭圆排列单元", null, (s, e) => drawArea.drawAreaDoc.CreateUnitEclipse()).Name = "toolUnitEclipse";
             layout.DropDownItems.Add("单元重新编号", null, (s, e) => drawArea.drawAreaDoc.OnModifyID()).Name = "toolModifyID";
-            layout.DropDownItems.Add("设置排号", null, this.toolStripSeat_Click).Name = "toolSeat";
             layout.DropDownItems.Add("导入人员(Excel)", null, (s, e) => drawArea.drawAreaDoc.OnImportExcel()).Name = "toolImportExcel";
+            layout.DropDownItems.Add("导入照片", null, this.toolStripImportImage_Click).Name = "toolImportImage";
             layout.DropDownItems.Add("导出单元(Excel)", null, (s, e) => drawArea.drawAreaDoc.OnExportExcel()).Name = "toolExportExcel";
             layout.DropDownItems.Add("表决结果", null, (s, e) => drawArea.showVotingResult()).Name = "toolVotingResult";
-            this.toolStrip.Items.Add(layout);
+            this.toolStripEdit.Items.Add(layout);
             this.toolStripSearchText.Name = "toolStripSearchText";
             this.toolStripSearchMatch.Name = "toolStripSearchMatch";
             this.toolStripSearchMatch.DropDownStyle = ComboBoxStyle.DropDownList;
             this.toolStripSearchMatch.Items.AddRange(new object[] { "ID", "姓名", "排|号" });
             this.toolStripSearchMatch.SelectedIndex = 0;
-            this.toolStrip.Items.Add(this.toolStripSearchText);
-            this.toolStrip.Items.Add(this.toolStripSearchMatch);
+            this.toolStripEdit.Items.Add(this.toolStripSearchText);
+            this.toolStripEdit.Items.Add(this.toolStripSearchMatch);
             AddCommand("toolSearch", "查找", this.toolStripSearch_Click);
-            this.toolStrip.Items.Add(new ToolStripDropDownButton("页面") { Name = "toolPage", DropDown = this.TabPageContextMenuStrip });
+            this.toolStripEdit.Items.Add(new ToolStripDropDownButton("页面") { Name = "toolPage", DropDown = this.TabPageContextMenuStrip });
             // 
             // drawArea
             // 
@@ -90,10 +95,13 @@ namespace DrawTools
             // 
             this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Controls.Add(this.drawArea);
+            this.Controls.Add(this.toolStripEdit);
             this.Controls.Add(this.toolStrip);
             this.Name = "PageDrawFrom";
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
+            this.toolStripEdit.ResumeLayout(false);
+            this.toolStripEdit.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -110,7 +118,7 @@ namespace DrawTools
         {
             ToolStripButton button = new ToolStripButton(text) { Name = name };
             button.Click += click;
-            this.toolStrip.Items.Add(button);
+            this.toolStripEdit.Items.Add(button);
             return button;
         }
     }

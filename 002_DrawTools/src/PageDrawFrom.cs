@@ -56,6 +56,15 @@ namespace DrawTools
             }
         }
 
+        /// <summary>
+        /// 登录方式改变：只有工程模式可以放置图形，其他方式收起绘图工具
+        /// </summary>
+        protected override void SetToolBar()
+        {
+            toolStrip.Visible = LoginType == ELoginType.PROJECT_USER_LOGIN;
+            drawArea.ActiveTool = DrawArea.DrawToolType.Pointer;
+        }
+
         public void OnExecutedMainFrmSacaleCombox(SacaleComboxEventArgrs e)
         {
             toolStripCbZoom.Text = e.ComboxValue;
@@ -107,7 +116,7 @@ namespace DrawTools
             }
             if (toolStripCbZoom_copy != null)
             {
-                drawArea.drawAreaDoc.OverZoom(toolStripCbZoom, toolStripCbZoom_copy.Text);
+                drawArea.drawAreaDoc.OverZoom(null, toolStripCbZoom_copy.Text.Replace("%", ""));
             }
             drawArea.drawAreaDoc.OnPasteObject(true);
         }
@@ -154,13 +163,15 @@ namespace DrawTools
                 drawArea.drawAreaDoc.Image = new Bitmap(new MemoryStream(image));
                 drawArea.drawAreaDoc.isbackimg = true;
             }
-            drawArea.drawAreaDoc.LoadUIFromSqlite(meet, PageId, TitleName);
+            // 先恢复背景的缩放和位置（BOX_X、BOX_Y 是背景框的左上角，滚动时为负），再加载图形：
+            // 图形存的是在这个背景框下的位置
             if (!string.IsNullOrEmpty(PageZoom))
             {
-                drawArea.drawAreaDoc.OverZoom(toolStripCbZoom, PageZoom);
+                drawArea.drawAreaDoc.OverZoom(null, PageZoom.Replace("%", ""));
             }
-            drawArea.drawAreaDoc.drawing.SetPositionX(PageRect.X);
-            drawArea.drawAreaDoc.drawing.SetPositionY(PageRect.Y);
+            drawArea.drawAreaDoc.drawing.SetPositionX(-PageRect.X);
+            drawArea.drawAreaDoc.drawing.SetPositionY(-PageRect.Y);
+            drawArea.drawAreaDoc.LoadUIFromSqlite(meet, PageId, TitleName);
         }
         #endregion
 
@@ -207,7 +218,7 @@ namespace DrawTools
         public override List<ShowData> GetMikeInfo(List<ShowData> listinfo) { return drawArea.MikeInfo(listinfo); }
         public override void MikeTotal() { drawArea.MikeTotal(); }
         public override int GetUnitTotal() { return drawArea.GetUnitTotal(); }
-        public override void MikeBreakdown(bool flag, Dictionary<int, BackSendObj> breakDownMicDict) { drawArea.OnBreakdown(flag, breakDownMicDict); }
+        public override void MikeBreakdown(bool flag, Dictionary<int, BackSendObj> breakDownMicDict) { drawArea.OnBreakdown(flag, breakDownMicDict, BackSendInfo.getInstance().CheckCount); }
         public override void ICSign(bool flag, bool isSign, int micID) { drawArea.ICSign(flag, isSign, micID); }
         public override List<string> GetStaticTextList() { return drawArea.GetStaticTextList(); }
         public override void RefreshLanauge() { drawArea.refreshLangaue(); }
@@ -234,11 +245,25 @@ namespace DrawTools
         public override void ProjectRefresh() { drawArea.Refresh(); }
 
         /// <summary>
+        /// 资源管理器"显示页面"：打开工程时加载的页面尚未显示，在这里显示并重画
+        /// </summary>
+        public override void OnPaint()
+        {
+            Show();
+            drawArea.Refresh();
+        }
+
+        /// <summary>
         /// 页面属性：设置页面背景
         /// </summary>
         public override void OnPageOption(object sender, EventArgs e)
         {
             PageSetFrm frm = new PageSetFrm(ParentWin, drawArea.isLoadBackgroudImage);
+            // 对话框显示当前背景的大小和颜色，尚无背景时为绘图区的大小
+            Size size = drawArea.drawAreaDoc.Image != null ? drawArea.drawAreaDoc.Image.Size : drawArea.Size;
+            frm.OldImgWidth = size.Width;
+            frm.OldImgHeight = size.Height;
+            frm.OldImgColor = drawArea.backGroudColor;
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 SetBackground(frm);
@@ -272,22 +297,37 @@ namespace DrawTools
             drawArea.drawAreaDoc.OnSearch(toolStripSearchText.Text, toolStripSearchMatch.SelectedIndex);
         }
 
-        private void toolStripSeat_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 导入照片：文件名为人员的ID或姓名，存为该人员的照片，页面上的照片图块随之更新
+        /// </summary>
+        private void toolStripImportImage_Click(object sender, EventArgs e)
         {
-            List<DrawRectangle> units = drawArea.drawAreaDoc.GraphicsList.Selection.OfType<DrawRectangle>().ToList();
-            if (units.Count == 0)
+            importImageSet set = new importImageSet();
+            OpenFileDialog ofd = new OpenFileDialog { Multiselect = true, Filter = "Image Files|*.jpg;*.jpeg;*.bmp;*.png" };
+            if (set.ShowDialog(this) != DialogResult.OK || ofd.ShowDialog(this) != DialogResult.OK)
             {
                 return;
             }
-            SetSeat dlg = new SetSeat("Row", units[0].row);
-            if (dlg.ShowDialog(this) == DialogResult.OK)
+            DataTable persons = Model_mynode.Sqlite.DatabasePopulation_Personnel();
+            foreach (string file in ofd.FileNames)
             {
-                for (int i = 0; i < units.Count; i++)
+                string key = Path.GetFileNameWithoutExtension(file);
+                int id;
+                if (set.isName)
                 {
-                    units[i].row = dlg.Row;
-                    units[i].number = dlg.Number + i;
+                    DataRow person = persons.Rows.Cast<DataRow>().FirstOrDefault(r => r["name"].ToString() == key);
+                    if (person == null)
+                    {
+                        continue;
+                    }
+                    id = Convert.ToInt32(person["ID"]);
                 }
-                drawArea.Refresh();
+                else if (!int.TryParse(key, out id))
+                {
+                    continue;
+                }
+                Model_mynode.Sqlite.SaveLst_bmp(File.ReadAllBytes(file), id, true);
+                Model_mynode.m_MyEvent.OnChangePic(new Bitmap(new MemoryStream(File.ReadAllBytes(file))), id);
             }
         }
         #endregion

@@ -71,6 +71,9 @@ namespace MeetingRoom.Tests
                 Assert.Equal(LanguageHelper.get("user_login_frm_mb_login_failure"), refused);
                 Assert.Equal("王五", Common.CurrentLoginName.UserName);
             }
+            // Accounts left here would make the next project opened ask for a password.
+            Common.UserAuthorityStructureData.Clear();
+            Common.CurrentLoginName = null;
         }
 
         [Fact]

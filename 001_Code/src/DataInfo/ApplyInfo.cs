@@ -77,6 +77,7 @@ namespace Code.DataInfo
                                 {
                                     continue;
                                 }
+                                bDigForm.UpdateApplyList();
                             }
                         }
                     }

@@ -137,10 +137,11 @@ namespace Code.DataInfo
                     if (!BackSendInfoMap.ContainsKey(RootNodeSingle.GetInstance().CurMeet))
                     {
                         BackSendInfo backSendInfo = new BackSendInfo();
+                        // 先记下所属会议：音量轮询只为当前会议启动
+                        backSendInfo.currentMeet = RootNodeSingle.GetInstance().CurMeet;
                         backSendInfo.StartBackSendVolumeMechineid();
                         backSendInfo.StartBackReceiveAndSetVolume();
                         backSendInfo.startSignalBatch();
-                        backSendInfo.currentMeet = RootNodeSingle.GetInstance().CurMeet;
                         BackSendInfoMap.Add(RootNodeSingle.GetInstance().CurMeet, backSendInfo);
                     }
                 }
@@ -874,8 +875,8 @@ namespace Code.DataInfo
 
         /// <summary>
         /// Channels 1..16 map to nibble 0..15 in the X7 frame; higher channels use the XE frame
-        /// with tongdaonum-16, so 17 gives nibble 1. Returns null for channel 0 or a negative
-        /// language.
+        /// with tongdaonum-17, so 17 gives nibble 0 (interpretation channel 16, 0x0E in
+        /// DigMenuControl) and 32 gives F. Returns null for channel 0 or a negative language.
         /// </summary>
         private string change_language_msg(int tongdaonum, int languagenum)
         {
@@ -892,7 +893,7 @@ namespace Code.DataInfo
             }
             else
             {
-                temTongdao = tongdaonum - 16;
+                temTongdao = tongdaonum - 17;
                 code1 = code3;
             }
             strhex = Convert.ToString(temTongdao, 16);

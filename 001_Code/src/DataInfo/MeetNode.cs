@@ -1634,6 +1634,10 @@ namespace Code.DataInfo
                     {
                         FirstOpenMike(e.ReceInfo);
                     }
+                    if (e.ReceInfo.Substring(0, 4) == "FE11")
+                    {
+                        UpdateApplyInfo(e.ReceInfo);
+                    }
 
                     //[无线查询返回]
                     if (e.ReceInfo.Substring(0, 8) == "00161400" && e.ReceInfo.Length == 48)
@@ -1806,6 +1810,30 @@ namespace Code.DataInfo
 
         }
 
+        //发言队列：FE11 X0YY 开话筒，X1YY 关话筒，X2YY 申请发言，X3YY 取消申请
+        private void UpdateApplyInfo(string hex)
+        {
+            int micId = Convert.ToInt32(hex.Substring(4, 1) + hex.Substring(6, 2), 16);
+            var applyMap = BackSendInfo.getInstance().ApplyInfoMap;
+            ApplyInfo info;
+            switch (hex.Substring(5, 1))
+            {
+                case "0":
+                    info = applyMap.GetOrAdd(micId, id => new ApplyInfo { ApplyId = id });
+                    info.IsWait = false;
+                    info.IsSpeaking = true;
+                    break;
+                case "2":
+                    applyMap.GetOrAdd(micId, id => new ApplyInfo { ApplyId = id }).IsWait = true;
+                    break;
+                case "1":
+                case "3":
+                    if (applyMap.TryRemove(micId, out info))
+                        info.IsSpeaking = false;
+                    break;
+            }
+        }
+
         //模式的切换需要注意，
         private void ModeSwitching(bool Sign = false)
         {
@@ -1894,6 +1922,7 @@ namespace Code.DataInfo
        
             m_RootNode.MainFrm.TEXT = e.EventInfo;
             Showinfo._showinf.OnSetMainStatusBarLabel("Net", m_RootNode.MainFrm.TEXT);
+            Common.Common.ConnectionStatus = ExistConnecton();
             
             if (e.EventInfo.IndexOf("Successful connection") >= 0)
             {

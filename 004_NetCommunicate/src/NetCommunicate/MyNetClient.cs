@@ -310,8 +310,9 @@ namespace NetCommunicate
                 {
                     if (!WaterMsgLisg.Contains(id))
                         WaterMsgLisg.Add(id);
-                    Raise(WaterEvent, EventArgs.Empty);
+                    // 先给已打开的茶水窗口加一行，再打开窗口（新开的窗口载入时已列出WaterMsgLisg）
                     Raise(MessageEvent, new TEventArgs(id));
+                    Raise(WaterEvent, EventArgs.Empty);
                 }
                 else if (frame[1] == 0x0F && action == 1)
                 {
@@ -320,9 +321,15 @@ namespace NetCommunicate
                 }
             }
             else if (hex.StartsWith("001611"))
+            {
                 Raise(SetBreakDownCountLongMsg_Event, new MsgEventArgs(hex));
+                return;     // 会议的ReceiveEvent把0016开头的帧当作音量，批量在线和信号帧不交给它
+            }
             else if (hex.StartsWith("001612") || hex.StartsWith("001613"))
+            {
                 Raise(SignalBatch_Event, new MsgEventArgs(hex));
+                return;
+            }
             else if (hex.StartsWith("000A0300"))
                 Raise(NotTouchICCard_Event, new MsgEventArgs(hex));
             else if (hex.StartsWith("000A0400"))

@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Code;
+using Code.DataInfo;
+using Code.DigFrm;
+using DrawTools;
+using NetCommunicate;
+using Xunit;
+
+namespace MeetingRoom.Tests
+{
+    /// <summary>
+    /// The host's TCP client: the frames of the stream, however packets split or join them.
+    /// </summary>
+    public class HostFramingTests
+    {
+        [Fact]
+        public void FramesSplitAcrossPacketsOrJoinedInOneArriveWhole()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            MyNetClient client = new MyNetClient { Ip = "127.0.0.1", Port = ((IPEndPoint)listener.LocalEndpoint).Port };
+            BlockingCollection<string> got = new BlockingCollection<string>();
+            client.ReceiveEvent += (s, e) => got.Add(e.ReceInfo);
+            client.SocketConnect();
+            try
+            {
+                using (Socket host = listener.AcceptSocket())
+                {
+                    string config = "0070" + string.Concat(Enumerable.Range(0, 119).Select(i => (i % 40).ToString("X2"))) + "FCFC";
+                    string[] frames = { "FE000E00FC", config, "FE110005FC", "0024" + new string('0', 68) + "FCFC",
+                        "001620000FA2C3" + new string('0', 30) + "FCFC", "0002" + new string('1', 64) + "FCFC", "000A03000005A1B2C3D4FCFC" };
+                    // A stray byte between frames is dropped; a vote key outside voting is not passed on.
+                    byte[] stream = ConverHex.StrToHexByte(frames[0] + frames[1] + "77" + frames[2] + "FE120105FC" + string.Concat(frames.Skip(3)));
+                    for (int i = 0; i < stream.Length; i += 7)
+                    {
+                        host.Send(stream, i, Math.Min(7, stream.Length - i), SocketFlags.None);
+                        Thread.Sleep(5);
+                    }
+                    Assert.Equal(frames, frames.Select(f => got.TryTake(out string hex, 3000) ? hex : null));
+
+                    // Several frames in one SendData go out after the first-contact frame, as the host reads them.
+                    client.SendData(ProtocolAssembly.Mute_TRUE + ProtocolAssembly.Mute_FALSE);
+                    byte[] buffer = new byte[24];
+                    host.ReceiveTimeout = 3000;
+                    for (int n = 0; n < buffer.Length;)
+                        n += host.Receive(buffer, n, buffer.Length - n, SocketFlags.None);
+                    Assert.Equal(ProtocolAssembly.FirstSend + ProtocolAssembly.Mute_TRUE + ProtocolAssembly.Mute_FALSE, ConverHex.byteToHexStr(buffer));
+                }
+            }
+            finally
+            {
+                client.SocketClose();
+                listener.Stop();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Frames from the host decoded by the meeting, through a page's host object and its client
+    /// connected to a listener of the test's own.
+    /// </summary>
+    [Collection("program")]
+    public class HostTests : IDisposable
+    {
+        private static bool projectMade;
+        private readonly ProgramFixture p;
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly StringBuilder fromPc = new StringBuilder();
+        private MeetNode meet;
+        private PageDrawFrom page;
+        private DrawHost drawHost;
+        private MyNetClient client;
+        private Socket host;
+
+        public HostTests(ProgramFixture fixture)
+        {
+            p = fixture;
+            if (!projectMade)
+            {
+                Ui.Answer<ProjectInfoSetFrm>(f =>
+                {
+                    Ui.Type(f, "textBox_projectName", "主机测试");
+                    Ui.Type(f, "textBox_projectLocation", p.Folder);
+                    Ui.Click(f, "btn_Project_OK");
+                });
+                Ui.Call(p.Main, "menuNewProject_Click", null, EventArgs.Empty);
+                projectMade = true;
+            }
+        }
+
+        /// <summary>
+        /// A current meeting with one scene page holding seats 1-8 and a host, whose client is
+        /// connected to the test's listener (DigConnect always uses port 10166).
+        /// </summary>
+        private void Connect(Action beforeConnect = null)
+        {
+            string name = "会议" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Ui.Answer<MeetInfoFrm>(f =>
+            {
+                Ui.Type(f, "textBoxName", name);
+                Ui.Find<CheckBox>(f, "checkBoxCurrent").Checked = true;
+                Ui.Click(f, "buttonOK");
+            });
+            Ui.Call(p.Main.SolutionExplorer, "createNewMeet");
+            meet = (MeetNode)p.Root.ListNodeFindChirdByName(name);
+            Assert.Same(meet, p.Root.CurMeet);
+            p.Main.SolutionExplorer.MineSelectNode = meet;
+            Ui.Call(p.Main.SolutionExplorer, "ContextNewPage_Click", null, EventArgs.Empty);
+            page = meet.ListNodes.OfType<PageDrawFrom>().Last();
+            for (int id = 1; id <= 8; id++)
+                page.drawArea.drawAreaDoc.GraphicsList.Add(new DrawRectangle(id * 110, 300, 100, 100, page.drawArea) { MicID = id });
+            drawHost = new DrawHost(10, 10, 0, 0, page.drawArea);
+            page.drawArea.drawAreaDoc.GraphicsList.Add(drawHost);
+            client = meet.GetClientByIdx(drawHost.clientIndex);
+            beforeConnect?.Invoke();
+            listener.Start();
+            client.Ip = "127.0.0.1";
+            client.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            client.SocketConnect();
+            host = listener.AcceptSocket();
+            new Thread(() =>
+            {
+                byte[] buffer = new byte[4096];
+                int n;
+                try
+                {
+                    while ((n = host.Receive(buffer)) > 0)
+                        lock (fromPc) fromPc.Append(ConverHex.byteToHexStr(buffer.Take(n).ToArray()));
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+            Until(() => drawHost.ConState == DrawHost.ConnectState.Connect);
+        }
+
+        private void Send(string hex)
+        {
+            host.Send(ConverHex.StrToHexByte(hex));
+        }
+
+        private bool Sent(string hex)
+        {
+            lock (fromPc) return fromPc.ToString().Contains(hex);
+        }
+
+        /// <summary>
+        /// The meeting hands frames to the window's thread: keep it running while waiting.
+        /// </summary>
+        private static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(8);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        private DrawRectangle Seat(int id)
+        {
+            GraphicsList list = page.drawArea.drawAreaDoc.GraphicsList;
+            return Enumerable.Range(0, list.Count).Select(i => list[i]).OfType<DrawRectangle>().Single(r => r.MicID == id);
+        }
+
+        public void Dispose()
+        {
+            client?.SocketClose();
+            host?.Close();
+            listener.Stop();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void UnitKeysLightTheSeatQueueItAndListAWaterRequestOnce()
+        {
+            Connect();
+            Send("FE110005FC" + "FE110206FC" + "FE0F0007FC");
+
+            Until(() => Seat(5).OpenMic && Seat(6).IsWatiOpenMic && Seat(7).callwater);
+            ConcurrentDictionary<int, ApplyInfo> queue = BackSendInfo.getInstance().ApplyInfoMap;
+            Assert.True(queue[5].IsSpeaking);
+            Assert.True(queue[6].IsWait);
+            // The request is accepted to the unit and shown once in the tea service window.
+            Until(() => Sent(ProtocolAssembly.ApplyWaterSuccess(7)));
+            ShortMsgForm water = Application.OpenForms.OfType<ShortMsgForm>().Single();
+            Assert.Single(Ui.Find<ListBox>(water, "MS_listBox").Items);
+            Assert.Equal(new[] { "7" }, client.WaterMsgLisg);
+
+            // The unit closes its microphone and withdraws its request.
+            Send("FE110105FC" + "FE0F0107FC");
+            Until(() => !Seat(5).OpenMic && !Seat(7).callwater);
+            Assert.False(queue.ContainsKey(5));
+            Assert.Empty(client.WaterMsgLisg);
+            water.Close();
+        }
+
+        [Fact]
+        public void OnlineScanListsTheUnitsTheHostReportsInTheRange()
+        {
+            Connect();
+            Ui.Call(p.Main, "menuOnline_Click", null, EventArgs.Empty);
+            Frm_IsOnline online = p.Main.frm;
+            Ui.Type(online, "textBox1", "1");
+            Ui.Type(online, "textBox2", "8");
+            Ui.Call(online, "button1_Click", null, EventArgs.Empty);
+            Until(() => Sent("0006002A0001FCFC"));
+
+            // Units 1, 2, 3 and 9 answer the batch scan (9 is outside 1-8); unit 4 answers alone as a chairman.
+            Send("001611000001" + "0701" + new string('0', 28) + "FCFC" + "FE070604FC");
+            ListView list = Ui.Find<ListView>(online, "listView_onlineID");
+            Until(() => list.Items.Count == 4);
+            Assert.Equal(new[] { "1", "2", "3", "4" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.True(Seat(4).Ischairman);
+            Assert.True(Seat(2).isonline);
+            // Signal replies wait in the batch list for the next fault scan cycle.
+            string signal = "001612000001" + "8A8A8A" + new string('0', 26) + "FCFC";
+            Send(signal);
+            Until(() => BackSendInfo.getInstance().MicSignalBatchList.Contains(signal));
+            // Closing starts the background fault scan of the units found; it is not this test's.
+            online.Close();
+            BackSendInfo.getInstance().StopSendMechineid();
+            BackSendInfo.getInstance().StopSendSignalid();
+        }
+
+        [Fact]
+        public void ConnectionStateSetsTheHostLevelsOpenMicsAndAnswersTheHostMode()
+        {
+            Connect();
+            Until(() => Sent(ProtocolAssembly.FirstSend));
+            // Mode 1, 2 mics; input -10 dB, treble +3, bass -3, output -20 dB; mic 5 open, 6 waiting.
+            Send("0024" + "12" + "0A" + "0F" + "09" + "14" + "06" + "05" + new string('0', 38) + "06" + new string('0', 14) + "FCFC");
+            Until(() => Seat(5).OpenMic && Seat(6).IsWatiOpenMic);
+            Assert.Equal(new[] { 1, 2, -10, 3, -3, -20 }, new[] { drawHost.mickmode, drawHost.maxtall, drawHost.inputvalue, drawHost.hightvoice, drawHost.lowvoice, drawHost.outputvalue });
+
+            // Recorder volume meters: 32 channel levels, one hex digit each.
+            Send("001620000FA2" + "C3" + new string('1', 30) + "FCFC");
+            Until(() => BackSendInfo.getInstance().VolumeStrArr?.Take(3).SequenceEqual(new[] { "C", "3", "1" }) == true);
+
+            // The host was left voting: the PC checks the result and quits.
+            Send("FE000002FC");
+            Until(() => Sent(ProtocolAssembly.CheckVoting) && Sent(ProtocolAssembly.QuitVoting));
+        }
+
+        [Fact]
+        public void OnConnectChannelLanguagesReachTheirChannels()
+        {
+            // Channel count, then the language of channels 1-31 (channel k speaks language k).
+            Connect(() => BackSendInfo.getInstance().TongDao = "30/" + string.Join("/", Enumerable.Range(1, 31)));
+            Until(() => Sent("0006000B1701FCFC"));
+            Until(() => Sent("0006000BFE1FFCFC"));
+            Assert.True(Sent("0006000BF70FFCFC") && Sent("0006000B0E10FCFC"));
+        }
+    }
+}
