@@ -71,6 +71,26 @@ namespace MeetingRoom.Tests
         }
 
         [Fact]
+        public void NewMeetingFromTheEmptyTemplateIsNamedInTheMeetingDialog()
+        {
+            NewProject("模板会议", false);
+            Ui.Answer<TemplateFrm>(f =>
+            {
+                Ui.Find<RadioButton>(f, "rb_Empty").Checked = true;
+                Ui.Click(f, "btn_OK");
+            });
+            Ui.Answer<MeetInfoFrm>(f =>
+            {
+                Ui.Type(f, "textBoxName", "年度会议");
+                Ui.Click(f, "buttonOK");
+            });
+            Ui.Call(p.Main.SolutionExplorer, "toolStripButton1_Click", null, EventArgs.Empty);
+
+            Assert.Equal("年度会议", p.Root.ListNodes.Single().TitleName);
+            Assert.Equal("模板会议", p.Root.ProjectName);
+        }
+
+        [Fact]
         public void ProjectOfTwoMeetingsIsSavedToDigAndOpenedAgain()
         {
             string dig = NewProject("两次会议", true);
