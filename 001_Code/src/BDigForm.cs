@@ -765,6 +765,15 @@ namespace Code
             }
         }
 
+        /// <summary>
+        /// 显示并激活页面（主窗口的多文档子窗口，隐藏或尚未显示的页面先显示）
+        /// </summary>
+        public new void Activate()
+        {
+            Show();
+            base.Activate();
+        }
+
         //重写关闭页面函数。
         protected virtual void DockCloseActivePageEvent(object sender, EventArgs e)
         {

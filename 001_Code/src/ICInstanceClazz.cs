@@ -218,6 +218,8 @@ namespace Code
                 cp.m_en = true;
             }
             InvenThread = new Thread(DoInventory);
+            // A background thread, so that a running reader does not keep the program alive once the main window is closed.
+            InvenThread.IsBackground = true;
             InvenThread.Start();
 
             inventoryState = 1;

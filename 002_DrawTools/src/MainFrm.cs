@@ -123,6 +123,8 @@ namespace DrawTools
                 RootNodeSingle.userLength = 4 + length;
             }
             RootNodeSingle.SetUserlist(users);
+            // 各会议数据库解包到程序目录的database下
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "database"));
             if (RootNodeSingle.LoadFromSqliteDatabase(this, ELoginType.PROJECT_USER_LOGIN))
             {
                 IsSave = true;

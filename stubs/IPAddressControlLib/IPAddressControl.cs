@@ -152,7 +152,8 @@ namespace IPAddressControlLib
             }
             if (e.KeyChar == '.' || e.KeyChar == ' ')
             {
-                if (idx < 3 && f.TextLength > 0)
+                // 刚自动跳进来、整段选中时的点不再跳（"127.0.0.1" 输满三位后跟着的点）
+                if (idx < 3 && f.TextLength > 0 && f.SelectionLength == 0)
                     FocusField(idx + 1, true);
                 e.Handled = true;
                 return;

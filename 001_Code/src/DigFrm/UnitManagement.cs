@@ -143,7 +143,7 @@ namespace Code.DigFrm
                 
                 foreach (AvatarImageClass a in Common.AvatarImageClassData)
                 {
-                    string name = Application.StartupPath + "\\Built-in-avatar\\" + a.ImageName;
+                    string name = System.IO.Path.Combine(Application.StartupPath, "Built-in-avatar", a.ImageName);
                     AvatarListImage.Images.Add(Image.FromFile(name));
                 }
             }
@@ -156,7 +156,7 @@ namespace Code.DigFrm
                 NationalListImage.ImageSize = new Size(NationalListImageWidth, NationalListImageHeight);
                 for (int c = 99; c <= 305; c++)
                 {
-                    string name = Application.StartupPath + "\\Built-in-national-flag\\" + string.Format("{0}.jpg", (c));
+                    string name = System.IO.Path.Combine(Application.StartupPath, "Built-in-national-flag", string.Format("{0}.jpg", (c)));
                     NationalListImage.Images.Add(Image.FromFile(name));
                 }
             }
