@@ -91,6 +91,22 @@ namespace MeetingRoom.Tests
         }
 
         [Fact]
+        public void DigCutShortInItsLastDatabaseCannotBeOpened()
+        {
+            string dig = NewProject("截断工程", false);
+            AddMeeting("会议甲");
+            Ui.Call(p.Main, "menuSave_Click", null, EventArgs.Empty);
+            byte[] whole = File.ReadAllBytes(dig);
+            File.WriteAllBytes(dig, whole.Take(whole.Length - 4096).ToArray());
+            p.Root.instanceReset();
+
+            Exception error = Record.Exception(() => p.Main.OpenDig(dig));
+            // The last database is unpacked short without complaint; SQLite then refuses it.
+            Assert.IsType<System.Data.SQLite.SQLiteException>(error);
+            Assert.Contains("malformed", error.Message);
+        }
+
+        [Fact]
         public void ProjectOfTwoMeetingsIsSavedToDigAndOpenedAgain()
         {
             string dig = NewProject("两次会议", true);
