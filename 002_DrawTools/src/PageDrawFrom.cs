@@ -245,13 +245,9 @@ namespace DrawTools
         public override void ProjectRefresh() { drawArea.Refresh(); }
 
         /// <summary>
-        /// 资源管理器"显示页面"：打开工程时加载的页面尚未显示，在这里显示并重画
+        /// 资源管理器显示页面后重画：刚加载的页面第一次只按存下的位置画，这一次图形才按当前缩放定大小
         /// </summary>
-        public override void OnPaint()
-        {
-            Show();
-            drawArea.Refresh();
-        }
+        public override void OnPaint() { drawArea.Refresh(); }
 
         /// <summary>
         /// 页面属性：设置页面背景

@@ -425,6 +425,15 @@ namespace Code.Sqlite
         public void CreateTouchScreenManagement()
         {
             CreateTables(SQL_touchscreenmanagement, SQL_Avatarimage, SQL_Backgroundimage);
+            // 内置头像 0..8（程序目录 Built-in-avatar\N.jpg），触屏单元管理按序号画头像
+            if (Query("select * from Avatarimage").Rows.Count == 0)
+            {
+                for (int i = 0; i <= 8; i++)
+                {
+                    Execute("INSERT INTO Avatarimage(avatarimageid, avatarimagename, avatardefault) VALUES(@id, @name, 1)",
+                        new SQLiteParameter("@id", i), new SQLiteParameter("@name", i + ".jpg"));
+                }
+            }
         }
 
         public void CreateMicroRelatedQueryControl()
