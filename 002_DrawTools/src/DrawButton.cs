@@ -973,6 +973,7 @@ namespace DrawTools
                         ReportInformation.VotingDetails.VotingMode = code1;
                         Common.ReportListInformation.Add(ReportInformation);
                     }
+                }
 
                     // This frame goes to all units before the mode-specific switch, and only on
                     // start for vote, election and rating.
@@ -1433,7 +1434,6 @@ namespace DrawTools
                         Code.Common.VotingInterval = false;
 
                     }, TaskCreationOptions.LongRunning);
-                }
             }
             else if(this.Bdefine)
             {

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Code;
@@ -156,6 +158,44 @@ namespace MeetingRoom.Tests
             Receive("FE030100FC");
             Assert.Equal(new[] { "1:未签到", "2:已签到", "3:已签到", "4:未签到" }, Stored());
             Assert.Equal(new[] { 2, 3 }, Common.SignBefore.OrderBy(i => i));
+        }
+
+        [Fact]
+        public void ASignInButtonPressedTwiceStartsAndEndsTheSignInAtTheHost()
+        {
+            TcpListener host = new TcpListener(IPAddress.Loopback, 0);
+            host.Start();
+            MyNetClient client = new MyNetClient { Ip = "127.0.0.1", Port = ((IPEndPoint)host.LocalEndpoint).Port };
+            client.SocketConnect();
+            meet.ClientList.Add(client);
+            try
+            {
+                using (TcpClient seen = host.AcceptTcpClient())
+                {
+                    Assert.True(SpinWait.SpinUntil(() => client.Client != null, 3000));
+                    Common.ConnectionStatus = true;
+                    DrawButton button = new DrawButton(10, 500, page.drawArea) { code1 = "签到" };
+                    button.OnMouseDown();
+                    Assert.True(button.IsEnd);
+                    // Presses less than a second apart count once.
+                    Assert.True(SpinWait.SpinUntil(() => !Common.VotingInterval, 3000));
+                    button.OnMouseDown();
+
+                    Assert.True(button.IsStart);
+                    seen.ReceiveTimeout = 5000;
+                    string sent = "";
+                    byte[] buf = new byte[4096];
+                    while (!sent.Contains(ProtocolAssembly.EndSign))
+                        sent += ConverHex.byteToHexStr(buf.Take(seen.GetStream().Read(buf, 0, buf.Length)).ToArray()).ToUpper();
+                }
+            }
+            finally
+            {
+                meet.ClientList.Remove(client);
+                client.SocketClose();
+                host.Stop();
+                Common.ConnectionStatus = false;
+            }
         }
     }
 }
