@@ -454,7 +454,6 @@ namespace DrawTools
             this.more_settings.TabIndex = 24;
             this.more_settings.Text = "更多设置";
             this.more_settings.UseVisualStyleBackColor = true;
-            this.more_settings.Visible = false;
             this.more_settings.Click += new System.EventHandler(this.more_settings_Click);
             // 
             // HostAdvanceSetup
