@@ -128,7 +128,7 @@ namespace DrawTools
             if (RootNodeSingle.LoadFromSqliteDatabase(this, ELoginType.PROJECT_USER_LOGIN))
             {
                 IsSave = true;
-                enablebtn(RootNodeSingle.CurMeet != null || RootNodeSingle.ListNodes.Count > 0);
+                enablebtn(RootNodeSingle.ListNodes.Count > 0);
             }
             OnChangeMainTitleText();
         }
