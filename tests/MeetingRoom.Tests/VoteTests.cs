@@ -163,6 +163,43 @@ namespace MeetingRoom.Tests
         [Fact]
         public void ASignInButtonPressedTwiceStartsAndEndsTheSignInAtTheHost()
         {
+            WithHost(() =>
+            {
+                DrawButton button = new DrawButton(10, 500, page.drawArea) { code1 = "签到" };
+                button.OnMouseDown();
+                Assert.True(button.IsEnd);
+                // Presses less than a second apart count once.
+                Assert.True(SpinWait.SpinUntil(() => !Common.VotingInterval, 3000));
+                button.OnMouseDown();
+                Assert.True(button.IsStart);
+            }, ProtocolAssembly.EndSign);
+        }
+
+        [Fact]
+        public void AVoteWithACountdownEndsByItselfAtTheHost()
+        {
+            Common.is_SignBeforeForm = false;
+            WithHost(() =>
+            {
+                DrawButton button = new DrawButton(10, 500, page.drawArea) { code1 = "投票", countdownTS = TimeSpan.FromSeconds(2) };
+                button.OnMouseDown();
+                Assert.True(button.IsEnd);
+                DateTime until = DateTime.Now.AddSeconds(6);
+                while (!button.IsQuit && DateTime.Now < until)
+                    Application.DoEvents();
+                Assert.True(button.IsQuit);
+                Assert.True(SpinWait.SpinUntil(() => !Common.VotingInterval, 3000));
+                button.OnMouseDown();
+                Assert.True(button.IsStart);
+            }, ProtocolAssembly.CheckVoting);
+        }
+
+        /// <summary>
+        /// Runs the presses with the meeting connected to a host on loopback, then reads what the
+        /// host got until the frame expected last.
+        /// </summary>
+        private void WithHost(Action presses, string lastFrame)
+        {
             TcpListener host = new TcpListener(IPAddress.Loopback, 0);
             host.Start();
             MyNetClient client = new MyNetClient { Ip = "127.0.0.1", Port = ((IPEndPoint)host.LocalEndpoint).Port };
@@ -174,18 +211,13 @@ namespace MeetingRoom.Tests
                 {
                     Assert.True(SpinWait.SpinUntil(() => client.Client != null, 3000));
                     Common.ConnectionStatus = true;
-                    DrawButton button = new DrawButton(10, 500, page.drawArea) { code1 = "签到" };
-                    button.OnMouseDown();
-                    Assert.True(button.IsEnd);
                     // Presses less than a second apart count once.
                     Assert.True(SpinWait.SpinUntil(() => !Common.VotingInterval, 3000));
-                    button.OnMouseDown();
-
-                    Assert.True(button.IsStart);
+                    presses();
                     seen.ReceiveTimeout = 5000;
                     string sent = "";
                     byte[] buf = new byte[4096];
-                    while (!sent.Contains(ProtocolAssembly.EndSign))
+                    while (!sent.Contains(lastFrame))
                         sent += ConverHex.byteToHexStr(buf.Take(seen.GetStream().Read(buf, 0, buf.Length)).ToArray()).ToUpper();
                 }
             }
