@@ -116,6 +116,24 @@ namespace MeetingRoom.Tests
         }
 
         [Fact]
+        public void AnElectionCountsTheFourthAndFifthCandidatesAndStoresThemByName()
+        {
+            Common.is_SignBeforeForm = false;
+            Common.TotalPeople = 4;
+            BackSendInfo.getInstance().LastVoteMode = "选举";
+            DrawHistogram election = new DrawHistogram(10, 300, 200, 200, page.drawArea, "选举,4,50") { ScaleVal = 1 };
+            page.drawArea.drawAreaDoc.GraphicsList.Add(election);
+            // Election mode; unit 1 (weight 3) for the fourth, unit 2 the fifth, unit 3 (weight 2) the first.
+            Receive("FE020001FC", "FE020200FC", "FE120401FC", "FE120502FC", "FE120103FC");
+
+            Assert.Equal(new[] { 2f, 0f, 0f, 3f, 1f }, new[] { election.one, election.two, election.three, election.four, election.five });
+            // Results are keyed by their time to the second.
+            Thread.Sleep(1000);
+            Receive("FE020100FC");
+            Assert.Equal(new[] { "1:第四候选人", "2:第五候选人", "3:第一候选人", "4:未表决" }, Stored());
+        }
+
+        [Fact]
         public void WithICSignInRequiredAUnitNotSignedInCannotVoteAndABannedUnitIsStoredAsBanned()
         {
             Common.is_SignBeforeForm = false;
