@@ -36,6 +36,15 @@ namespace DrawTools
             // 主窗口激活时才刷新音量表（BackSendInfo.SetVolume）
             Activated += (s, e) => isActive = true;
             Deactivate += (s, e) => isActive = false;
+            // 激活的页面为当前议题：DrawArea只重画当前议题（或第一页）
+            MdiChildActivate += (s, e) =>
+            {
+                if (ActiveMdiChild is BDigForm page)
+                {
+                    Common.CurrentTopicStringName = page.Text;
+                    page.OnRefresh();
+                }
+            };
             LanguageHelper.SetLang(LanguageHelper.LANG, this, GetType(), false);
             enablebtn(false);
             OnChageMainUIOfLoginType();

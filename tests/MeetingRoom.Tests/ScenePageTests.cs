@@ -108,6 +108,28 @@ namespace MeetingRoom.Tests
         }
 
         [Fact]
+        public void ASecondPageOnceActivatedPaintsItsOwnBackground()
+        {
+            NewPage("两页");
+            MeetNode meet = (MeetNode)p.Root.ListNodeFindChirdByName("会议");
+            p.Main.SolutionExplorer.MineSelectNode = meet;
+            Ui.Call(p.Main.SolutionExplorer, "ContextNewPage_Click", null, EventArgs.Empty);
+            PageDrawFrom second = meet.ListNodes.OfType<PageDrawFrom>().Last();
+            second.Activate();
+            Ui.Answer<PageSetFrm>(f =>
+            {
+                Ui.Find<Button>(f, "buttonColor").BackColor = Color.LightGreen;
+                Ui.Click(f, "buttonOK");
+            });
+            Ui.Call(p.Main, "menuPageBackground_Click", null, EventArgs.Empty);
+
+            Bitmap shown = new Bitmap(second.drawArea.Width, second.drawArea.Height);
+            using (Graphics g = Graphics.FromImage(shown))
+                second.BuffGraphics.Render(g);
+            Assert.Equal(Color.LightGreen.ToArgb(), shown.GetPixel(300, 300).ToArgb());
+        }
+
+        [Fact]
         public void SeatToolPlacesNumberedUnitsOnTheBackgroundOnly()
         {
             PageDrawFrom page = NewPage("放置");
