@@ -422,15 +422,21 @@ namespace DrawTools
             BDigForm page = ActiveMdiChild as BDigForm;
             if (page != null && RootNodeSingle.CurMeet != null)
             {
+                Common.ProjectionState = true;
                 RootNodeSingle.CurMeet.StartProject(page.PageId);
             }
         }
 
+        /// <summary>
+        /// 同“结束投影”按钮：清投影状态，关闭投影并把投影按钮恢复为“开始投影”
+        /// </summary>
         private void menuCloseProjection_Click(object sender, EventArgs e)
         {
+            Common.ProjectionState = false;
             foreach (BDigForm page in RootNodeSingle.CurMeet.ListNodes.OfType<BDigForm>().Where(p => p.ProjectionState))
             {
                 RootNodeSingle.CurMeet.CloseProject(page.PageId);
+                RootNodeSingle.CurMeet.m_MyEvent_GetVoteEvent("结束投影:" + page.PageId);
             }
         }
 
