@@ -212,6 +212,28 @@ namespace MeetingRoom.Tests
             }, ProtocolAssembly.CheckVoting);
         }
 
+        [Fact]
+        public void AnICCardAtAUnitDuringSignInSeatsItsHolderThereAndTheHostAuthorisesTheUnit()
+        {
+            meet.Sqlite.ExecuteSql("update TB_PERSON_INFO set zhenghao='C0FFEE01' where ID=3");
+            WithHost(() =>
+            {
+                meet.currentMod = "签到";
+                BackSendInfo.getInstance().IsNeedICSign = true;
+                try
+                {
+                    // The card of 丙 (seat 3) put into unit 5.
+                    Ui.Call(meet, "NotTouchICCard_Event", null, new MsgEventArgs("000A03000005C0FFEE01FCFC"));
+                }
+                finally
+                {
+                    BackSendInfo.getInstance().IsNeedICSign = false;
+                    meet.currentMod = "";
+                }
+                Assert.Equal("5", meet.Sqlite.GetDataTable("select ID from TB_PERSON_INFO where name='丙'").Rows[0][0].ToString());
+            }, "000600190005FCFC");
+        }
+
         /// <summary>
         /// Runs the presses with the meeting connected to a host on loopback, then reads what the
         /// host got until the frame expected last.
