@@ -438,6 +438,7 @@ namespace DrawTools
                 RootNodeSingle.CurMeet.CloseProject(page.PageId);
                 RootNodeSingle.CurMeet.m_MyEvent_GetVoteEvent("结束投影:" + page.PageId);
             }
+            RefreshMain();
         }
 
         private void menuICReader_Click(object sender, EventArgs e)

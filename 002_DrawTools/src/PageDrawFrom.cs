@@ -78,6 +78,8 @@ namespace DrawTools
             int pageId = Model_mynode.ProjectWindowPage.GetPageID(mode);
             if (Common.ProjectionState && pageId > 0)
             {
+                // 同“投影”按钮：投影页可以不是当前议题页面，跳过DrawArea.Refresh的当前页判断
+                Common.SkipLevelSaving = true;
                 Model_mynode.StartProject(pageId);
             }
         }
