@@ -429,13 +429,15 @@ namespace DrawTools
 
         /// <summary>
         /// 同“结束投影”按钮：清投影状态，关闭投影并把投影按钮恢复为“开始投影”
+        /// （按阶段切换过投影页时，按钮所投的页可以不是正在投影的页，故对每一页都结束）
         /// </summary>
         private void menuCloseProjection_Click(object sender, EventArgs e)
         {
             Common.ProjectionState = false;
-            foreach (BDigForm page in RootNodeSingle.CurMeet.ListNodes.OfType<BDigForm>().Where(p => p.ProjectionState))
+            foreach (BDigForm page in RootNodeSingle.CurMeet.ListNodes.OfType<BDigForm>())
             {
-                RootNodeSingle.CurMeet.CloseProject(page.PageId);
+                if (page.ProjectionState)
+                    RootNodeSingle.CurMeet.CloseProject(page.PageId);
                 RootNodeSingle.CurMeet.m_MyEvent_GetVoteEvent("结束投影:" + page.PageId);
             }
             RefreshMain();

@@ -22,6 +22,7 @@ namespace MeetingRoom.Tests
     public class VoteTests : IDisposable
     {
         private static bool projectMade;
+        private readonly ProgramFixture program;
         private readonly MeetNode meet;
         private readonly PageDrawFrom page;
         private readonly DrawHistogram histogram;
@@ -33,6 +34,7 @@ namespace MeetingRoom.Tests
         /// </summary>
         public VoteTests(ProgramFixture p)
         {
+            program = p;
             if (!projectMade)
             {
                 Ui.Answer<ProjectInfoSetFrm>(f =>
@@ -232,6 +234,19 @@ namespace MeetingRoom.Tests
                 }
                 Assert.Equal("5", meet.Sqlite.GetDataTable("select ID from TB_PERSON_INFO where name='丙'").Rows[0][0].ToString());
             }, "000600190005FCFC");
+        }
+
+        [Fact]
+        public void ClosingProjectionFromTheMenuEndsItAndResetsAProjectionButtonWhosePageWasSwitchedAway()
+        {
+            // The button projected this page; a phase switch then put another page on the projector.
+            DrawButton projection = new DrawButton(10, 500, page.drawArea) { code1 = "投影", ProjectID = page.PageId, IsStart = false, IsEnd = true };
+            page.drawArea.drawAreaDoc.GraphicsList.Add(projection);
+            Common.ProjectionState = true;
+            Ui.Call(program.Main, "menuCloseProjection_Click", null, EventArgs.Empty);
+
+            Assert.True(projection.IsStart);
+            Assert.False(Common.ProjectionState);
         }
 
         /// <summary>
