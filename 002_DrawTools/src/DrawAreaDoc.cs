@@ -731,6 +731,10 @@ namespace DrawTools
             else if (isLoad)
             {
                 if (this.GraphicsList == null) return;
+                // The projector places objects by prejectivepot, their offset from the background
+                // origin, which the rescale loop above sets: the first paint sets it too.
+                for (int i = 0; i < this.GraphicsList.Count; i++)
+                    this.GraphicsList[i].prejectivepot = new PointF(this.GraphicsList[i].GetPoint.X - ImgPoint.X, this.GraphicsList[i].GetPoint.Y - ImgPoint.Y);
                 this.GraphicsList.Draw(e.Graphics, drawArea.drawAreaDoc.GraphicsList, WindowSize, false);
                 // isLoad only protects a single paint. From the next paint on, the normal rescale
                 // loop applies again.

@@ -205,6 +205,10 @@ namespace MeetingRoom.Tests
             Assert.Equal(Color.LightYellow.ToArgb(), back.ToArgb());
             Assert.Equal(box, doc.drawing.BoundingBox);
             Assert.Equal(objects, Shapes(doc));
+            // The first paint after opening gives the projector each object's place on the background.
+            page.drawArea.Refresh();
+            DrawRectangle seat = doc.GraphicsList.AllObject.OfType<DrawRectangle>().Single();
+            Assert.Equal(new PointF(seat.X - box.X, seat.Y - box.Y), seat.prejectivepot);
         }
     }
 }
