@@ -774,6 +774,14 @@ namespace Code
             base.Activate();
         }
 
+        /// <summary>
+        /// 隐藏页面（主窗口的多文档子窗口，DockContent.Hide 没有停靠面板时什么也不做）
+        /// </summary>
+        public new void Hide()
+        {
+            Visible = false;
+        }
+
         //重写关闭页面函数。
         protected virtual void DockCloseActivePageEvent(object sender, EventArgs e)
         {
@@ -794,6 +802,7 @@ namespace Code
         }
 
         Form FatherHandle = null;
+        List<Control> FullHidden = new List<Control>(); //全屏时隐藏的主窗口控件
         bool FullStatus = false; //是否全屏
         /// <summary>
         /// 全屏显示
@@ -806,11 +815,14 @@ namespace Code
             if (this.MdiParent == null) return;
             // The MDI parent is kept so Escape in BDigForm_KeyDown can reattach the form.
             FatherHandle = this.MdiParent;
-            // Once detached from the MDI parent, the form can maximise and stay top-most as a
-            // top-level window.
-            this.MdiParent = null;
+            // Mono cannot make an MDI child top-level again (its MDI window manager throws once
+            // MdiParent is null), so the main window goes full screen with only this page, maximised.
+            foreach (Control control in FatherHandle.Controls)
+                if (!(control is MdiClient) && control.Visible) { FullHidden.Add(control); control.Visible = false; }
+            FatherHandle.FormBorderStyle = FormBorderStyle.None;
+            FatherHandle.WindowState = FormWindowState.Maximized;
             this.WindowState = FormWindowState.Maximized;
-            this.TopMost = true;
+            FatherHandle.TopMost = true;
             FullStatus = true;
             // Global flag for other code to read; the Escape handler clears it again.
             Code.Common.FullScreenStatus = true;
@@ -915,6 +927,12 @@ namespace Code
 
         private void BDigForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // 用户关闭显示中的页面（标题栏的关闭按钮）只是隐藏，方便恢复；已删除的页面与关闭工程、退出程序照常关闭
+            if (e.CloseReason == CloseReason.UserClosing && Visible && NodeParent != null && NodeParent.ListNodes.Contains(this))
+            {
+                e.Cancel = true;
+                DockCloseActivePageEvent(sender, e);
+            }
         }
 
         private void BDigForm_KeyDown(object sender, KeyEventArgs e)
@@ -925,11 +943,12 @@ namespace Code
                 switch (e.KeyCode)
                 {
                     case Keys.Escape:
-                        // Reattaching to the saved MDI parent undoes ToolStripFunll_Click step by
-                        // step.
-                        this.MdiParent = FatherHandle;
+                        // Undoes ToolStripFunll_Click step by step.
+                        foreach (Control control in FullHidden) control.Visible = true;
+                        FullHidden.Clear();
+                        FatherHandle.FormBorderStyle = FormBorderStyle.Sizable;
                         this.WindowState = FormWindowState.Normal;
-                        this.TopMost = false;
+                        FatherHandle.TopMost = false;
                         FullStatus = false;
                         Code.Common.FullScreenStatus = false;
                         break;

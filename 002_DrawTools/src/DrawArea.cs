@@ -338,7 +338,8 @@ namespace DrawTools
 
         /// <summary>
         /// Widens the shared MinMicID/MaxMicID range to cover every unit on this page. It only ever
-        /// widens, so an ID removed from the page still keeps the old bounds.
+        /// widens, so an ID removed from the page still keeps the old bounds. A unit without an
+        /// entry in Common.ListUnitPermissions gets one with every right "0".
         /// </summary>
         private void refreshBottomTipLanguae()
         {
@@ -346,6 +347,8 @@ namespace DrawTools
             {
                 if (drawObject is DrawRectangle)
                 {
+                    if (!Code.Common.ListUnitPermissions.Exists(item => item.Unit_ID == drawObject.MicID))
+                        Code.Common.ListUnitPermissions.Add(new Code.PersonnelPermissionInformation { Unit_ID = drawObject.MicID });
                     if (drawObject.MicID < Code.Common.MinMicID)
                         Code.Common.MinMicID = drawObject.MicID;
                     if (drawObject.MicID > Code.Common.MaxMicID)

@@ -185,6 +185,7 @@ namespace DrawTools
         {
             BDigForm page = NewPage(pageType);
             page.NodeParent = mNode;
+            page.LoginType = RootNodeSingle.LoginType;
             return page;
         }
 

@@ -77,6 +77,7 @@ namespace DrawTools
             layout.DropDownItems.Add("表决结果", null, (s, e) => drawArea.showVotingResult()).Name = "toolVotingResult";
             this.toolStripEdit.Items.Add(layout);
             this.toolStripSearchText.Name = "toolStripSearchText";
+            this.toolStripSearchText.Size = new System.Drawing.Size(100, 25);
             this.toolStripSearchMatch.Name = "toolStripSearchMatch";
             this.toolStripSearchMatch.DropDownStyle = ComboBoxStyle.DropDownList;
             this.toolStripSearchMatch.Items.AddRange(new object[] { "ID", "姓名", "排|号" });

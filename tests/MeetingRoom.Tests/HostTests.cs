@@ -23,6 +23,8 @@ namespace MeetingRoom.Tests
         [Fact]
         public void FramesSplitAcrossPacketsOrJoinedInOneArriveWhole()
         {
+            // No vote is under way (another test's may have left its keys readable).
+            ByteBuffer.ProcessVotingData = false;
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             MyNetClient client = new MyNetClient { Ip = "127.0.0.1", Port = ((IPEndPoint)listener.LocalEndpoint).Port };
@@ -247,6 +249,59 @@ namespace MeetingRoom.Tests
             // The host was left voting: the PC checks the result and quits.
             Send("FE000002FC");
             Until(() => Sent(ProtocolAssembly.CheckVoting) && Sent(ProtocolAssembly.QuitVoting));
+        }
+
+        [Fact]
+        public void WithTheDefaultSettingASignInFromItsButtonCountsEverySeatAndStoresTheUnitThatDidNotSign()
+        {
+            Connect();
+            Common.ListUnitPermissions.Clear();
+            Common.is_SignBeforeForm = true;
+            page.drawArea.Refresh();
+            Until(() => !Common.VotingInterval);
+            new DrawButton(10, 500, page.drawArea) { code1 = "签到" }.OnMouseDown();
+            Until(() => Sent(ProtocolAssembly.EnterSign("008")));
+
+            // Units 1-7 sign, unit 8 does not; the host ends the sign-in.
+            Send("FE030208FC" + string.Concat(Enumerable.Range(1, 7).Select(id => "FE0303" + id.ToString("X2") + "FC")) + "FE030100FC");
+            Until(() => VoteTests.Stored(meet).Length == 8);
+            Assert.Equal("8:未签到", VoteTests.Stored(meet)[7]);
+            Assert.Equal("7:已签到", VoteTests.Stored(meet)[6]);
+        }
+
+        [Fact]
+        public void AUnitBarredFromVotingInItsPropertiesIsStoredAsBarredInTheVote()
+        {
+            Connect();
+            Common.ListUnitPermissions.Clear();
+            page.drawArea.Refresh();
+            // 单元属性 from the seat's own menu.
+            Ui.Answer<Form>(f => f.GetType().Name == "ObjectProperty", f =>
+            {
+                Ui.Find<CheckBox>(f, "checkBoxVote").Checked = true;
+                Ui.Click(f, "buttonOK");
+            });
+            Seat(4).InitContextMenu();
+            Seat(4).contextMenu.Items[0].PerformClick();
+            Until(() => Sent(ProtocolAssembly.MikeRight("004", "4")));
+
+            Common.is_SignBeforeForm = false;
+            Common.TotalPeople = 8;
+            DrawButton vote = new DrawButton(10, 500, page.drawArea) { code1 = "投票" };
+            // Start; the host enters the vote and units 1 and 4 press 赞成; end, then quit.
+            Until(() => !Common.VotingInterval);
+            vote.OnMouseDown();
+            Send("FE020000FC" + "FE020200FC" + "FE120101FC" + "FE120104FC");
+            Until(() => Seat(4).ticket == "1");
+            for (int press = 0; press < 2; press++)
+            {
+                Until(() => !Common.VotingInterval);
+                vote.OnMouseDown();
+            }
+            Until(() => Sent(ProtocolAssembly.QuitVoting));
+            Send("FE020100FC");
+            Until(() => VoteTests.Stored(meet).Length == 8);
+            Assert.Equal(new[] { "1:赞成", "2:未表决", "3:未表决", "4:禁止投票" }, VoteTests.Stored(meet).Take(4));
         }
 
         [Fact]

@@ -127,10 +127,33 @@ namespace MeetingRoom.Tests
             Assert.Equal(new[] { "第一次会议", "第二次会议" }, p.Root.ListNodes.Select(n => n.TitleName).OrderBy(n => n));
             MeetNode reopened = (MeetNode)p.Root.ListNodeFindChirdByName("第一次会议");
             Assert.Equal("主席台", reopened.ListNodes.Single().TitleName);
+            Assert.Equal(ELoginType.PROJECT_USER_LOGIN, ((BDigForm)reopened.ListNodes.Single()).LoginType);
             Assert.Equal("主席台", reopened.Sqlite.GetTableTB_PAGE().Rows[0]["title"]);
             Assert.Equal("张三", reopened.Sqlite.GetTableTB_PERSON_INFO("").Rows[0]["name"]);
             Assert.Equal("李四", ((MeetNode)p.Root.ListNodeFindChirdByName("第二次会议")).Sqlite.GetTableTB_PERSON_INFO("").Rows[0]["name"]);
             Assert.Equal(new[] { "root", "system", "user" }, p.Root.OperuserList.Select(u => u.UserName));
+        }
+
+        [Fact]
+        public void APageClosedFromItsMenuOrItsCloseBoxIsHiddenAndShownAgainFromTheExplorer()
+        {
+            NewProject("关闭页面", false);
+            MeetNode meet = AddMeeting("会议");
+            PageDrawFrom byMenu = AddScenePage(meet);
+            PageDrawFrom byBox = AddScenePage(meet);
+            byMenu.TabPageContextMenuStrip.Items["ToolStripClose"].PerformClick();
+            // The title bar's close box closes the form as the user's close.
+            byBox.Close();
+            Application.DoEvents();
+
+            foreach (PageDrawFrom page in new[] { byMenu, byBox })
+            {
+                Assert.False(page.Visible);
+                Assert.False(page.IsDisposed);
+                p.Main.SolutionExplorer.MineSelectNode = page;
+                Ui.Call(p.Main.SolutionExplorer, "treeViewList_DoubleClick", null, EventArgs.Empty);
+                Assert.True(page.Visible);
+            }
         }
     }
 }

@@ -94,7 +94,7 @@ namespace MeetingRoom.Tests
         /// <summary>
         /// The latest result's rows (unit, detail), as stored in TB_RESULT_INFO.
         /// </summary>
-        private string[] Stored()
+        internal static string[] Stored(MeetNode meet)
         {
             DataTable dt = meet.Sqlite.GetDataTable("select id,detail from TB_RESULT_INFO where pid=(select max(rowid) from TB_RESULT) order by id");
             return dt.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray();
@@ -114,7 +114,7 @@ namespace MeetingRoom.Tests
             Assert.Equal(new[] { 3f, 2f, 1f }, Counts(histogram));
             Assert.Equal(new[] { 3f, 2f, 1f }, Counts(pie));
             Receive("FE020100FC");
-            Assert.Equal(new[] { "1:赞成", "2:反对", "3:弃权", "4:未表决" }, Stored());
+            Assert.Equal(new[] { "1:赞成", "2:反对", "3:弃权", "4:未表决" }, Stored(meet));
         }
 
         [Fact]
@@ -132,7 +132,7 @@ namespace MeetingRoom.Tests
             // Results are keyed by their time to the second.
             Thread.Sleep(1000);
             Receive("FE020100FC");
-            Assert.Equal(new[] { "1:第四候选人", "2:第五候选人", "3:第一候选人", "4:未表决" }, Stored());
+            Assert.Equal(new[] { "1:第四候选人", "2:第五候选人", "3:第一候选人", "4:未表决" }, Stored(meet));
         }
 
         [Fact]
@@ -154,7 +154,7 @@ namespace MeetingRoom.Tests
                 Receive("FE020000FC", "FE020200FC", "FE120101FC", "FE120102FC", "FE120104FC");
                 Assert.Equal(new[] { 4f, 0f, 0f }, Counts(histogram));
                 Receive("FE020100FC");
-                Assert.Equal(new[] { "1:赞成", "2:未表决", "3:未表决", "4:禁止投票" }, Stored());
+                Assert.Equal(new[] { "1:赞成", "2:未表决", "3:未表决", "4:禁止投票" }, Stored(meet));
             }
             finally
             {
@@ -176,7 +176,7 @@ namespace MeetingRoom.Tests
             Assert.Equal(new[] { 2f, 2f }, Counts(signs).Take(2));
             Assert.Equal(2, Common.SignedNum);
             Receive("FE030100FC");
-            Assert.Equal(new[] { "1:未签到", "2:已签到", "3:已签到", "4:未签到" }, Stored());
+            Assert.Equal(new[] { "1:未签到", "2:已签到", "3:已签到", "4:未签到" }, Stored(meet));
             Assert.Equal(new[] { 2, 3 }, Common.SignBefore.OrderBy(i => i));
         }
 
