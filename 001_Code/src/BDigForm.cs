@@ -771,6 +771,9 @@ namespace Code
         public new void Activate()
         {
             Show();
+            // Mono leaves a page shown again under the others until it is restacked
+            SendToBack();
+            BringToFront();
             base.Activate();
         }
 

@@ -45,6 +45,56 @@ namespace Code
 			}
 		}
 		/// <summary>
+		/// 把表决明细（TB_RESULT_INFO）的一行计入报表的一项：已表决、未表决、人员与各选项的票数
+		/// </summary>
+		public static void TallyRow(ApieceOfData gggg, DataRow item)
+		{
+			var flag = item["Detail"].ToString();
+			if(flag =="未表决" || flag == "未签到" || flag =="禁止签到" || flag =="禁止投票"){
+				gggg.NotVoted = gggg.NotVoted+1;
+			}
+			else if (flag !="") {
+				gggg.Voted = gggg.Voted+1;
+			}
+			
+			UserInfoStructure ishPerson = new UserInfoStructure();
+			var Name = item["name"].ToString();
+			if (Name == "不记名") {
+				ishPerson.UserFlag = false;
+			}
+			else{
+				ishPerson.UserFlag = true;
+			}
+				
+			var ID = item["ID"].ToString();
+			ishPerson.UserID = Int32.Parse(ID);
+			ishPerson.User_Name = Name;
+			ishPerson.UserVoting = flag;
+			
+			gggg.VotingDetails.UserInfo.Add(ishPerson);
+
+                    if (flag == "已签到" || flag == "赞成" || flag == "第一候选人" || flag=="第一级") {
+
+                        gggg.VotingDetails.Votes_1 = gggg.VotingDetails.Votes_1 + 1;
+			}else if (flag == "未签到" || flag == "弃权" || flag == "第二候选人" || flag=="第二级") {
+			
+				gggg.VotingDetails.Votes_2 = gggg.VotingDetails.Votes_2+1;
+			}
+			else if (flag == "反对" || flag == "第三候选人" || flag == "第三级") {
+				
+				gggg.VotingDetails.Votes_3 = gggg.VotingDetails.Votes_3+1;
+			}
+			else if (flag == "第四候选人"||flag == "第四级") {
+				
+				gggg.VotingDetails.Votes_4 = gggg.VotingDetails.Votes_4+1;
+			}
+			else if (flag == "第五候选人" || flag == "第五级") {
+				
+				gggg.VotingDetails.Votes_5 = gggg.VotingDetails.Votes_5+1;
+			}
+		}
+
+		/// <summary>
 		/// 从数据库加载表决结果
 		/// </summary>
 		/// <param name="dig"></param>
@@ -139,49 +189,7 @@ namespace Code
 					
 					//设备请求次数
 					gggg.ActualNumber = (Int32.Parse(gggg.ActualNumber)+1).ToString();
-					var flag = item["Detail"].ToString();
-					if(flag =="未表决" || flag == "未签到" || flag =="禁止签到" || flag =="禁止投票"){
-						gggg.NotVoted = gggg.NotVoted+1;
-					}
-					else if (flag !="") {
-						gggg.Voted = gggg.Voted+1;
-					}
-					
-					UserInfoStructure ishPerson = new UserInfoStructure();
-					var Name = item["name"].ToString();
-					if (Name == "不记名") {
-						ishPerson.UserFlag = false;
-					}
-					else{
-						ishPerson.UserFlag = true;
-					}
-						
-					var ID = item["ID"].ToString();
-					ishPerson.UserID = Int32.Parse(ID);
-					ishPerson.User_Name = Name;
-					ishPerson.UserVoting = flag;
-					
-					gggg.VotingDetails.UserInfo.Add(ishPerson);
-
-                    if (flag == "已签到" || flag == "赞成" || flag == "第一候选人" || flag=="第一级") {
-
-                        gggg.VotingDetails.Votes_1 = gggg.VotingDetails.Votes_1 + 1;
-					}else if (flag == "未签到" || flag == "弃权" || flag == "第二候选人" || flag=="第二级") {
-					
-						gggg.VotingDetails.Votes_2 = gggg.VotingDetails.Votes_2+1;
-					}
-					else if (flag == "反对" || flag == "第三候选人" || flag == "第三级") {
-						
-						gggg.VotingDetails.Votes_3 = gggg.VotingDetails.Votes_3+1;
-					}
-					else if (flag == "第四候选人"||flag == "第四级") {
-						
-						gggg.VotingDetails.Votes_4 = gggg.VotingDetails.Votes_4+1;
-					}
-					else if (flag == "第五候选人" || flag == "第五级") {
-						
-						gggg.VotingDetails.Votes_5 = gggg.VotingDetails.Votes_5+1;
-					}
+					TallyRow(gggg, item);
 	
 				}
 				

@@ -33,6 +33,8 @@ namespace DrawTools
         public PageDrawFrom(BMainFrm parentWin) : base(parentWin)
         {
             InitializeComponent();
+            // Mono lays a ToolStripTextBox out at its control's preferred width (0), whatever its Size
+            toolStripSearchText.TextBox.MinimumSize = toolStripSearchText.Size;
             drawArea.Initialize(this);
             SetToolBar(false);
         }

@@ -134,7 +134,9 @@ namespace DrawTools
                             listViewSignDetail.Columns[2].Width = listViewSignDetail.Width;
                             dt.Rows[i]["Name"] = Code.LanguageHelper.get("sign_detail_frm_not_mark_name");
                             // Setting Parent to null removes the Detail page from tabControl1, so
-                            // an anonymous ballot shows only the tally tab.
+                            // an anonymous ballot shows only the tally tab (selected first: Mono
+                            // shows no page when the selected one is removed).
+                            tabControl1.SelectedTab = Count;
                             Detial.Parent = null;
                         }
                         lvi.SubItems.Add(dt.Rows[i]["Name"].ToString());

@@ -279,7 +279,7 @@ namespace DrawTools
                     string mTime = listView_SignVote.SelectedItems[0].SubItems[2].Text;
                     string mname = listView_SignVote.SelectedItems[0].SubItems[1].Text;
                     mDtInfo = GetSelectDT(mTime);
-                    if (listView_SignVote.SelectedItems[0].SubItems[2].Text == getTextByMode("签到"))
+                    if (listView_SignVote.SelectedItems[0].SubItems[3].Text == getTextByMode("签到"))
                     {
                         mSignDetailFrm = new SignDetailFrm(listView_SignVote.SelectedItems[0].SubItems[0].Text, true, mDtInfo, mTime);
                     }
@@ -330,7 +330,7 @@ namespace DrawTools
                 string mTime = listView_SignVote.Items[listView_SignVote.Items.Count - 1].SubItems[2].Text;
                 string mname = listView_SignVote.Items[listView_SignVote.Items.Count - 1].SubItems[1].Text;
                 mDtInfo = GetSelectDT(mTime);
-                if (listView_SignVote.Items[listView_SignVote.Items.Count - 1].SubItems[2].Text == getTextByMode("签到"))
+                if (listView_SignVote.Items[listView_SignVote.Items.Count - 1].SubItems[3].Text == getTextByMode("签到"))
                 {
                     mSignDetailFrm = new SignDetailFrm(listView_SignVote.Items[listView_SignVote.Items.Count - 1].SubItems[0].Text, true, mDtInfo, mTime);
                 }

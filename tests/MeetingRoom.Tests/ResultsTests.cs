@@ -162,9 +162,9 @@ namespace MeetingRoom.Tests
         }
 
         /// <summary>
-        /// A vote of three named delegates ends through the meeting's receive path, the project is
-        /// saved and opened again (which loads the results), and the one result is exported from the
-        /// results list to an .xlsx and a PDF.
+        /// A vote of three named delegates ends through the meeting's receive path, and the one
+        /// result is exported from the results list to an .xlsx and a PDF, right after the vote and
+        /// again once the project is saved and opened again (which loads the results).
         /// </summary>
         [Fact]
         public void AStoredVoteIsExportedFromTheResultsListToExcelAndPdfWithNamesAndCounts()
@@ -178,6 +178,7 @@ namespace MeetingRoom.Tests
             Common.is_SignBeforeForm = false;
             Common.TotalPeople = 3;
             Common.ListUnitPermissions.Clear();
+            Common.ReportListInformation.Clear();
             BackSendInfo.getInstance().LastVoteMode = "投票";
             BackSendInfo.getInstance().LastDiscussionName = "";
             try
@@ -190,19 +191,24 @@ namespace MeetingRoom.Tests
             {
                 Common.WhetherToRegister = register;
             }
+            Export(names, Path.Combine(p.Folder, "导出"));
             string dig = Path.Combine(p.Folder, "导出结果.dig");
             Ui.Call(p.Main, "menuSave_Click", null, EventArgs.Empty);
             p.Root.instanceReset();
             p.Main.OpenDig(dig);
+            Export(names, Path.Combine(p.Folder, "再导出"));
+        }
 
+        private void Export(string[] names, string folder)
+        {
             SignListFrm list = new SignListFrm(p.Main);
             list.Show();
-            string folder = Path.Combine(p.Folder, "导出");
             Directory.CreateDirectory(folder);
             try
             {
                 ListViewItem row = Ui.Find<ListView>(list, "listView_SignVote").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(LanguageHelper.get("button_set_cb_vote"), row.SubItems[3].Text);
+                Assert.Equal("代表大会", row.SubItems[4].Text);
                 row.Checked = true;
                 string time = row.SubItems[2].Text;
 
@@ -215,6 +221,7 @@ namespace MeetingRoom.Tests
                         .SelectMany(r => r.Cells).Select(c => c.ToString()).ToArray();
                 }
                 string agree = LanguageHelper.get("draw_histogram_agree"), against = LanguageHelper.get("draw_histogram_disagree");
+                Assert.Contains("代表大会", cells);
                 Assert.Contains(LanguageHelper.get("sign_detail_frm_total") + "：3", cells);
                 Assert.Contains(LanguageHelper.get("sign_detail_frm_already_vote") + "：3", cells);
                 Assert.Contains(agree + "：2", cells);

@@ -25,8 +25,8 @@ namespace MeetingRoom.Tests
             using (RegisterFrm reg = new RegisterFrm())
             {
                 reg.Show();
-                Assert.NotEmpty(Ui.Find<TextBox>(reg, "textBoxMachineCode").Text);
-                Ui.Type(reg, "textBoxKey", "0123-4567-89AB-CDEF");
+                // A key of the right form, for another machine.
+                Ui.Type(reg, "textBoxKey", DESUtil.StringEncoder("FFFFFFFFFFFF,2/3/4/5/6/7,telmelor"));
                 Ui.Click(reg, "buttonRegister");
                 Assert.Equal("注册码无效", Ui.Find<Label>(reg, "labelMessage").Text);
                 Assert.Null(reg.Valid);

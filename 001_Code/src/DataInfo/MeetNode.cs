@@ -2137,6 +2137,7 @@ namespace Code.DataInfo
                 }
 
                 if(mode!="投票") { Common.Common.CurrentPassStatus = ""; }
+                Common.Common.CurrentMeetingName = TitleName;
                 Comargs.SignVoteList.Add(vote.CurruntTime, new VoteInfomation()
                 {
                     mode = mode,
@@ -2154,6 +2155,7 @@ namespace Code.DataInfo
                 });
                 if (Common.Common.ReportListInformation.Count < 1)
                     Common.Common.ReportListInformation.Add(new ApieceOfData());
+                Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].MeetingName = TitleName;
                 Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].TopicName = vote.discussionName;
                 Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].VotingDetails.VotingMode = mode;
                 Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].VotingTime = vote.CurruntTime;
@@ -2238,6 +2240,7 @@ namespace Code.DataInfo
                         Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].ActualNumber = Common.Common.SignedNum.ToString();
                     }
                     Sqlite.insert_db(Sqlite.m_sqliteCmdList2);
+                    TallyReport(rowid);
                 }
                 else
                 {
@@ -2250,6 +2253,15 @@ namespace Code.DataInfo
             }
         }
 
+
+        /// <summary>
+        /// 报表的最后一项按刚存的明细计数，与打开工程时（ComArgs.LodeData）相同
+        /// </summary>
+        private void TallyReport(int rowid)
+        {
+            foreach (DataRow row in Sqlite.DatabasePopulate_Data().Select("Pid=" + rowid))
+                ComArgs.TallyRow(Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1], row);
+        }
 
         /// <summary>
         /// //投票结束之后存储签到相关部分数据
@@ -2280,6 +2292,7 @@ namespace Code.DataInfo
                 {
                     ComplianceWithTheLaw = Common.Common.SignedNum;
                 }
+                Common.Common.CurrentMeetingName = TitleName;
 
                 Comargs.SignVoteList.Add(sign.CurruntTime, new VoteInfomation()
                 {
@@ -2292,6 +2305,7 @@ namespace Code.DataInfo
                 });
                 if (Common.Common.ReportListInformation.Count < 1)
                     Common.Common.ReportListInformation.Add(new ApieceOfData());
+                Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].MeetingName = TitleName;
                 Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].TopicName = sign.CurMode;
                 Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].VotingDetails.VotingMode = sign.CurMode;
                 Common.Common.ReportListInformation[Common.Common.ReportListInformation.Count - 1].VotingTime = sign.CurruntTime;
@@ -2391,6 +2405,7 @@ namespace Code.DataInfo
                     }
 
                     Sqlite.insert_db(Sqlite.m_sqliteCmdList2);
+                    TallyReport(rowid);
                 }
             }
         }
