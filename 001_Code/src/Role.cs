@@ -20,7 +20,7 @@ namespace Role
     /// </summary>
     public static class RoleType
     {
-        public const ELoginType administrator = ELoginType.ADMIN_USER_LOGIN;
+        public const ELoginType administrator = ELoginType.PROJECT_USER_LOGIN;//可修改主机设置的登录类型（DrawHost 右键菜单的权限 0）
     }
 
     /// <summary>

@@ -80,7 +80,6 @@ namespace DigMenuControl
             }
             catch
             { }
-            this.Dispose();
         }
 
 
@@ -226,7 +225,7 @@ namespace DigMenuControl
             }
             catch 
             { }
-            this.Dispose();
+            this.Close();
         }
     }
 }

@@ -49,17 +49,16 @@ namespace DigMenuControl
             // int.Parse throw before the event is raised.
             this.CsEvent(this.ipcConnectIp.Text, int.Parse(this.txtConnectPort.Text));
 
-            this.Dispose();
+            this.Close();
         }
 
         private void ConnectSetUp_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Dispose();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
     }
 }

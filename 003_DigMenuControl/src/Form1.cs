@@ -112,6 +112,7 @@ namespace DigMenuControl
                 DetectForm.DetectIPEvent += new AutoDetectIp.DetectIPDelegate(DetectIPForm_Event);
                 // ShowDialog blocks, so the code after it runs only once the dialog has closed.
                 DetectForm.ShowDialog();
+                DetectForm.Dispose();
             }
             else
             {
@@ -402,6 +403,7 @@ namespace DigMenuControl
                 idForm.StopEvent += new StopDelegate(StopIDSetup);
                 idForm.SetIDEvent += new SetIDDelegate(SetIDSetup);
                 idForm.ShowDialog();
+                idForm.Dispose();
             }
             else
             {
@@ -773,6 +775,7 @@ namespace DigMenuControl
                 NetForm.Location = new Point(_x, _y);
                 NetForm.NsEvent += new NsDelegate(NetForm_Event);
                 NetForm.ShowDialog();
+                NetForm.Dispose();
             }
             else
             {
@@ -849,6 +852,7 @@ namespace DigMenuControl
                 MacForm.Location = new Point(_x, _y);
                 MacForm.MsEvent += new MsDelegate(MacForm_Event);
                 MacForm.ShowDialog();
+                MacForm.Dispose();
             }
             else
             {
@@ -912,8 +916,9 @@ namespace DigMenuControl
 
             TcpClient_SendCmd(SetMac, 48);
 
-            // 更改Mac地址后，需要执行该命令，清除主机Arp表（管理员身份运行） 
-            ExecuteCmd_arp_d();
+            // 更改Mac地址后，需要执行该命令，清除主机Arp表（管理员身份运行），cmd.exe 只在 Windows 上有
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                ExecuteCmd_arp_d();
         }
 
         // 本机网络设置菜单
@@ -936,6 +941,7 @@ namespace DigMenuControl
                 ConnForm.Location = new Point(_x, _y);
                 ConnForm.CsEvent += new ConnectSetUp.CsDelegate(ConnForm_Event);
                 ConnForm.ShowDialog();
+                ConnForm.Dispose();
             }
             else
             {
@@ -972,6 +978,7 @@ namespace DigMenuControl
                 TempForm.Location = new Point(_x, _y);
                 TempForm.TempEvent += new TempDelegate(TempEvent);
                 TempForm.ShowDialog();
+                TempForm.Dispose();
             }
             else
             {

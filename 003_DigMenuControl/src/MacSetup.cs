@@ -34,7 +34,7 @@ namespace DigMenuControl
 
             Button btnCancel = new Button { Text = isEnglish ? "Cancel" : "取消", Location = new System.Drawing.Point(74, 44), Size = new System.Drawing.Size(75, 23) };
             Button btnOk = new Button { Text = isEnglish ? "OK" : "确认", Location = new System.Drawing.Point(155, 44), Size = new System.Drawing.Size(75, 23) };
-            btnCancel.Click += (s, e) => Dispose();
+            btnCancel.Click += (s, e) => Close();
             btnOk.Click += btnOk_Click;
             Controls.Add(btnCancel);
             Controls.Add(btnOk);
@@ -53,7 +53,7 @@ namespace DigMenuControl
                 return;
             }
             MsEvent(mac);
-            Dispose();
+            Close();
         }
     }
 }

@@ -42,7 +42,7 @@ namespace DigMenuControl
 
             Button btnCancel = new Button { Text = isEnglish ? "Cancel" : "取消", Location = new System.Drawing.Point(74, 100), Size = new System.Drawing.Size(75, 23) };
             Button btnOk = new Button { Text = isEnglish ? "OK" : "确认", Location = new System.Drawing.Point(155, 100), Size = new System.Drawing.Size(75, 23) };
-            btnCancel.Click += (s, e) => Dispose();
+            btnCancel.Click += (s, e) => Close();
             btnOk.Click += btnOk_Click;
             Controls.Add(btnCancel);
             Controls.Add(btnOk);
@@ -64,7 +64,7 @@ namespace DigMenuControl
                 }
             }
             NsEvent(ipcIp.Text, ipcSubmask.Text, ipcGateway.Text);
-            Dispose();
+            Close();
         }
     }
 }

@@ -31,8 +31,8 @@ namespace DigMenuControl
 
             Button btnCancel = new Button { Text = isEnglish ? "Cancel" : "取消", Location = new System.Drawing.Point(74, 44), Size = new System.Drawing.Size(75, 23) };
             Button btnOk = new Button { Text = isEnglish ? "OK" : "确认", Location = new System.Drawing.Point(155, 44), Size = new System.Drawing.Size(75, 23) };
-            btnCancel.Click += (s, e) => Dispose();
-            btnOk.Click += (s, e) => { TempEvent((int)nudTemp.Value); Dispose(); };
+            btnCancel.Click += (s, e) => Close();
+            btnOk.Click += (s, e) => { TempEvent((int)nudTemp.Value); Close(); };
             Controls.Add(btnCancel);
             Controls.Add(btnOk);
             AcceptButton = btnOk;

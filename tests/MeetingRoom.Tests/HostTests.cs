@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -302,6 +304,26 @@ namespace MeetingRoom.Tests
             Send("FE020100FC");
             Until(() => VoteTests.Stored(meet).Length == 8);
             Assert.Equal(new[] { "1:赞成", "2:未表决", "3:未表决", "4:禁止投票" }, VoteTests.Stored(meet).Take(4));
+        }
+
+        [Fact]
+        public void InProjectModeTheHostsAdvancedSettingsOpenTheDeviceControlPanel()
+        {
+            p.Root.LoginType = ELoginType.PROJECT_USER_LOGIN;
+            Connect();
+            bool reached = false;
+            Ui.Answer<Form>(f => f.GetType().Name == "HostAdvanceSetup", f =>
+            {
+                Ui.Answer<DigMenuControl.Form1>(panel => { reached = true; panel.Close(); });
+                Ui.Click(f, "more_settings");
+                f.Close();
+            });
+            // 高级设置 on the host's menu, opened with the page's login type.
+            drawHost.OpenContextMenu(false, (int)page.LoginType, Point.Empty);
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(DrawHost).GetField("contextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(drawHost);
+            menu.Items[3].PerformClick();
+            menu.Close();
+            Assert.True(reached);
         }
 
         [Fact]
