@@ -81,45 +81,8 @@ namespace DrawTools
             {
                 if (db.code1 == "签到")
                 {
-
-                    // The three counters are reset on every open, so the loop below recounts them
-                    // from scratch instead of adding to earlier totals.
-                    Common.SignInNumber = 0;
-                    Common.NoVotingNumber = 0;//禁止投票人数
-                    Common.SignInAndProhibitVoting = 0;
-                    // Both tests check Unit_DisableSignIn == "1", so SignInNumber and
-                    // NoVotingNumber end equal. SignInAndProhibitVoting counts the flagged units
-                    // whose Unit_ID also appears in SignBefore.
-                    foreach (var itr in Common.ListUnitPermissions)
-                    {
-                        if (itr.Unit_DisableSignIn == "1")
-                        {
-                            Common.SignInNumber++;
-
-                        }
-                        if (itr.Unit_DisableSignIn == "1")
-                        {
-                            Common.NoVotingNumber++;
-
-                            foreach (var itr1 in Common.SignBefore)
-                            {
-                                if (itr1 == itr.Unit_ID)
-                                {
-                                    Common.SignInAndProhibitVoting++;
-                                    break;
-                                }
-                            }
-                        }
-
-
-                    }
-                    if (Common.is_SignBeforeForm)
-                    {
-                        // Units still to sign in are all units minus the flagged ones, e.g. 50
-                        // units with 6 flagged gives 44.
-                        Common.mNumToSign = Common.ListUnitPermissions.Count - Common.SignInNumber;
-                        this.textBox_Num.Text = Common.mNumToSign.ToString();
-                    }
+                    CountToSign();
+                    this.textBox_Num.Text = Common.mNumToSign.ToString();
                 }
                 else
                 {
@@ -534,6 +497,47 @@ namespace DrawTools
         }
 
         /// <summary>
+        /// 签到后才能表决时的应签到人数：全部单元减去禁止签到的单元，新设为签到的按钮也由此得到
+        /// </summary>
+        private void CountToSign()
+        {
+            // The three counters are reset on every count, so the loop below recounts them
+            // from scratch instead of adding to earlier totals.
+            Common.SignInNumber = 0;
+            Common.NoVotingNumber = 0;//禁止投票人数
+            Common.SignInAndProhibitVoting = 0;
+            // Both tests check Unit_DisableSignIn == "1", so SignInNumber and
+            // NoVotingNumber end equal. SignInAndProhibitVoting counts the flagged units
+            // whose Unit_ID also appears in SignBefore.
+            foreach (var itr in Common.ListUnitPermissions)
+            {
+                if (itr.Unit_DisableSignIn == "1")
+                {
+                    Common.SignInNumber++;
+
+                }
+                if (itr.Unit_DisableSignIn == "1")
+                {
+                    Common.NoVotingNumber++;
+
+                    foreach (var itr1 in Common.SignBefore)
+                    {
+                        if (itr1 == itr.Unit_ID)
+                        {
+                            Common.SignInAndProhibitVoting++;
+                            break;
+                        }
+                    }
+                }
+
+
+            }
+            // Units still to sign in are all units minus the flagged ones, e.g. 50 units with 6
+            // flagged gives 44.
+            Common.mNumToSign = Common.ListUnitPermissions.Count - Common.SignInNumber;
+        }
+
+        /// <summary>
         /// 控件选项索引值转换
         /// </summary>
         /// <param name="sender"></param>
@@ -680,12 +684,13 @@ namespace DrawTools
                 this.comboBox_staticText.Enabled = false;
                 this.lblCountdown.Enabled = false;
                 this.countdownPicker.Enabled = false;
-                // For sign-in the locked value is Common.mNumToSign from the constructor's count.
+                // For sign-in the locked value is Common.mNumToSign as CountToSign counts it.
                 // The pass ratio is enabled only in this branch.
                 if (Common.is_SignBeforeForm)
                 {
                     this.label_SetNum.Enabled = false;
                     this.textBox_Num.Enabled = false;
+                    CountToSign();
                     this.textBox_Num.Text = Common.mNumToSign.ToString();
                 }
                 else

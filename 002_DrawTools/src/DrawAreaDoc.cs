@@ -1593,6 +1593,16 @@ namespace DrawTools
                     rect.showName = true;
                 }
 
+                // 单元属性显示的权限：工程读入的该单元权限（UnitStatusTable）
+                PersonnelPermissionInformation right = Common.ListUnitPermissions.Find(item => item.Unit_ID == rect.MicID);
+                if (right != null)
+                {
+                    rect.canTalk = right.Unit_DisableSpeak == "0";
+                    rect.canVote = right.Unit_DisableVote == "0";
+                    rect.canCheck = right.Unit_DisableSignIn == "0";
+                    rect.canLaunchCheck = right.Unit_DisableInitiateSign == "0";
+                    rect.canLaunchVote = right.Unit_DisableInitiateVoting == "0";
+                }
                 rect.pageid = Convert.ToInt32(row["PAGE_ID"]);
                 rect.pagename = pagetitle;
                 this.GraphicsList.Add(rect);

@@ -34,7 +34,7 @@ namespace DrawTools
         {
             InitializeComponent();
             // Mono lays a ToolStripTextBox out at its control's preferred width (0), whatever its Size
-            toolStripSearchText.TextBox.MinimumSize = toolStripSearchText.Size;
+            toolStripSearchText.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             drawArea.Initialize(this);
             SetToolBar(false);
         }

@@ -260,8 +260,16 @@ namespace MeetingRoom.Tests
             Common.ListUnitPermissions.Clear();
             Common.is_SignBeforeForm = true;
             page.drawArea.Refresh();
+            // A new button set to 签到 in its settings, where the count to sign is locked.
+            DrawButton button = new DrawButton(10, 500, page.drawArea);
+            Ui.Answer<ButtonSet>(f =>
+            {
+                Ui.Find<ComboBox>(f, "comboBox_Command").SelectedIndex = 3;
+                Ui.Click(f, "BtnOK_Default");
+            });
+            Ui.Call(button, "itemSet_Click", null, EventArgs.Empty);
             Until(() => !Common.VotingInterval);
-            new DrawButton(10, 500, page.drawArea) { code1 = "签到" }.OnMouseDown();
+            button.OnMouseDown();
             Until(() => Sent(ProtocolAssembly.EnterSign("008")));
 
             // Units 1-7 sign, unit 8 does not; the host ends the sign-in.
