@@ -52,10 +52,10 @@ namespace DrawTools
         /// </summary>
         public void SetToolBar(bool enable)
         {
-            foreach (ToolStripItem item in alignItems)
-            {
-                item.Enabled = enable;
-            }
+            toolAlign.Enabled = enable;
+            toolValign.Enabled = enable;
+            toolEqualHSpace.Enabled = enable;
+            toolEqualVSpace.Enabled = enable;
         }
 
         /// <summary>
@@ -275,11 +275,31 @@ namespace DrawTools
         #region 工具栏
         private void SelectTool(object sender, EventArgs e)
         {
-            foreach (ToolStripButton button in toolButtons)
+            foreach (ToolStripButton button in toolStrip.Items.OfType<ToolStripButton>())
             {
                 button.Checked = button == sender;
             }
             drawArea.ActiveTool = (DrawArea.DrawToolType)((ToolStripItem)sender).Tag;
+        }
+
+        private void toolUndo_Click(object sender, EventArgs e)
+        {
+            drawArea.Undo();
+        }
+
+        private void toolRedo_Click(object sender, EventArgs e)
+        {
+            drawArea.Redo();
+        }
+
+        private void toolZoomIn_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnZoomIn(sender, e);
+        }
+
+        private void toolZoomOut_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnZoomOut(sender, e);
         }
 
         private void toolStripCbZoom_SelectedIndexChanged(object sender, EventArgs e)
@@ -290,6 +310,46 @@ namespace DrawTools
         private void toolStripCbZoom_KeyPress(object sender, KeyPressEventArgs e)
         {
             drawArea.drawAreaDoc.OncbZoomKeyPress(toolStripCbZoom, sender, e);
+        }
+
+        private void toolAlign_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnAlignTool();
+        }
+
+        private void toolValign_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnValignTool();
+        }
+
+        private void toolEqualHSpace_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnEqualHSpaceTool();
+        }
+
+        private void toolEqualVSpace_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnEqualVSpaceTool();
+        }
+
+        private void toolUnitMatrix_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.CreateUnitMatrix();
+        }
+
+        private void toolUnitEclipse_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.CreateUnitEclipse();
+        }
+
+        private void toolModifyID_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnModifyID();
+        }
+
+        private void toolImportExcel_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnImportExcel();
         }
 
         private void toolStripSearch_Click(object sender, EventArgs e)
@@ -329,6 +389,16 @@ namespace DrawTools
                 Model_mynode.Sqlite.SaveLst_bmp(File.ReadAllBytes(file), id, true);
                 Model_mynode.m_MyEvent.OnChangePic(new Bitmap(new MemoryStream(File.ReadAllBytes(file))), id);
             }
+        }
+
+        private void toolExportExcel_Click(object sender, EventArgs e)
+        {
+            drawArea.drawAreaDoc.OnExportExcel();
+        }
+
+        private void toolVotingResult_Click(object sender, EventArgs e)
+        {
+            drawArea.showVotingResult();
         }
         #endregion
     }

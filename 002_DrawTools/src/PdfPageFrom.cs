@@ -13,7 +13,7 @@ namespace DrawTools
     /// <summary>
     /// Word/PDF页面：导入的文档（Word、Excel、PowerPoint、PDF）转为PDF随工程保存，逐页显示；投影时投当前页
     /// </summary>
-    public class PdfPageFrom : BDigForm
+    public partial class PdfPageFrom : BDigForm
     {
         /// <summary>
         /// 页面图片的分辨率
@@ -25,9 +25,6 @@ namespace DrawTools
         /// </summary>
         private byte[] m_pdf = null;
         private int m_index = 0;
-        private PictureBox pictureBox = new PictureBox { Name = "pictureBox", Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.Gray };
-        private ToolStrip toolStrip = new ToolStrip { Name = "toolStrip" };
-        private ToolStripLabel toolStripPage = new ToolStripLabel { Name = "toolStripPage" };
 
         /// <summary>
         /// 文档各页的图片
@@ -36,11 +33,17 @@ namespace DrawTools
 
         public PdfPageFrom(BMainFrm parentWin) : base(parentWin)
         {
-            toolStrip.Items.Add(new ToolStripButton("上一页", null, (s, e) => ShowPage(m_index - 1)) { Name = "toolPrevPage" });
-            toolStrip.Items.Add(new ToolStripButton("下一页", null, (s, e) => ShowPage(m_index + 1)) { Name = "toolNextPage" });
-            toolStrip.Items.Add(toolStripPage);
-            Controls.Add(pictureBox);
-            Controls.Add(toolStrip);
+            InitializeComponent();
+        }
+
+        private void toolPrevPage_Click(object sender, EventArgs e)
+        {
+            ShowPage(m_index - 1);
+        }
+
+        private void toolNextPage_Click(object sender, EventArgs e)
+        {
+            ShowPage(m_index + 1);
         }
 
         /// <summary>

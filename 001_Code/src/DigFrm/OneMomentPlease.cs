@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Code.DigFrm
@@ -8,25 +7,11 @@ namespace Code.DigFrm
     /// 加载提示窗口（请稍候）。InitShow显示窗口；加载在界面线程上同步进行，其间靠Refresh重绘，
     /// 界面线程空闲（加载结束）后计时器才会触发，随即隐藏窗口。
     /// </summary>
-    public class OneMomentPlease : Form
+    public partial class OneMomentPlease : Form
     {
-        private readonly Label labelWait = new Label();
-        private readonly Timer timerHide = new Timer();
-
         public OneMomentPlease()
         {
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.ControlBox = false;
-            this.ShowInTaskbar = false;
-            this.TopMost = true;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.ClientSize = new Size(320, 80);
-            labelWait.Dock = DockStyle.Fill;
-            labelWait.TextAlign = ContentAlignment.MiddleCenter;
-            labelWait.Font = new Font(this.Font.FontFamily, 12F);
-            this.Controls.Add(labelWait);
-            timerHide.Interval = 500;
-            timerHide.Tick += timerHide_Tick;
+            InitializeComponent();
         }
 
         /// <summary>
