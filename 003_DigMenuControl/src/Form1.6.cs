@@ -327,46 +327,6 @@ namespace DigMenuControl
                
         }
       
-
-        private System.Windows.Forms.GroupBox grpGainOut4;
-        private System.Windows.Forms.Label lblOut4Zone3dB;
-        private System.Windows.Forms.TrackBar trbOut4Zone3;
-        private System.Windows.Forms.Label lblOut4Zone4dB;
-        private System.Windows.Forms.TrackBar trbOut4Zone4;
-        private System.Windows.Forms.Label lblOut4Zone1dB;
-        private System.Windows.Forms.TrackBar trbOut4Zone1;
-        private System.Windows.Forms.Label lblOut4Zone2dB;
-        private System.Windows.Forms.TrackBar trbOut4Zone2;
-        private System.Windows.Forms.GroupBox grpGainOut3;
-        private System.Windows.Forms.Label lblOut3Zone3dB;
-        private System.Windows.Forms.TrackBar trbOut3Zone3;
-        private System.Windows.Forms.Label lblOut3Zone4dB;
-        private System.Windows.Forms.TrackBar trbOut3Zone4;
-        private System.Windows.Forms.Label lblOut3Zone1dB;
-        private System.Windows.Forms.TrackBar trbOut3Zone1;
-        private System.Windows.Forms.Label lblOut3Zone2dB;
-        private System.Windows.Forms.TrackBar trbOut3Zone2;
-        private System.Windows.Forms.GroupBox grpGainOut2;
-        private System.Windows.Forms.Label lblOut2Zone3dB;
-        private System.Windows.Forms.TrackBar trbOut2Zone3;
-        private System.Windows.Forms.Label lblOut2Zone4dB;
-        private System.Windows.Forms.TrackBar trbOut2Zone4;
-        private System.Windows.Forms.Label lblOut2Zone1dB;
-        private System.Windows.Forms.TrackBar trbOut2Zone1;
-        private System.Windows.Forms.Label lblOut2Zone2dB;
-        private System.Windows.Forms.TrackBar trbOut2Zone2;
-        private System.Windows.Forms.GroupBox grpGainOut1;
-        private System.Windows.Forms.Label lblOut1Zone3dB;
-        private System.Windows.Forms.TrackBar trbOut1Zone3;
-        private System.Windows.Forms.Label lblOut1Zone4dB;
-        private System.Windows.Forms.TrackBar trbOut1Zone4;
-        private System.Windows.Forms.Label lblOut1Zone1dB;
-        private System.Windows.Forms.TrackBar trbOut1Zone1;
-        private System.Windows.Forms.Label lblOut1Zone2dB;
-        private System.Windows.Forms.TrackBar trbOut1Zone2;
-        private System.Windows.Forms.GroupBox grpZoneDefine;
-        private System.Windows.Forms.RadioButton rdoZoneDisable;
-        private System.Windows.Forms.RadioButton rdoZoneEnable;
         #endregion
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -68,6 +69,9 @@ namespace DigMenuControl
         ConnectSetUp ConnForm;
         TempCtrl TempForm;
 
+        // 翻译页的31个通道语言下拉框 cmbLangCh1..cmbLangCh31，下标即通道号-1
+        private ComboBox[] cmbLangChannel;
+
         // 声场预置，下标即发送的值，7为自定义
         string[] StrSoundSel_Cn = { "标准", "流行", "摇滚", "古典", "爵士", "乡村", "人声", "自定义" };
         string[] StrSoundSel_En = { "Standard", "Pop", "Rock", "Classic", "Jazz", "Country", "Vocal", "Custom" };
@@ -92,6 +96,12 @@ namespace DigMenuControl
         public Form1()
         {
             InitializeComponent();
+            DrawIcons();
+            cmbLangChannel = new ComboBox[] {
+                cmbLangCh1, cmbLangCh2, cmbLangCh3, cmbLangCh4, cmbLangCh5, cmbLangCh6, cmbLangCh7, cmbLangCh8,
+                cmbLangCh9, cmbLangCh10, cmbLangCh11, cmbLangCh12, cmbLangCh13, cmbLangCh14, cmbLangCh15, cmbLangCh16,
+                cmbLangCh17, cmbLangCh18, cmbLangCh19, cmbLangCh20, cmbLangCh21, cmbLangCh22, cmbLangCh23, cmbLangCh24,
+                cmbLangCh25, cmbLangCh26, cmbLangCh27, cmbLangCh28, cmbLangCh29, cmbLangCh30, cmbLangCh31 };
 
             LocalIp = DigMenuControl.Properties.Settings.Default._LocalIP;
             LocalPort = DigMenuControl.Properties.Settings.Default._LocalPort;
@@ -168,6 +178,22 @@ namespace DigMenuControl
 
             // 接收会议主机发来的数据
             MyNetClient.DataListener = this;
+        }
+
+        // 图标：3 当前语言，4 未连接，5 已连接，6 发送，7 接收，8 收发（占位图，代码生成）
+        private void DrawIcons()
+        {
+            foreach (Color c in new[] { Color.Transparent, Color.Transparent, Color.Transparent, Color.DimGray, Color.Red, Color.SeaGreen, Color.LimeGreen, Color.Gold, Color.Orange })
+            {
+                Bitmap bmp = new Bitmap(16, 16);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    using (Brush b = new SolidBrush(c))
+                        g.FillEllipse(b, 3, 3, 10, 10);
+                }
+                imgIco.Images.Add(bmp);
+            }
+            tsbtnConnect.Image = imgIco.Images[4];
         }
 
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
