@@ -10,49 +10,49 @@ namespace DigMenuControl
     /// <summary>
     /// 单元ID设置：开始设置、写入起始ID、结束设置，各由一个事件交给主界面下发
     /// </summary>
-    public class IDSetup : Form
+    public partial class IDSetup : Form
     {
         public event StartDelegate StartEvent;
         public event StopDelegate StopEvent;
         public event SetIDDelegate SetIDEvent;
 
-        private readonly NumericUpDown nudStartID = new NumericUpDown();
-        private readonly Button btnStart = new Button();
-        private readonly Button btnSetID = new Button();
-        private readonly Button btnStop = new Button();
-
+        // 起始ID（nudStartID）占12位，1到4000
         public IDSetup(bool isEnglish, string title)
         {
+            InitializeComponent();
+
             Text = title;
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            StartPosition = FormStartPosition.Manual;
-            ShowInTaskbar = false;
-            ClientSize = new System.Drawing.Size(262, 76);
-
-            Controls.Add(new Label { Text = isEnglish ? "Start ID:" : "起始ID:", Location = new System.Drawing.Point(8, 14), AutoSize = true });
-            // ID占12位，1到4000
-            nudStartID.SetBounds(90, 10, 80, 21);
-            nudStartID.Minimum = 1;
-            nudStartID.Maximum = 4000;
-            Controls.Add(nudStartID);
-
-            btnStart.Text = isEnglish ? "Start" : "开始设置";
-            btnSetID.Text = isEnglish ? "Set ID" : "设置ID";
-            btnStop.Text = isEnglish ? "Stop" : "结束设置";
-            Button[] btns = { btnStart, btnSetID, btnStop };
-            for (int i = 0; i < 3; i++)
+            if (isEnglish)
             {
-                btns[i].SetBounds(8 + i * 84, 44, 78, 23);
-                Controls.Add(btns[i]);
+                lblStartID.Text = "Start ID:";
+                btnStart.Text = "Start";
+                btnSetID.Text = "Set ID";
+                btnStop.Text = "Stop";
             }
-            btnSetID.Enabled = false;
-            btnStop.Enabled = false;
+        }
 
-            btnStart.Click += (s, e) => { StartEvent(); SetRunning(true); };
-            btnSetID.Click += (s, e) => SetIDEvent((int)nudStartID.Value);
-            btnStop.Click += (s, e) => { StopEvent(); SetRunning(false); };
-            // 设置中关闭窗口时先结束设置
-            FormClosing += (s, e) => { if (btnStop.Enabled) StopEvent(); };
+        private void btnStart_Click(object sender, EventArgs e)
+        {
+            StartEvent();
+            SetRunning(true);
+        }
+
+        private void btnSetID_Click(object sender, EventArgs e)
+        {
+            SetIDEvent((int)nudStartID.Value);
+        }
+
+        private void btnStop_Click(object sender, EventArgs e)
+        {
+            StopEvent();
+            SetRunning(false);
+        }
+
+        // 设置中关闭窗口时先结束设置
+        private void IDSetup_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (btnStop.Enabled)
+                StopEvent();
         }
 
         private void SetRunning(bool running)
