@@ -54,6 +54,7 @@ namespace DrawTools
                 list.DeleteLastAddedObject();
                 return;
             }
+            GraphicsList.RemoveUnitPermission(drawObject);
             list.RemoveAt(index);
             box = current;
         }
@@ -109,6 +110,7 @@ namespace DrawTools
         {
             foreach (KeyValuePair<int, DrawObject> item in deleted)
             {
+                GraphicsList.RemoveUnitPermission(item.Value);
                 list.graphicsList.Remove(item.Value);
             }
             box = current;
@@ -134,6 +136,7 @@ namespace DrawTools
         {
             foreach (DrawObject o in pasted)
             {
+                GraphicsList.RemoveUnitPermission(o);
                 list.graphicsList.Remove(o);
             }
             box = current;

@@ -1572,6 +1572,7 @@ namespace DrawTools
                 if (!list.Contains(user.Replace("\r\n", "")))
                 {
                     DrawText rectuser = new DrawText(RectUserInfo.X, RectUserInfo.Y, user, "Arial", 12f, Color.Black, 0, false, rect.ParentControl.drawAreaDoc.drawArea, 1);
+                    rectuser.pageid = pageid;
                     rect.ParentControl.drawAreaDoc.GraphicsList.Add(rectuser);
                 }
 

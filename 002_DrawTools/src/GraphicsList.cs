@@ -366,7 +366,10 @@ namespace DrawTools
         public void DeleteLastAddedObject()
         {
             if (graphicsList.Count > 0)
+            {
+                RemoveUnitPermission(graphicsList[0]);
                 RemoveAt(0);
+            }
         }
 
         //刷新语言
@@ -435,21 +438,7 @@ namespace DrawTools
                     }
                     else
                     {
-                        if (graphicsList[i] is DrawRectangle)
-                        {
-                            // Removing a unit also drops its permission entry, the first one with
-                            // a matching Unit_ID.
-                            foreach (var item in Code.Common.ListUnitPermissions)
-                            {
-                                DrawRectangle rectangle = (DrawRectangle)graphicsList[i];
-                                //判断ID是否一致
-                                if (item.Unit_ID == rectangle.MicID)
-                                {
-                                    Code.Common.ListUnitPermissions.Remove(item);
-                                    break;
-                                }
-                            }
-                        }
+                        RemoveUnitPermission(graphicsList[i]);
                         graphicsList.RemoveAt(i);
                         selectionRemoved = true;
 
@@ -457,6 +446,25 @@ namespace DrawTools
                 }
             }
             return selectionRemoved;
+        }
+
+        // A unit that leaves the page or takes another ID drops the permission entry of its ID, the
+        // first one with a matching Unit_ID. The page's paint walk gives each unit on it an entry.
+        internal static void RemoveUnitPermission(DrawObject o)
+        {
+            if (o is DrawRectangle)
+            {
+                foreach (var item in Code.Common.ListUnitPermissions)
+                {
+                    DrawRectangle rectangle = (DrawRectangle)o;
+                    //判断ID是否一致
+                    if (item.Unit_ID == rectangle.MicID)
+                    {
+                        Code.Common.ListUnitPermissions.Remove(item);
+                        break;
+                    }
+                }
+            }
         }
 
         //手粘
@@ -1741,6 +1749,7 @@ namespace DrawTools
                         {
                             if (list[len][j].ID == graphicsList[i].ID)
                             {
+                                RemoveUnitPermission(graphicsList[i]);
                                 graphicsList[i].MicID = num;
                                 break;
                             }

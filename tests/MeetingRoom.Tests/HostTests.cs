@@ -118,6 +118,9 @@ namespace MeetingRoom.Tests
             p.Main.SolutionExplorer.MineSelectNode = meet;
             Ui.Call(p.Main.SolutionExplorer, "ContextNewPage_Click", null, EventArgs.Empty);
             page = meet.ListNodes.OfType<PageDrawFrom>().Last();
+            // 页面属性 is set first, as on a new page, so the seats keep their places on each paint.
+            Ui.Answer<PageSetFrm>(f => Ui.Click(f, "buttonOK"));
+            page.OnPageOption(null, EventArgs.Empty);
             for (int id = 1; id <= 8; id++)
                 page.drawArea.drawAreaDoc.GraphicsList.Add(new DrawRectangle(id * 110, 300, 100, 100, page.drawArea) { MicID = id });
             drawHost = new DrawHost(10, 10, 0, 0, page.drawArea);
@@ -178,6 +181,8 @@ namespace MeetingRoom.Tests
         {
             client?.SocketClose();
             host?.Close();
+            // A page left shown would give its seats rights entries on each later paint.
+            page?.Hide();
             listener.Stop();
             Application.DoEvents();
         }
@@ -277,6 +282,27 @@ namespace MeetingRoom.Tests
             Until(() => VoteTests.Stored(meet).Length == 8);
             Assert.Equal("8:未签到", VoteTests.Stored(meet)[7]);
             Assert.Equal("7:已签到", VoteTests.Stored(meet)[6]);
+        }
+
+        [Fact]
+        public void SeatsRenumberedOnThePageAreCountedOnceByTheSignIn()
+        {
+            Connect();
+            Common.ListUnitPermissions.Clear();
+            page.drawArea.Refresh();
+            // Seats 1-4 renumbered from 11, as 布局 > 单元重新编号 does.
+            page.drawArea.drawAreaDoc.GraphicsList.UnselectAll();
+            for (int id = 1; id <= 4; id++)
+                Seat(id).Selected = true;
+            page.drawArea.drawAreaDoc.GraphicsList.SortID(11, 1);
+            page.drawArea.Refresh();
+            // A sign-in an earlier test's host ended leaves no topic open.
+            Common.isExitedOrNot = true;
+            Common.is_SignBeforeForm = true;
+            DrawButton button = new DrawButton(10, 500, page.drawArea) { code1 = "签到" };
+            Until(() => !Common.VotingInterval);
+            button.OnMouseDown();
+            Until(() => Sent(ProtocolAssembly.EnterSign("008")));
         }
 
         [Fact]
