@@ -54,7 +54,6 @@ namespace DrawTools
                 list.DeleteLastAddedObject();
                 return;
             }
-            GraphicsList.RemoveUnitPermission(drawObject);
             list.RemoveAt(index);
             box = current;
         }

@@ -358,7 +358,9 @@ namespace DrawTools
         //删除图形对象
         public void RemoveAt(int index)
         {
-            // List.RemoveAt throws for an index out of range.
+            // List.RemoveAt throws for an index out of range. A unit taken off also drops its rights
+            // entry.
+            RemoveUnitPermission(graphicsList[index]);
             graphicsList.RemoveAt(index);
         }
 
@@ -366,10 +368,7 @@ namespace DrawTools
         public void DeleteLastAddedObject()
         {
             if (graphicsList.Count > 0)
-            {
-                RemoveUnitPermission(graphicsList[0]);
                 RemoveAt(0);
-            }
         }
 
         //刷新语言
