@@ -448,10 +448,13 @@ namespace DrawTools
         }
 
         // A unit that leaves the page or takes another ID drops the permission entry of its ID, the
-        // first one with a matching Unit_ID. The page's paint walk gives each unit on it an entry.
+        // first one with a matching Unit_ID, unless another seat on a page of the current meeting
+        // still has that ID. The page's paint walk gives each unit on it an entry.
         internal static void RemoveUnitPermission(DrawObject o)
         {
-            if (o is DrawRectangle)
+            RootNodeSingle root = RootNodeSingle.GetInstance();
+            if (o is DrawRectangle && (root.CurMeet == null || !root.CurMeet.ListNodes.OfType<PageDrawFrom>()
+                .Any(p => p.drawArea.drawAreaDoc.GraphicsList.graphicsList.Any(d => d != o && d is DrawRectangle && d.MicID == o.MicID))))
             {
                 foreach (var item in Code.Common.ListUnitPermissions)
                 {

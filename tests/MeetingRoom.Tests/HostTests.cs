@@ -306,6 +306,22 @@ namespace MeetingRoom.Tests
         }
 
         [Fact]
+        public void UndoingAPastedCopyKeepsTheBarOfTheSeatWhoseIdItShares()
+        {
+            Connect();
+            Common.ListUnitPermissions.Clear();
+            page.drawArea.Refresh();
+            Common.ListUnitPermissions.Single(u => u.Unit_ID == 1).Unit_DisableVote = "1";
+            // Copy seat 1, paste it (the copy keeps ID 1), then 撤销.
+            page.drawArea.drawAreaDoc.GraphicsList.UnselectAll();
+            Seat(1).Selected = true;
+            page.drawArea.drawAreaDoc.OnCopyObject();
+            page.drawArea.drawAreaDoc.OnPasteObject(new PointF(0, 0));
+            page.drawArea.Undo();
+            Assert.Equal("1", Common.ListUnitPermissions.Single(u => u.Unit_ID == 1).Unit_DisableVote);
+        }
+
+        [Fact]
         public void AUnitBarredFromVotingInItsPropertiesIsStoredAsBarredInTheVote()
         {
             Connect();
