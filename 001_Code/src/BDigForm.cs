@@ -741,7 +741,7 @@ namespace Code
                     //重设按钮要显示的页面名称
                     foreach (IBaseNode item in m_RootNode.CurMeet.ListNodes)
                     {
-                        if (item is BDigForm && item.TitleName == this.TitleName)
+                        if (item is BDigForm)
                         {
                             (item as Code.BDigForm).SetButtonPageName(name, this.TitleName);
                         }
