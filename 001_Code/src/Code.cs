@@ -64,10 +64,10 @@ namespace Code
         public Int16 OutputReportByteLength;
         public Int16 FeatureReportByteLength;
         /// <summary>
-        /// Sixteen reserved Int16 values sit between the report lengths and the counts. Dropping
+        /// Seventeen reserved Int16 values sit between the report lengths and the counts. Dropping
         /// them shifts every later field.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
         public Int16[] Reserved;
         public Int16 NumberLinkCollectionNodes;
         public Int16 NumberInputButtonCaps;
