@@ -88,12 +88,12 @@ namespace Code.DataInfo
         }
 
         /// <summary>
-        /// The hash also mixes in ErrorCount and SuccCount, so two equal objects can hash
-        /// differently, and the hash changes when the counts are updated.
+        /// The hash looks only at ID, matching Equals, so equal objects hash alike and
+        /// count updates do not change the hash.
         /// </summary>
         public override int GetHashCode()
         {
-            return ID.GetHashCode() + ErrorCount.GetHashCode() + SuccCount.GetHashCode();
+            return ID.GetHashCode();
         }
     }
 }
