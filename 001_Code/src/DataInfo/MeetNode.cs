@@ -182,6 +182,12 @@ namespace Code.DataInfo
                     ByteBuffer.PC_ClientList.Remove(tcpClient);
                     return;
                 }
+                if (length == 0)
+                {
+                    tcpClient.Close();
+                    ByteBuffer.PC_ClientList.Remove(tcpClient);
+                    return;
+                }
                 if (length > 0)
                 {
                     byte[] result = new byte[length];
