@@ -651,7 +651,7 @@ namespace Code.DigFrm
         {
             if (mFrm.CurNode != null)
             {
-                foreach (IBaseNode bNode in m_RootNodeSingle.CurMeet.ListNodes)
+                foreach (IBaseNode bNode in mFrm.CurNode.ListNodes)
                 {
                     if (bNode is BDigForm)
                     {
@@ -1201,10 +1201,12 @@ namespace Code.DigFrm
             }
             else
             {
-                // Moves the node named at position i of Common.TabSequential to index i. The break
+                // Moves each node named in Common.TabSequential, in saved order, to the next free
+                // position after the nodes already placed. The break
                 // is required because the collection was just changed inside the foreach. Names no
                 // longer in the tree are skipped, and nodes not named in the list end up after the
                 // named ones. Example: a saved order of C,A,B applied to A,B,C,D gives C,A,B,D.
+                int pos = 0;
                 for (int i = 0; i < Common.TabSequential.Count; i++)
                 {
                     string str = Common.TabSequential[i];
@@ -1213,7 +1215,7 @@ namespace Code.DigFrm
                         if (t.Text == str)
                         {
                             meetnode.Nodes.Remove(t);
-                            meetnode.Nodes.Insert(i, t);
+                            meetnode.Nodes.Insert(pos++, t);
                             break;
                         }
                     }
