@@ -521,9 +521,9 @@ namespace Code.DigFrm
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-			// Seed files are copied from NewEmptyFollow with overwrite, relative to the process's
-			// current directory rather than the startup path, before the template list is read.
-			string CDebugDefault = System.Environment.CurrentDirectory;		
+			// Seed files are copied from NewEmptyFollow with overwrite, relative to the program's
+			// folder, before the template list is read.
+			string CDebugDefault = Application.StartupPath;		
 			FileInfo DefaultLocationMeetDigDataFile  = new FileInfo(CDebugDefault+"\\NewEmptyFollow\\Meeting.data");
 			DefaultLocationMeetDigDataFile.CopyTo(CDebugDefault+"\\FollowTemp\\Meeting.dig",true);
 			//模板文件 Demo.data复制出来已显示

@@ -61,9 +61,9 @@ namespace Code.DigFrm
             if (this.rb_Empty.Checked)
             {
                 this.IsEmptyTemplate = true;
-                // This path is built from the current working directory at click time, not from
-                // the executable's folder.
-                string empfile_name = System.Environment.CurrentDirectory + @"\FollowTemp\Meeting.dig";
+                // This path is built from the executable's folder, not from the current working
+                // directory.
+                string empfile_name = Application.StartupPath + @"\FollowTemp\Meeting.dig";
                 System.IO.FileInfo fileInfo = new System.IO.FileInfo(empfile_name);
                 if (fileInfo == null)
                 {
@@ -107,6 +107,7 @@ namespace Code.DigFrm
             int index = this.listBox_Template.IndexFromPoint(e.Location);
             if (index != -1)
             {
+                this.rb_SelectTemplate.Checked = true;
                 Open();
             }
             else
