@@ -82,7 +82,7 @@ namespace Code.DigFrm {
                     return;
                 }
             }
-            if(this.OldUserName == "") {
+            if(this.OldUserName == "" || this.text_user.Text != this.OldUserName) {
                 foreach(UserAuthorityStructureClass _UserAuthorityStructureClass in Common.UserAuthorityStructureData) {
                     if(_UserAuthorityStructureClass.UserName == this.text_user.Text) {
                         MessageBox.Show(LanguageHelper.get("user_info_frm_mb_name_is_exist"));
@@ -125,7 +125,7 @@ namespace Code.DigFrm {
                 return;
             }
             foreach(UserAuthorityStructureClass _UserAuthorityStructureClass in Common.UserAuthorityStructureData) {
-                if(_UserAuthorityStructureClass.UserName == this.text_user.Text) {
+                if(_UserAuthorityStructureClass.UserName == this.OldUserName) {
                     if(this.text_user.Text == "root") {
                         _UserAuthorityStructureClass.Maximum = "1";
                     } else {
