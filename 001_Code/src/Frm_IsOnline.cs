@@ -254,10 +254,12 @@ namespace Code
                 button1.Enabled = true;
                 textBox1.Enabled = true;
                 textBox2.Enabled = true;
+                setAndSendBreakDown();
             }
 
             newdata = false;
-            timer1.Start();
+            if (sendsum != lst_contaner.Count())
+                timer1.Start();
             mainfrm.RefreshMain();
         }
 
