@@ -373,6 +373,7 @@ namespace Code
             while (true)
             {
                 iret = RDR_TagInventory(hreader, AIType, AntennaSelCount, AntennaSel, invenParamList);
+                int invenRet = iret;
                 // Both 0 and -21 mean reports are waiting to be read; any other code frees the
                 // list and is returned.
                 if (iret == 0 || iret == -21)
@@ -440,7 +441,7 @@ namespace Code
 
                     }
 
-                    if (iret != -21)
+                    if (invenRet != -21)
                     {
                         break;
                     }
