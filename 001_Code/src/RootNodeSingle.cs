@@ -57,6 +57,9 @@ namespace Code
         /// </summary>
         private int defaultSignalVal;
 
+        //用户信息刷新任务，只启动一次
+        private Task m_userRefreshTask;
+
         //使用lambda表达式创建一个计时器，当计时器超过指定时间后会调用ClearMemory()方法
         private RootNodeSingle()
         {
@@ -482,7 +485,7 @@ namespace Code
             _VRPkey.CreateSubKey("Command");
             _VRPkey = _VRPkey.OpenSubKey("Command", true);
             // The %1 placeholder lets Windows pass the opened file path as the first argument.
-            string LastPath = p_Filename + " %1";
+            string LastPath = "\"" + p_Filename + "\" \"%1\"";
             _VRPkey.SetValue("", LastPath);
             _VRPkey.Flush();
             _RegKey.Flush();
@@ -647,7 +650,10 @@ namespace Code
         {
             // Deletes every meeting's database file and closes all pages before the project is
             // read, so nothing unsaved from the previous project survives.
-            instanceReset();
+            lock (Common.PAIN_LOCKER)
+            {
+                instanceReset();
+            }
             LoginType = loginType;
 
             if (MainFrm != null)//整体type的切换，只用于程序启动时切换到PROJECT，不需要判断是否黙认root账户有project权限
@@ -705,7 +711,10 @@ namespace Code
                                     mNode.Sqlite.Filename = targetFile;
                                     mNode.TitleName = fileHeader.FileName.Replace(".db", "");
                                     Common.CurrentMeetingName = mNode.TitleName;//会议名字
-                                    ListNodeAdd(mNode);
+                                    lock (Common.PAIN_LOCKER)
+                                    {
+                                        ListNodeAdd(mNode);
+                                    }
                                 }
 
                             }
@@ -822,7 +831,8 @@ namespace Code
             // meeting once a second. It takes PAIN_LOCKER first, the same lock saving uses, so
             // saving and the refresh never overlap; any other code taking both locks must use this
             // same order.
-            Task.Factory.StartNew(() =>
+            if (m_userRefreshTask == null)
+                m_userRefreshTask = Task.Factory.StartNew(() =>
             {
                 while (true)
                 {
