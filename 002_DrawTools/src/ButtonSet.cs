@@ -181,10 +181,10 @@ namespace DrawTools
         private void BtnOK_Default_Click(object sender, EventArgs e)
         {
             //判断当前ComboBox的选择是否是shadow
-            if ((this.comboBox_Command.SelectedIndex != 4) && (this.comboBox_Command.SelectedIndex != 5) && (this.comboBox_Command.SelectedIndex != 6))
+            if ((this.comboBox_Command.SelectedIndex != 4) && (this.comboBox_Command.SelectedIndex != 5) && (this.comboBox_Command.SelectedIndex != 6) && (this.textBox_Num.Text.Trim().Length > 0))
             {
-                // Runs before any check. For vote, election, rating, sign-in or no selection, the
-                // head count is parsed and stored in Common even when a check below returns early.
+                // Runs before any check. For vote, election, rating, sign-in or no selection, a
+                // non-empty head count is parsed and stored in Common even when a check below returns early.
                 Common.TotalPeople = int.Parse(this.textBox_Num.Text);
                 if (this.comboBox_Command.SelectedIndex == 3) //设置签到
                 {
@@ -301,7 +301,7 @@ namespace DrawTools
         {
 
             //判断当前ComboBox的选择是否是shadow
-            if ((this.comboBox_Command.SelectedIndex != 4) && (this.comboBox_Command.SelectedIndex != 5) && (this.comboBox_Command.SelectedIndex != 6))
+            if ((this.comboBox_Command.SelectedIndex != 4) && (this.comboBox_Command.SelectedIndex != 5) && (this.comboBox_Command.SelectedIndex != 6) && (this.textBox_Num.Text.Trim().Length > 0))
             {
                 Common.TotalPeople = int.Parse(this.textBox_Num.Text);
                 if (this.comboBox_Command.SelectedIndex == 3) //设置签到
