@@ -80,9 +80,9 @@ namespace DrawTools
                         {
                             // A new column starts 10 scaled pixels right of the widest row
                             // recorded for the column before it. dictX only gets an entry when a
-                            // row in that column was wider than xMax, so it must have one before
-                            // this lookup is reached.
-                            curXOffset = dictX[colIndex - 1] + (int)(10 * ScaleVal);
+                            // row in that column was wider than xMax, so without one xMax is used.
+                            int prevX;
+                            curXOffset = (dictX.TryGetValue(colIndex - 1, out prevX) ? prevX : xMax) + (int)(10 * ScaleVal);
                         }
                     }
                     float x1 = Rectangle.X + (int)(10 * ScaleVal) + curXOffset;
