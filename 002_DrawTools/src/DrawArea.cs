@@ -95,10 +95,11 @@ namespace DrawTools
 
         /// <summary>
         /// Runs for the control's lifetime on a long-running task started by the constructor. It
-        /// registers Refresh in the shared redraw list, then loops forever. While the control has a
-        /// parent, it redraws every 500 ms, but only when someone is speaking, projection is off,
-        /// and the parent form's title matches the current topic. Refresh is called from this
-        /// worker thread, not the UI thread.
+        /// registers Refresh in the shared redraw list, then loops until the control has had no
+        /// parent for 10 s, when it disposes the control if needed and removes the entry. While
+        /// the control has a parent, it redraws every 500 ms, but only when someone is speaking,
+        /// projection is off, and the parent form's title matches the current topic. Refresh is
+        /// marshalled from this worker thread onto the UI thread.
         /// </summary>
         private void TimerRefresh()
         {
@@ -114,7 +115,8 @@ namespace DrawTools
                         if ((this.Parent as Code.BDigForm).Text == Code.Common.CurrentTopicStringName)
                         {
                             Code.Common.TimerTaskTrigger = true;
-                            Refresh();
+                            if (this.IsHandleCreated && !this.IsDisposed)
+                                this.Invoke(new Action(Refresh));
                         }
                     }
                     detachedTicks = 0;
@@ -129,8 +131,9 @@ namespace DrawTools
                         if (!this.IsDisposed)
                         {
                             base.Dispose();
-                            return;
                         }
+                        Code.Common.RefreshDrawingList.Remove(refreshDrawing);
+                        return;
                     }
                 }
             }
