@@ -735,6 +735,10 @@ namespace DrawTools
             NewButton.ProjectID = this.ProjectID;
             NewButton.FontBrush = this.FontBrush;
             NewButton.BackBrush = this.BackBrush;
+            NewButton.interval = this.interval;
+            NewButton.BackColor = this.BackColor;
+            NewButton.countdownTS = this.countdownTS;
+            NewButton.discussionName = this.discussionName;
             FillDrawObjectFields(NewButton);
 
             return NewButton;
