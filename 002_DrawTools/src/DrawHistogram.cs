@@ -589,13 +589,15 @@ namespace DrawTools
             if (hs.ShowDialog() == DialogResult.OK)
             {
                 // Applies the dialog's settings to every selected object, not only to this one.
-                foreach (DrawHistogram p in ParentControl.drawAreaDoc.GraphicsList.Selection)
+                foreach (var selObj in ParentControl.drawAreaDoc.GraphicsList.Selection)
                 {
+                    DrawHistogram p = selObj as DrawHistogram;
+                    if (p == null) continue;
                     p.MaxNum = hs.totalPeople;  //获得总人数
                     p.passPercent = hs.passPercent; //赞成百分比
                     p.list.Clear();             //清空显示参数
-                    // Each selected object is given the dialog's own list object.
-                    p.list = hs.list;           //赋值显示参数
+                    // Each selected object is given its own copy of the dialog's list.
+                    p.list = new List<HistogramParam>(hs.list);           //赋值显示参数
                     p.controlType = hs.strType;     //控制类型
                     // Rebuilt so the next save writes the new type, total and pass percentage.
                     p.lst_data.Clear();
