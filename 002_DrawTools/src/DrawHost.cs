@@ -163,6 +163,8 @@ namespace DrawTools
         public void DigConnect(string IP)
         {        
             MyNetClient client = m_RootNodeSingle.CurMeet.GetClientByIdx(clientIndex);                
+            if (client == null)
+                return;
             if (string.IsNullOrEmpty(IP))
             {
                 client.Ip = ip;
@@ -176,14 +178,14 @@ namespace DrawTools
             client.SocketConnect();
             // Waits 200 ms after starting the connection before the sender thread is (re)created.
             Thread.Sleep(200);
-            // Aborts a still-running sender thread and spins until it reports Aborted, so only one
-            // ThreadSendInfo runs at a time.
-            if (threadAdd != null &&  (threadAdd.ThreadState != ThreadState.Stopped))
+            // Aborts a still-running sender thread and spins until it reports Aborted or Stopped,
+            // so only one ThreadSendInfo runs at a time.
+            if (threadAdd != null &&  ((threadAdd.ThreadState & ThreadState.Stopped) == 0))
             {
                 while (true)
                 {
                     threadAdd.Abort();
-                    if (threadAdd == null || (threadAdd.ThreadState == ThreadState.Aborted))
+                    if (threadAdd == null || ((threadAdd.ThreadState & (ThreadState.Aborted | ThreadState.Stopped)) != 0))
                     {
                         break;
                     }
