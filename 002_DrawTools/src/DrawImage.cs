@@ -432,7 +432,7 @@ namespace DrawTools
             if (_originalImage != null)
             {
                 // Always scales from _originalImage, so repeated resizes do not lose quality.
-                System.Drawing.Image image = new Bitmap(_originalImage.Clone() as System.Drawing.Image, (int)width, (int)height);
+                System.Drawing.Image image = new Bitmap(_originalImage, (int)width, (int)height);
                 if (image == null) return;
                 photo = (Bitmap)image.Clone();
                 image.Dispose();
