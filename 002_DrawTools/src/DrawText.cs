@@ -204,6 +204,9 @@ namespace DrawTools
             cltext.Color = this.Color;
             cltext.nStyle = this.nStyle;
             cltext.isVertical = this.isVertical;
+            cltext.DY_TYPE1 = this.DY_TYPE1;
+            cltext.showName = this.showName;
+            cltext.showPos = this.showPos;
             cltext.prejectivepot = this.prejectivepot;
             this.FillDrawObjectFields(cltext);
             return cltext;
