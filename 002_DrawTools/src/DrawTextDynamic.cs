@@ -186,6 +186,9 @@ namespace DrawTools
             cltext.fonSize = this.fonSize;
             cltext.mainType = this.mainType;
             cltext.subType = this.subType;
+            cltext.showType = this.showType;
+            cltext.nStyle = this.nStyle;
+            cltext.isVertical = this.isVertical;
             cltext.totalPeople = this.totalPeople;
             cltext.infoid = this.infoid;
             cltext.prejectivepot = this.prejectivepot;
