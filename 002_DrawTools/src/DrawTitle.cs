@@ -120,7 +120,9 @@ namespace DrawTools
             title.text = this.text;
             title.ip = ip;
             title.drawStringSize = this.drawStringSize;
-            title.drawStringList = this.drawStringList;
+            title.drawStringList = this.drawStringList.ConvertAll(d => new DrawStringParam(d.text, d.font, d.Width, d.Height));
+            title.boxNum = this.boxNum;
+            title.composition = this.composition;
             title.prejectivepot = prejectivepot;
             this.FillDrawObjectFields(title);
             return title;
