@@ -265,6 +265,7 @@ namespace DrawTools
         public override void OnMouseDown(DrawArea drawArea, MouseEventArgs e)
         {
             wasMove = false;
+            commandMove = null;
             selectMode = SelectionMode.None;
             Point CurrentPoint = new Point(e.X, e.Y);
 
