@@ -184,6 +184,8 @@ namespace DrawTools
             drawVolume.Color = this.Color;
             drawVolume.nStyle = this.nStyle;
             drawVolume.isVertical = this.isVertical;
+            drawVolume.ip = this.ip;
+            drawVolume.isMaster = this.isMaster;
             drawVolume.prejectivepot = this.prejectivepot;
             //克隆继承基类OBject中的成员
             this.FillDrawObjectFields(drawVolume);
