@@ -71,8 +71,8 @@ namespace DrawTools
         {
             // The sheet name is written even when empty.
             OfficeFileManage.sheetName = textBoxSheetName.Text;
-            // An unchecked entry keeps its stored name instead of clearing it, so it shows checked
-            // again the next time the dialog opens. The first four boxes are checked and disabled
+            // An unchecked custom entry clears its stored name, so that column is no longer
+            // imported. The first four boxes are checked and disabled
             // in the designer, so those four slots are always written.
             if (checkBoxID.Checked)
                 OfficeFileManage.excelColumnNames[0] = textBoxID.Text;
@@ -82,16 +82,11 @@ namespace DrawTools
                 OfficeFileManage.excelColumnNames[2] = textBoxPos.Text;
             if (checkBoxAbout.Checked)
                 OfficeFileManage.excelColumnNames[3] = textBoxAbout.Text;
-            if (checkBox1.Checked)
-                OfficeFileManage.excelColumnNames[4] = textBox1.Text;
-            if (checkBox2.Checked)
-                OfficeFileManage.excelColumnNames[5] = textBox2.Text;
-            if (checkBox3.Checked)
-                OfficeFileManage.excelColumnNames[6] = textBox3.Text;
-            if (checkBox4.Checked)
-                OfficeFileManage.excelColumnNames[7] = textBox4.Text;
-            if (checkBox5.Checked)
-                OfficeFileManage.excelColumnNames[8] = textBox5.Text;
+            OfficeFileManage.excelColumnNames[4] = checkBox1.Checked ? textBox1.Text : string.Empty;
+            OfficeFileManage.excelColumnNames[5] = checkBox2.Checked ? textBox2.Text : string.Empty;
+            OfficeFileManage.excelColumnNames[6] = checkBox3.Checked ? textBox3.Text : string.Empty;
+            OfficeFileManage.excelColumnNames[7] = checkBox4.Checked ? textBox4.Text : string.Empty;
+            OfficeFileManage.excelColumnNames[8] = checkBox5.Checked ? textBox5.Text : string.Empty;
         }
     }
 }
