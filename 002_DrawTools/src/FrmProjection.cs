@@ -104,10 +104,18 @@ namespace DrawTools
                     }
                     // 此时Projective_lst中已存储了经过处理后的相应图元数据 绘制到ProjectionShowMap里
                     draw.drawAreaDoc.GraphicsList.Draw(g, Projective_lst, new System.Drawing.Size(0, 0), true);
+                    g.Dispose();
                     // A fresh bitmap is assigned on each pass. The designer sets
                     // BackgroundImageLayout to Zoom, so the bitmap is stretched to fit the form
                     // while keeping its aspect ratio.
-                    this.BackgroundImage = ProjectionShowMap;
+                    Bitmap newMap = ProjectionShowMap;
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        Image oldMap = this.BackgroundImage;
+                        this.BackgroundImage = newMap;
+                        if (oldMap != null && oldMap != newMap)
+                            oldMap.Dispose();
+                    });
                 }
             }
         }
