@@ -18,7 +18,8 @@ namespace DrawTools
     {
         public List<DrawObject> graphicsList;//定义属性的属性名称graphicsList防止在逆序列化的时候出错
         //保存的适合的底图
-        private static List<DrawObject> graphicsList_save;
+        [NonSerialized]
+        private List<DrawObject> graphicsList_save;
         //实例化自定义控件的唯一实例
         private RootNodeSingle m_RootNodeSingle = RootNodeSingle.GetInstance();
         //定义一个常量count和Type
@@ -244,7 +245,8 @@ namespace DrawTools
             }
             else if (lstname == "All")
             {
-                graphicsList = new List<DrawObject>(graphicsList_save);
+                if (graphicsList_save != null)
+                    graphicsList = new List<DrawObject>(graphicsList_save);
 
             }
         }
