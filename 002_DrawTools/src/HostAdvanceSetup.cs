@@ -102,11 +102,15 @@ namespace DrawTools
                 checkBoxWaterServer.Visible = false;
                 checkBoxWaterServer.Checked = false;
             }
+            IsIcCard = checkBoxICcard.Checked;
+            IsShow = checkBoxShowVer.Checked;
+            IsSelcetAGC = CheckBoxAGC.Checked;
+            IsSelcetANC = checkBoxANC.Checked;
+            IsSelcetAFC = checkBoxAFC.Checked;
             // Handlers are attached only after the controls are filled from host, so loading the
             // stored values sends nothing to the unit. If this call moved above those assignments,
-            // every stored value would be sent back out as it is set. It also means the on flags
-            // (IsIcCard, IsShow, IsSelcetAGC and the rest) start false even for boxes ticked at
-            // load.
+            // every stored value would be sent back out as it is set. The on flags
+            // (IsIcCard, IsShow, IsSelcetAGC and the rest) are set from the boxes as loaded.
             RegisteredEvent();
         }
         
@@ -296,7 +300,7 @@ namespace DrawTools
         /// </summary>
         private bool IsConnection()
         {
-            if (m_RootNode.CurMeet.GetClientByIdx(host.clientIndex).Client != null)
+            if (m_RootNode.CurMeet.GetClientByIdx(host.clientIndex)?.Client != null)
             {
                 return true;
             }
@@ -372,8 +376,8 @@ namespace DrawTools
             if (checkBoxICcard.Checked == false)
             {
                 checkBoxICcard.CheckState = CheckState.Unchecked;
-                // The off command goes out only after this dialog sent NeedICCard. A box ticked
-                // from host at load leaves the flag false, so unticking it sends nothing.
+                // The off command goes out only after this dialog sent NeedICCard or the box was
+                // ticked from host at load, which also sets the flag.
                 if (IsIcCard == true)
                 {
                     IsIcCard = false;
@@ -526,7 +530,8 @@ namespace DrawTools
                     CheckBoxAGC.CheckState = CheckState.Checked;
                     string d = "1";
                     // AgnfC codes come in on/off pairs: 1/2 for AGC, 3/4 for ANC and 5/6 for AFC.
-                    // The off code is sent only if this dialog sent the on code.
+                    // The off code is sent only if this dialog sent the on code or the box was
+                    // ticked at load.
                     SendAll(ProtocolAssembly.AgnfC(d));
                     
                 }
