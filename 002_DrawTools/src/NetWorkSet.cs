@@ -41,7 +41,7 @@ namespace DrawTools
                     data += ProtocolAssembly.EditMAC(parts[i].ToUpper(), (i + 8).ToString("X"));
                 }
             }
-            RootNodeSingle.GetInstance().CurMeet.SendAll(data);
+            RootNodeSingle.GetInstance().CurMeet?.SendAll(data);
             DialogResult = DialogResult.OK;
         }
     }

@@ -268,7 +268,10 @@ namespace DrawTools
                     }
                     else
                     {
-                        m_RootNode.CurMeet.IsForbidenIDSign = true;
+                        if (m_RootNode.CurMeet != null)
+                        {
+                            m_RootNode.CurMeet.IsForbidenIDSign = true;
+                        }
                         cansign = ProtocolAssembly.MikeRight(strunitid, hexStrings[4]);
                         item.Unit_DisableSignIn = "1";
                     }
@@ -316,11 +319,14 @@ namespace DrawTools
 
                     // The database writes follow all the sends and store the same "0"/"1" strings
                     // kept in the list.
-                    m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanTalk", item.Unit_DisableSpeak);
-                    m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanVote", item.Unit_DisableVote);
-                    m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanCheck", item.Unit_DisableSignIn);
-                    m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanLaunchCheck", item.Unit_DisableInitiateSign);
-                    m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanLaunchVote", item.Unit_DisableInitiateVoting);
+                    if (m_RootNode.CurMeet != null)
+                    {
+                        m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanTalk", item.Unit_DisableSpeak);
+                        m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanVote", item.Unit_DisableVote);
+                        m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanCheck", item.Unit_DisableSignIn);
+                        m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanLaunchCheck", item.Unit_DisableInitiateSign);
+                        m_RootNode.CurMeet.Sqlite.UpdataUnitStatusTableItem(item.Unit_ID, "CanLaunchVote", item.Unit_DisableInitiateVoting);
+                    }
                 
                      break;
                 }
@@ -350,7 +356,7 @@ namespace DrawTools
             // Without a connection the box is forced off. If it was on, this raises the handler
             // once more, which takes the same branch, so nothing is sent and the enabled states
             // stay unchanged.
-            if (!m_RootNode.CurMeet.ExistConnecton())
+            if (m_RootNode.CurMeet == null || !m_RootNode.CurMeet.ExistConnecton())
             {
                 checkBoxForbiddenID.Checked = false;
                 return;
