@@ -149,7 +149,7 @@ namespace DrawTools
                         // This is the inverse of the Load inflation: shrink by 6 on each side to
                         // get back the page region.
                         pageDrawF.PicRec = new Rectangle(xPicNew + 6, yPicNew + 6, this.Width - 12, this.Height - 12);
-                        ((this.Parent as PageDrawFrom).NodeParent as MeetNode).m_MyEvent.OnReFresh(true);//实现刷新数据大小
+                        (pageDrawF.NodeParent as MeetNode).m_MyEvent.OnReFresh(true);//实现刷新数据大小
                     }
                     
                     // stretching - work out where the mouse has dragged us to
@@ -482,7 +482,7 @@ namespace DrawTools
             Location = new Point(rec.X - 6, rec.Y - 6);
             Size s = new Size(rec.Width + 12, rec.Height + 12);
             this.Size = s;
-            pageDrawF.PicRec = new Rectangle(rec.X + 6, rec.Y + 6, rec.Width - 12, rec.Height - 12);
+            pageDrawF.PicRec = rec;
             this.Refresh();//刷新数据区域
         }
 
