@@ -562,10 +562,11 @@ namespace DrawTools
         private void txtRichTextBox_KeyDown(object sender, KeyEventArgs e)
         {
 
-              if (e.KeyCode == Keys.Back)
+              if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || (e.Control && e.KeyCode == Keys.X && txtRichTextBox.SelectionLength > 0))
               {
                   int start = txtRichTextBox.SelectionStart;
                   int num = txtRichTextBox.SelectionLength;
+                  if (e.KeyCode == Keys.Delete && num == 0) start++;
                   this.DeleteDicChar(start,num,txtRichTextBox.Text);
                   SelectionLength = 0;
                   this.Refresh();
@@ -603,14 +604,15 @@ namespace DrawTools
         {
             if (e.KeyCode == Keys.Return)
             {
-                // KeyUp fires after the newline is already in the text. If an earlier "\n" exists,
-                // a third line would start, so the trailing character and its highest-keyed entry
+                // KeyUp fires after the newline is already in the text. If another "\n" exists,
+                // a third line would start, so the newline just before the caret and its entry
                 // are removed.
-                if (txtRichTextBox.Text.Remove(txtRichTextBox.TextLength - 1).Contains("\n"))
+                if (txtRichTextBox.Text.Count(c => c == '\n') > 1)
                 {
+                    int pos = txtRichTextBox.SelectionStart;
                     MessageBox.Show(Code.LanguageHelper.get("title_dialog_not_support_input_three_line"), "Tip", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    dic_drawStringList.Remove(dic_drawStringList.Count - 1);
-                    txtRichTextBox.Text = txtRichTextBox.Text.Remove(txtRichTextBox.TextLength - 1);
+                    this.DeleteDicChar(pos, 0, txtRichTextBox.Text);
+                    txtRichTextBox.Text = txtRichTextBox.Text.Remove(pos - 1, 1);
                     txtRichTextBox.SelectionStart = txtRichTextBox.TextLength;
                     this.Refresh();
                 }
@@ -711,9 +713,10 @@ namespace DrawTools
                 br1.Dispose();
                 try
                 {
-                    this.ip = ipTextBox.Text;
+                    this.ip = (string)this.Invoke(new Func<string>(() => ipTextBox.Text));
                     UdpClient sock_logo = new UdpClient(ip, 8889);
-                    for (int i = 0; i < int.Parse(textBoxNum.Text); i++)
+                    int boxCount = (int)this.Invoke(new Func<int>(() => int.Parse(textBoxNum.Text)));
+                    for (int i = 0; i < boxCount; i++)
                     {
                         string ELOGO_color = "";
                         // A frame is this header, then the module index and the value of
@@ -761,6 +764,7 @@ namespace DrawTools
                         if (s.Substring(2, 2) == "AA" && s.Substring(12, 2) == "00")
                         {
                             backgroundWorker1.CancelAsync();
+                            e.Cancel = true;
                             break;
                         }
                         worker.ReportProgress(i + 1);
@@ -1083,9 +1087,9 @@ namespace DrawTools
              
              foreach (DrawTitle o in textObject.ParentControl.drawAreaDoc.GraphicsList.Selection)
              {
-                 if (o.Selected)
+                 if (o.Selected && o == textObject)
                  {
-                     // Every selected title receives the same snapshot list instance.
+                     // Only the edited title receives its snapshot list back.
                      o.drawStringList = drawStringList_copy;   
                  }
              }
