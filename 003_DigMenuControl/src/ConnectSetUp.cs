@@ -45,9 +45,15 @@ namespace DigMenuControl
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // CsEvent must have a handler. Port text that is empty or not a whole number makes
-            // int.Parse throw before the event is raised.
-            this.CsEvent(this.ipcConnectIp.Text, int.Parse(this.txtConnectPort.Text));
+            // CsEvent must have a handler. Port text that is empty or not a whole number leaves
+            // the form open without raising the event.
+            int port;
+            if (!int.TryParse(this.txtConnectPort.Text, out port))
+            {
+                this.txtConnectPort.Focus();
+                return;
+            }
+            this.CsEvent(this.ipcConnectIp.Text, port);
 
             this.Close();
         }
