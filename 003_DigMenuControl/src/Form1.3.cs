@@ -384,6 +384,7 @@ namespace DigMenuControl
 		private void btnMapSetSave_Click(object sender, System.EventArgs e)
 		{
 			int camID_IDX = cmbMapCameraID.SelectedIndex;
+			if(txtMapCameraAddr.Text.Trim().Length == 0 || txtMapMatrixChannel.Text.Trim().Length == 0) return;
 			CameraAddr[camID_IDX] = Convert.ToInt32(txtMapCameraAddr.Text.Trim()) ;
 			MatrixChannel[camID_IDX] = Convert.ToInt32(txtMapMatrixChannel.Text.Trim());
 
