@@ -136,7 +136,7 @@ namespace DigMenuControl
                                     // If zone 2 already ends at 4000, zones 3 and 4 must follow
                                     // zone 2's new start and end to keep the rule in
                                     // CheckEnter_IDRules.
-                                    if (Convert.ToInt32(txtZone2Eid.Text.Trim()) == 4000)
+                                    if (txtZone2Eid.Text.Trim() != "" && Convert.ToInt32(txtZone2Eid.Text.Trim()) == 4000)
                                     {
                                         txtZone3Sid.Text = txtZone2Sid.Text;
                                         txtZone3Eid.Text = 4000.ToString();
@@ -147,7 +147,7 @@ namespace DigMenuControl
                                     {
                                         // Otherwise, if zone 3 ends at 4000, only zone 4 has to
                                         // follow it.
-                                        if (Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
+                                        if (txtZone3Eid.Text.Trim() != "" && Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
                                         {                                          
                                             txtZone4Sid.Text = txtZone3Sid.Text;
                                             txtZone4Eid.Text = 4000.ToString();                                          
@@ -190,7 +190,7 @@ namespace DigMenuControl
                                     // Zone 3 starts one past zone 2's end; zone 4 follows if zone
                                     // 3 ends at 4000.
                                     txtZone3Sid.Text = (inputId + 1).ToString();
-                                    if (Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
+                                    if (txtZone3Eid.Text.Trim() != "" && Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
                                     {
                                         txtZone4Sid.Text = txtZone3Sid.Text;
                                         txtZone4Eid.Text = 4000.ToString();
@@ -272,6 +272,11 @@ namespace DigMenuControl
                 if (e.KeyChar == '\r' || e.KeyChar == ' ')
                 {
                     // This parses the box as it stands. No digit is added on this path.
+                    if (tb.Text.Trim() == "")
+                    {
+                        e.Handled = true;
+                        return;
+                    }
                     inputId = Convert.ToInt32(tb.Text.Trim());
                     if (inputId > 4000)//确定输入ID不能大于4000
                     {
@@ -291,7 +296,7 @@ namespace DigMenuControl
                                     if (inputId < 4000)
                                     {
                                         txtZone2Sid.Text = (inputId + 1).ToString();
-                                        if (Convert.ToInt32(txtZone2Eid.Text.Trim()) == 4000)
+                                        if (txtZone2Eid.Text.Trim() != "" && Convert.ToInt32(txtZone2Eid.Text.Trim()) == 4000)
                                         {
                                             txtZone3Sid.Text = txtZone2Sid.Text;
                                             txtZone3Eid.Text = 4000.ToString();
@@ -300,7 +305,7 @@ namespace DigMenuControl
                                         }
                                         else
                                         {
-                                            if (Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
+                                            if (txtZone3Eid.Text.Trim() != "" && Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
                                             {
                                                 txtZone4Sid.Text = txtZone3Sid.Text;
                                                 txtZone4Eid.Text = 4000.ToString();
@@ -338,7 +343,7 @@ namespace DigMenuControl
                                     if (inputId < 4000)
                                     {
                                         txtZone3Sid.Text = (inputId + 1).ToString();
-                                        if (Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
+                                        if (txtZone3Eid.Text.Trim() != "" && Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
                                         {
                                             txtZone4Sid.Text = txtZone3Sid.Text;
                                             txtZone4Eid.Text = 4000.ToString();
