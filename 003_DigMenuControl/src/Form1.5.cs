@@ -24,8 +24,11 @@ namespace DigMenuControl
         {
             TextBox tb = (TextBox)sender;
             int val = 0;
-            // Empty or non-numeric text throws FormatException here, before any clamping.
-            val = System.Convert.ToInt32(tb.Text.Trim());
+            // Empty or non-numeric text leaves the handler here, before any clamping.
+            if (!int.TryParse(tb.Text.Trim(), out val))
+            {
+                return;
+            }
             // val keeps the typed number even after the box is reset to 4000. A value above 4000
             // therefore fails both the val < 4000 and val == 4000 tests below, and no cascade runs
             // for it.
@@ -61,14 +64,14 @@ namespace DigMenuControl
                             // If zone 2 already runs to 4000, zones 3 and 4 are collapsed onto
                             // zone 2's new start with end 4000. Otherwise, if zone 3 runs to 4000,
                             // only zone 4 is collapsed onto zone 3.
-                            if (System.Convert.ToInt32(txtZone2Eid.Text.Trim()) == 4000)
+                            if (txtZone2Eid.Text.Trim() != "" && System.Convert.ToInt32(txtZone2Eid.Text.Trim()) == 4000)
                             {
                                 txtZone3Sid.Text = txtZone2Sid.Text;
                                 txtZone3Eid.Text = 4000.ToString();
                                 txtZone4Sid.Text = txtZone2Sid.Text;
                                 txtZone4Eid.Text = 4000.ToString();
                             }
-                            else if (System.Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
+                            else if (txtZone3Eid.Text.Trim() != "" && System.Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
                             {
                                 txtZone4Sid.Text = txtZone3Sid.Text;
                                 txtZone4Eid.Text = 4000.ToString();
@@ -102,7 +105,7 @@ namespace DigMenuControl
                             // Zone 4 follows zone 3's new start only when zone 3 already ends at
                             // 4000.
                             txtZone3Sid.Text = (val + 1).ToString();
-                            if (System.Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
+                            if (txtZone3Eid.Text.Trim() != "" && System.Convert.ToInt32(txtZone3Eid.Text.Trim()) == 4000)
                             {
                                 txtZone4Sid.Text = txtZone3Sid.Text;
                                 txtZone4Eid.Text = 4000.ToString();
