@@ -156,8 +156,12 @@ namespace DigMenuControl
                 }
 
                 // 连接成功后，启动处理数据线程
-                threadDeal = new Thread(new ThreadStart(threadDeal_ReceiveData));
-                threadDeal.Start();
+                if (threadDeal == null || !threadDeal.IsAlive)
+                {
+                    threadDeal = new Thread(new ThreadStart(threadDeal_ReceiveData));
+                    threadDeal.IsBackground = true;
+                    threadDeal.Start();
+                }
 
                 // 已连接
                 tsbtnConnect.Image = imgIco.Images[6];
@@ -234,6 +238,9 @@ namespace DigMenuControl
 
                             // 初始化参数
                             tbcAllControl.BeginInvoke(new InvokeDelegate(ReInit_Para));
+
+                            offset += 123;
+                            dataSize = i + 1 + (size - offset) / 5;
                         }
                         else
                         {
@@ -241,7 +248,7 @@ namespace DigMenuControl
                             // byte to find the next frame start. The loop count is then worked out
                             // again from the remaining length.
                             offset += 1;
-                            dataSize = (size - 1) / 5;
+                            dataSize = i + 1 + (size - offset) / 5;
                         }
                     }
                 }
