@@ -209,6 +209,15 @@ namespace MeetingRoom.Tests
             Assert.False(queue.ContainsKey(5));
             Assert.Empty(client.WaterMsgLisg);
             water.Close();
+
+            // A queue longer than the list's 40 rows goes on in a second column.
+            Send(string.Concat(Enumerable.Range(10, 41).Select(id => "FE1102" + id.ToString("X2") + "FC")));
+            Until(() => queue.Count == 42);
+            DrawApplyList list = new DrawApplyList(10, 10, page.drawArea, 300, 600);
+            using (Bitmap shown = new Bitmap(800, 700))
+            using (Graphics g = Graphics.FromImage(shown))
+                list.Draw(g);
+            queue.Clear();
         }
 
         [Fact]

@@ -88,6 +88,39 @@ namespace MeetingRoom.Tests
 
             Assert.Equal("年度会议", p.Root.ListNodes.Single().TitleName);
             Assert.Equal("模板会议", p.Root.ProjectName);
+
+            // A template double-clicked in the list is the one opened, though the dialog shows
+            // with the blank meeting ticked.
+            using (TemplateFrm pick = new TemplateFrm(Utility.getDigTemplateFileList()))
+            {
+                pick.Show();
+                ListBox templates = Ui.Find<ListBox>(pick, "listBox_Template");
+                templates.SelectedIndex = 0;
+                System.Drawing.Rectangle item = templates.GetItemRectangle(0);
+                Ui.Call(pick, "listBox_Template_MouseDoubleClick", templates, new MouseEventArgs(MouseButtons.Left, 2, item.X + 5, item.Y + 5, 0));
+                Assert.False(pick.IsEmptyTemplate);
+                Assert.Equal("Demo.dig", Path.GetFileName(pick.TemplateFilePath));
+            }
+        }
+
+        [Fact]
+        public void APageRenamedFromItsTabIsRenamedOnTheButtonsOfOtherPagesThatLinkToIt()
+        {
+            NewProject("页面改名", false);
+            MeetNode meet = AddMeeting("会议");
+            PageDrawFrom target = AddScenePage(meet);
+            PageDrawFrom other = AddScenePage(meet);
+            DrawButton link = new DrawButton(10, 500, other.drawArea) { discussionName = "议题-" + target.TitleName };
+            other.drawArea.drawAreaDoc.GraphicsList.Add(link);
+            Ui.Answer<TitleEditFrm>(f =>
+            {
+                Ui.Type(f, "textBoxTitle", "主席台");
+                Ui.Click(f, "buttonOK");
+            });
+            target.ToolStripEditTitle_Click(null, EventArgs.Empty);
+
+            Assert.Equal("主席台", target.TitleName);
+            Assert.Equal("议题-主席台", link.discussionName);
         }
 
         [Fact]

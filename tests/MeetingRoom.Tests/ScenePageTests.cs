@@ -157,6 +157,12 @@ namespace MeetingRoom.Tests
             Assert.Equal(new RectangleF(100, 120, 150, 150), Bounds(seat));
             Key(page.drawArea, Keys.Control | Keys.Y);
             Assert.Equal(new RectangleF(140, 180, 150, 150), Bounds(seat));
+
+            // A click that moves nothing, then a selection frame over empty ground, adds no step.
+            Click(page.drawArea, 215, 255);
+            Drag(page.drawArea, new Point(600, 500), new Point(700, 600));
+            page.drawArea.Undo();
+            Assert.Equal(new RectangleF(100, 120, 150, 150), Bounds(seat));
         }
 
         [Fact]

@@ -70,6 +70,18 @@ namespace MeetingRoom.Tests
                 Ui.Call(manager, "button2_Click", null, EventArgs.Empty);
                 Assert.Equal(LanguageHelper.get("user_login_frm_mb_login_failure"), refused);
                 Assert.Equal("王五", Common.CurrentLoginName.UserName);
+
+                // Renamed in its edit dialog, the user is changed, not lost.
+                users.Items[1].Selected = true;
+                Ui.Answer<UserInfoFrm>(f =>
+                {
+                    Ui.Type(f, "text_user", "赵六");
+                    Ui.Type(f, "text_passwd", "456");
+                    Ui.Click(f, "button_ok");
+                });
+                Ui.Call(manager, "button_changeinfo_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "root", "赵六" }, users.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("456", Common.UserAuthorityStructureData.Single(u => u.UserName == "赵六").Password);
             }
             // Accounts left here would make the next project opened ask for a password.
             Common.UserAuthorityStructureData.Clear();
