@@ -1,5 +1,5 @@
 // Stands in for IPAddressControlLib.IPAddressControl, the IPv4 entry control used by
-// 003_DigMenuControl's ConnectSetUp (the library is not served on NuGet). Only the members the
+// DigMenuControl's ConnectSetUp (the library is not served on NuGet). Only the members the
 // project uses: four 0-255 fields joined by dots in Text, ReadOnly, AllowInternalTab, AutoHeight.
 using System;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// 002 的 SignDetailFrm 写作 Code.CommonStructure.ApieceOfData，其余处直接写 ApieceOfData
+// DrawTools 的 SignDetailFrm 写作 Code.CommonStructure.ApieceOfData，其余处直接写 ApieceOfData
 global using Code.CommonStructure;
 
 using System.Collections.Generic;
