@@ -701,10 +701,10 @@ namespace DrawTools
                 if (drawAreaDoc.GraphicsList[i].Type == "Rect")
                 {
                     unit = (DrawRectangle)drawAreaDoc.GraphicsList[i];
-                    if (!string.IsNullOrEmpty(unit.dogName) && !string.IsNullOrEmpty(unit.position))
+                    if (!string.IsNullOrEmpty(unit.personName) && !string.IsNullOrEmpty(unit.position))
                     {
                         string micHex = NetCommunicate.ConverHex.ConverToHex(4, unit.MicID);
-                        string nameHex = NetCommunicate.ConverHex.ConverToGBK(unit.dogName);
+                        string nameHex = NetCommunicate.ConverHex.ConverToGBK(unit.personName);
                         string positionHex = NetCommunicate.ConverHex.ConverToGBK(unit.position);
                         Owner.m_RootNode.CurMeet?.SendAll(NetCommunicate.ProtocolAssembly.UpdateNameOffice(micHex, nameHex, positionHex));
                         updatacount = updatacount + 1;

@@ -1560,7 +1560,7 @@ namespace DrawTools
                 rect.Width = width;
                 rect.Height = height;
                 rect.ScaleVal = float.Parse(row["ScaleVal"].ToString());
-                rect.dogName = row["name"].ToString();
+                rect.personName = row["name"].ToString();
                 rect.position = row["job"].ToString();
                 // A caption with name and job is placed just below the seat, unless that combined
                 // text is already in the name list.

@@ -16,7 +16,7 @@ namespace DrawTools
         private const string entryUnit = "Rect";
 
         //代表信息（人员表、Excel 导入）
-        public string dogName = "";
+        public string personName = "";
         public string position = "";
         public string sex = "";
         public string SeatID = "";
@@ -198,7 +198,7 @@ namespace DrawTools
                 float lineY = rect.Y + h * 0.6f;
                 float lineHeight = textFont.GetHeight(g);
                 foreach (string line in new string[] {
-                    showName ? dogName : null,
+                    showName ? personName : null,
                     showPosition ? position : null,
                     isShowNetStatus ? (xinhao >= 0 ? "信号" + Math.Max(0, 4 - xinhao) + "/4 " : "") + batchPrecent + "%" : null })
                 {
@@ -246,7 +246,7 @@ namespace DrawTools
             mcmd.ParametersAddWithValue("@tabindex", TabIndex);
             mcmd.ParametersAddWithValue("@id", MicID);
             mcmd.ParametersAddWithValue("@scale", ScaleVal);
-            mcmd.ParametersAddWithValue("@name", dogName);
+            mcmd.ParametersAddWithValue("@name", personName);
             mcmd.ParametersAddWithValue("@job", position);
             // 座位号存在 NATIONALITY 列，加载时从这一列读回 SeatID
             mcmd.ParametersAddWithValue("@seat", SeatID);

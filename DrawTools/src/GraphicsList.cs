@@ -2088,7 +2088,7 @@ namespace DrawTools
                     tmpGhh = (DrawRectangle)graphicsList[i];
                     if (tmpGhh.MicID == id)
                     {
-                        tmpGhh.dogName = name;
+                        tmpGhh.personName = name;
                         tmpGhh.position = position;
                         tmpGhh.sex = sex;
                         break;
@@ -2837,7 +2837,7 @@ namespace DrawTools
                     if (Common.WhetherToRegister)
                     {
                         o[0] = tmpRt.MicID;
-                        o[1] = tmpRt.dogName;
+                        o[1] = tmpRt.personName;
                     }
                     else
                     {
@@ -3149,7 +3149,7 @@ namespace DrawTools
                     // Ending sign-in also clears every unit's sign flag.
                     tmpRt.IsSign = false;
                     o[0] = tmpRt.MicID;
-                    o[1] = tmpRt.dogName;
+                    o[1] = tmpRt.personName;
 
                     switch (tmpRt.ticket)
                     {
@@ -3425,7 +3425,7 @@ namespace DrawTools
                     {
                         DrawRectangle Rct = (DrawRectangle)item;
                         if (Rct.MicID == int.Parse(Id_N))
-                            return Rct.dogName;
+                            return Rct.personName;
                     }
                 }
             }
@@ -3458,11 +3458,11 @@ namespace DrawTools
                 if (item is DrawRectangle)
                 {
                     DrawRectangle Rmssg = (DrawRectangle)item;
-                    if (Rmssg.dogName != "" && Rmssg.position != "")
+                    if (Rmssg.personName != "" && Rmssg.position != "")
                     {
                         information = new NetCommunicate.ShowData();
                         information.ID = Rmssg.MicID;
-                        information.Name = Rmssg.dogName;
+                        information.Name = Rmssg.personName;
                         information.Position = Rmssg.position;
                         listinfo.Add(information);
                     }
@@ -3949,7 +3949,7 @@ namespace DrawTools
                 DrawRectangle rectangle = g as DrawRectangle;
 
                 if (rectangle != null)
-                    setMicName(rectangle.OpenMic, rectangle.MicID, rectangle.dogName, rectangle.sex,rectangle.Ischairman);
+                    setMicName(rectangle.OpenMic, rectangle.MicID, rectangle.personName, rectangle.sex,rectangle.Ischairman);
             }
         }
 
@@ -4016,12 +4016,12 @@ namespace DrawTools
                         Common.SpeakingList.Remove(micId);
                         rt.OpenMic = true;
                         rt.IsWatiOpenMic = false;
-                        setAllMicName(true, rt.MicID, rt.dogName, rt.sex,rt.Ischairman);
+                        setAllMicName(true, rt.MicID, rt.personName, rt.sex,rt.Ischairman);
                     }
                     else if (hex.Substring(5, 1) == "1")
                     {
                         rt.OpenMic = false;
-                        setAllMicName(false, rt.MicID, rt.dogName, rt.sex,rt.Ischairman);
+                        setAllMicName(false, rt.MicID, rt.personName, rt.sex,rt.Ischairman);
                     }
                     else if (hex.Substring(5, 1) == "2")
                     {
@@ -4414,7 +4414,7 @@ namespace DrawTools
                                 rt.image = ImagePath.micImagePath;
                             }
                             rt.OpenMic = false;
-                            setAllMicName(false, rt.MicID,rt.dogName, rt.sex,rt.Ischairman);
+                            setAllMicName(false, rt.MicID,rt.personName, rt.sex,rt.Ischairman);
                         }
                     }
                 }
@@ -4547,7 +4547,7 @@ namespace DrawTools
                     {
                         tmpRt = (DrawRectangle)item;
                         //模糊查找
-                        if (tmpRt.dogName.ToString().ToLower().Contains(word.ToLower()))
+                        if (tmpRt.personName.ToString().ToLower().Contains(word.ToLower()))
                         {
                             sun++;
                             tmpRt.Selected = true;

@@ -86,7 +86,7 @@ namespace DrawTools
                             {
                                 unit = (DrawRectangle)graphicsList[index];
                                 if (excelColumnNames[1] != null && excelColumnNames[1].Length > 0)
-                                    unit.dogName = table.Rows[i][excelColumnNames[1]].ToString();
+                                    unit.personName = table.Rows[i][excelColumnNames[1]].ToString();
                                 if (excelColumnNames[2] != null && excelColumnNames[2].Length > 0)
                                     unit.position = table.Rows[i][excelColumnNames[2]].ToString();
                                 if (excelColumnNames[3] != null && excelColumnNames[3].Length > 0)

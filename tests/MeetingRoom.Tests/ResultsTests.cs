@@ -135,7 +135,7 @@ namespace MeetingRoom.Tests
             });
 
             Assert.Equal(new[] { "张三|主任|A-1|", "李四|副主任|B-1|", "王五|委员|C-1|财务" },
-                Enumerable.Range(1, 3).Select(i => Seat(page, i)).Select(u => $"{u.dogName}|{u.position}|{u.SeatID}|{u.about}"));
+                Enumerable.Range(1, 3).Select(i => Seat(page, i)).Select(u => $"{u.personName}|{u.position}|{u.SeatID}|{u.about}"));
         }
 
         [Fact]
@@ -158,7 +158,7 @@ namespace MeetingRoom.Tests
             string prefix = LanguageHelper.get("office_file_manage_import_failure").Split('{')[0];
             Assert.StartsWith(prefix, message);
             Assert.Contains("职位", message);
-            Assert.True(string.IsNullOrEmpty(Seat(page, 1).dogName));
+            Assert.True(string.IsNullOrEmpty(Seat(page, 1).personName));
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace MeetingRoom.Tests
             (MeetNode meet, PageDrawFrom page) = NewMeetingPage("导出结果");
             string[] names = { "张三", "李四", "王五" };
             for (int i = 1; i <= 3; i++)
-                Seat(page, i).dogName = names[i - 1];
+                Seat(page, i).personName = names[i - 1];
             bool register = Common.WhetherToRegister;
             Common.WhetherToRegister = true;
             Common.is_SignBeforeForm = false;
