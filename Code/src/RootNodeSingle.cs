@@ -979,13 +979,13 @@ namespace Code
                     object o_vote = dt.Rows[0]["VOTE_NEED_ISSIGN"];
                     if (o_vote != null)
                     {
-                        DataInfo.BackSendInfo.getInstance().IsNeedICVote = (o_vote.ToString() == "1" ? true : false);
+                        DataInfo.BackSendInfo.getInstance().IsNeedICVote = (o_vote.ToString() == "1");
                     }
 
                     object o_sign = dt.Rows[0]["NEED_IC_SIGN"];
                     if (o_sign != null)
                     {
-                        DataInfo.BackSendInfo.getInstance().IsNeedICSign = (o_sign.ToString() == "1" ? true : false);
+                        DataInfo.BackSendInfo.getInstance().IsNeedICSign = (o_sign.ToString() == "1");
                     }
                 }
             }

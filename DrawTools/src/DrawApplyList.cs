@@ -544,7 +544,7 @@ namespace DrawTools
             int bottom = rect.Y + rect.Height;
             // Edges count as inside, so a point on the right or bottom border hits. Two adjacent
             // rectangles would share that border line.
-            return (x >= left && x <= right && y >= top && y <= bottom) ? true : false;
+            return x >= left && x <= right && y >= top && y <= bottom;
         }
         public override void OnDoubleClick()
         {

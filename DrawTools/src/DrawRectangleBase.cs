@@ -495,7 +495,7 @@ namespace DrawTools
                         float newWidth = right - left;
                         float newHeight = 0;
                         if (newWidth <= 1) return;
-                        newHeight = (float)newWidth / ratio;
+                        newHeight = newWidth / ratio;
                         top = yCenter - newHeight / 2;
                         bottom = yCenter + newHeight / 2;
                     }
@@ -554,7 +554,7 @@ namespace DrawTools
                         float newWidth = 0;
                         float newHeight = bottom - top;
                         if (newHeight <= 1) return;
-                        newWidth = (float)newHeight * ratio;
+                        newWidth = newHeight * ratio;
                         left = xCenter - newWidth / 2;
                         right = xCenter + newWidth / 2;
                     }
@@ -613,7 +613,7 @@ namespace DrawTools
                         float newWidth = right - left;
                         float newHeight = 0;
                         if (newWidth <= 1) return;
-                        newHeight = (float)newWidth / ratio;
+                        newHeight = newWidth / ratio;
                         top = yCenter - newHeight / 2;
                         bottom = yCenter + newHeight / 2;
                     }

@@ -4555,7 +4555,7 @@ namespace DrawTools
 
                     }
                 }
-                return sun != 0 ? true : false;
+                return sun != 0;
             }
             return false;
         }

@@ -856,18 +856,18 @@ namespace Code.DataInfo
             strhex = Convert.ToString(tongdaonum, 16);
             if (strhex.Length == 3)
             {
-                code = code.Replace("X", strhex.ToString().Substring(0, 1));
-                code = code.Replace("YY", strhex.ToString().Substring(1, 2));
+                code = code.Replace("X", strhex.Substring(0, 1));
+                code = code.Replace("YY", strhex.Substring(1, 2));
             }
             else if (strhex.Length == 2)
             {
                 code = code.Replace("X", "0");
-                code = code.Replace("YY", strhex.ToString());
+                code = code.Replace("YY", strhex);
             }
             else if (strhex.Length == 1)
             {
                 code = code.Replace("X", "0");
-                code = code.Replace("YY", "0" + strhex.ToString());
+                code = code.Replace("YY", "0" + strhex);
             }
             code = code.ToUpper();
             return code;
@@ -902,14 +902,14 @@ namespace Code.DataInfo
             // caller drops the frame.
             if (strhex.Length == 1)
             {
-                code1 = code1.Replace("X", strhex.ToString());
+                code1 = code1.Replace("X", strhex);
                 if (strhexLanguageNum.Length == 1)
                 {
-                    code1 = code1.Replace("YY", "0" + strhexLanguageNum.ToString());
+                    code1 = code1.Replace("YY", "0" + strhexLanguageNum);
                 }
                 else if (strhexLanguageNum.Length == 2)
                 {
-                    code1 = code1.Replace("YY", strhexLanguageNum.ToString());
+                    code1 = code1.Replace("YY", strhexLanguageNum);
                 }
             }
             code1 = code1.ToUpper();
@@ -927,18 +927,18 @@ namespace Code.DataInfo
             strhex = Convert.ToString(id, 16);
             if (strhex.Length == 3)
             {
-                code = code.Replace("X", strhex.ToString().Substring(0, 1));
-                code = code.Replace("YY", strhex.ToString().Substring(1, 2));
+                code = code.Replace("X", strhex.Substring(0, 1));
+                code = code.Replace("YY", strhex.Substring(1, 2));
             }
             else if (strhex.Length == 2)
             {
                 code = code.Replace("X", "0");
-                code = code.Replace("YY", strhex.ToString());
+                code = code.Replace("YY", strhex);
             }
             else if (strhex.Length == 1)
             {
                 code = code.Replace("X", "0");
-                code = code.Replace("YY", "0" + strhex.ToString());
+                code = code.Replace("YY", "0" + strhex);
             }
             code = code.ToUpper();
             return code;
@@ -950,18 +950,18 @@ namespace Code.DataInfo
             strhex = Convert.ToString(id, 16);
             if (strhex.Length == 3)
             {
-                msg = msg.Replace("X", strhex.ToString().Substring(0, 1));
-                msg = msg.Replace("YY", strhex.ToString().Substring(1, 2));
+                msg = msg.Replace("X", strhex.Substring(0, 1));
+                msg = msg.Replace("YY", strhex.Substring(1, 2));
             }
             else if (strhex.Length == 2)
             {
                 msg = msg.Replace("X", "0");
-                msg = msg.Replace("YY", strhex.ToString());
+                msg = msg.Replace("YY", strhex);
             }
             else if (strhex.Length == 1)
             {
                 msg = msg.Replace("X", "0");
-                msg = msg.Replace("YY", "0" + strhex.ToString());
+                msg = msg.Replace("YY", "0" + strhex);
             }
 
             msg = msg.ToUpper();

@@ -135,7 +135,7 @@ namespace Code.DataInfo
                     iPAddress = address.ToString();
                 }
             }
-            EndPoint localEP = new IPEndPoint(IPAddress.Parse(iPAddress), int.Parse("10166"));
+            EndPoint localEP = new IPEndPoint(IPAddress.Parse(iPAddress), 10166);
             try
             {
                 TcpServer.Bind(localEP);

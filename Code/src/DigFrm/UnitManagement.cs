@@ -973,9 +973,9 @@ namespace Code.DigFrm
                     // The ID field is four hex digits. The format literal already ends with its
                     // leading zero, so a three-digit pad gives the same width as the four-digit
                     // pad in the other commands for IDs up to 0xFFF.
-                    string cmd_id = Convert.ToString(Convert.ToInt32(a.MicID), 16).PadLeft(3, '0').ToUpper();
-                    string cmd_head = Convert.ToString(Convert.ToInt32(a.MicAvatar), 16).PadLeft(2, '0').ToUpper();
-                    string cmd_national = Convert.ToString(Convert.ToInt32(a.MicNation), 16).PadLeft(2, '0').ToUpper();
+                    string cmd_id = Convert.ToString(a.MicID, 16).PadLeft(3, '0').ToUpper();
+                    string cmd_head = Convert.ToString(a.MicAvatar, 16).PadLeft(2, '0').ToUpper();
+                    string cmd_national = Convert.ToString(a.MicNation, 16).PadLeft(2, '0').ToUpper();
                     // The name field carries FF FF instead of GBK text, so the stored MicName is
                     // left unchanged. The fixed length 0x000A is 10 bytes: 0600 (2) + ID (2) +
                     // avatar and flag (2) + FFFF (2) + FCFC (2), the same value the length rule in
@@ -1010,7 +1010,7 @@ namespace Code.DigFrm
                     a.MicAvatar = int.Parse(AvatarList.Items[AvatarList.SelectedIndex].ToString());
                     a.MicNation = int.Parse(NationalList.Items[NationalList.SelectedIndex].ToString()) - 98;
                     a.MicBackground = 0;
-                    string cmd_id = Convert.ToString(Convert.ToInt32(a.MicID), 16).PadLeft(4, '0').ToUpper();
+                    string cmd_id = Convert.ToString(a.MicID, 16).PadLeft(4, '0').ToUpper();
                     // Length 10 bytes. After the ID come avatar 00, flag 01 and two zero bytes in
                     // the name field.
                     string cmd = string.Format("000A0600{0}00010000FCFC", cmd_id);
@@ -1065,9 +1065,9 @@ namespace Code.DigFrm
                     // ID, avatar, flag, FCFC) plus the name. For "Tom" padded to 4 bytes this
                     // gives 8 + 4 = 12, sent as "000C".
                     string cmd_leng = Convert.ToString(Convert.ToInt32(8 + name.Length / 2), 16).PadLeft(4, '0').ToUpper();
-                    string cmd_id = Convert.ToString(Convert.ToInt32(a.MicID), 16).PadLeft(4, '0').ToUpper();
-                    string cmd_head = Convert.ToString(Convert.ToInt32(a.MicAvatar), 16).PadLeft(2, '0').ToUpper();
-                    string cmd_national = Convert.ToString(Convert.ToInt32(a.MicNation), 16).PadLeft(2, '0').ToUpper();
+                    string cmd_id = Convert.ToString(a.MicID, 16).PadLeft(4, '0').ToUpper();
+                    string cmd_head = Convert.ToString(a.MicAvatar, 16).PadLeft(2, '0').ToUpper();
+                    string cmd_national = Convert.ToString(a.MicNation, 16).PadLeft(2, '0').ToUpper();
                     string cmd = cmd_leng + "0600" + cmd_id + cmd_head + cmd_national + name + "FCFC";
                     Common.SendtoDeviceStr(cmd);
                 }
@@ -1251,9 +1251,9 @@ namespace Code.DigFrm
                             a.MicNation = int.Parse(NationalList.Items[NationalList.SelectedIndex].ToString()) - 98;
                             a.MicBackground = 0;
                             string cmd_leng = Convert.ToString(Convert.ToInt32(8 + name.Length / 2), 16).PadLeft(4, '0').ToUpper();
-                            string cmd_id = Convert.ToString(Convert.ToInt32(a.MicID), 16).PadLeft(4, '0').ToUpper();
-                            string cmd_head = Convert.ToString(Convert.ToInt32(a.MicAvatar), 16).PadLeft(2, '0').ToUpper();
-                            string cmd_national = Convert.ToString(Convert.ToInt32(a.MicNation), 16).PadLeft(2, '0').ToUpper();
+                            string cmd_id = Convert.ToString(a.MicID, 16).PadLeft(4, '0').ToUpper();
+                            string cmd_head = Convert.ToString(a.MicAvatar, 16).PadLeft(2, '0').ToUpper();
+                            string cmd_national = Convert.ToString(a.MicNation, 16).PadLeft(2, '0').ToUpper();
                             string cmd = cmd_leng + "0600" + cmd_id + cmd_head + cmd_national + name + "FCFC";
                             ListofOnebyone.Add(cmd);
                         }
