@@ -47,50 +47,50 @@ namespace Code
 		/// <summary>
 		/// 把表决明细（TB_RESULT_INFO）的一行计入报表的一项：已表决、未表决、人员与各选项的票数
 		/// </summary>
-		public static void TallyRow(ApieceOfData gggg, DataRow item)
+		public static void TallyRow(ApieceOfData entry, DataRow item)
 		{
 			var flag = item["Detail"].ToString();
 			if(flag =="未表决" || flag == "未签到" || flag =="禁止签到" || flag =="禁止投票"){
-				gggg.NotVoted = gggg.NotVoted+1;
+				entry.NotVoted = entry.NotVoted+1;
 			}
 			else if (flag !="") {
-				gggg.Voted = gggg.Voted+1;
+				entry.Voted = entry.Voted+1;
 			}
 			
-			UserInfoStructure ishPerson = new UserInfoStructure();
+			UserInfoStructure person = new UserInfoStructure();
 			var Name = item["name"].ToString();
 			if (Name == "不记名") {
-				ishPerson.UserFlag = false;
+				person.UserFlag = false;
 			}
 			else{
-				ishPerson.UserFlag = true;
+				person.UserFlag = true;
 			}
 				
 			var ID = item["ID"].ToString();
-			ishPerson.UserID = Int32.Parse(ID);
-			ishPerson.User_Name = Name;
-			ishPerson.UserVoting = flag;
+			person.UserID = Int32.Parse(ID);
+			person.User_Name = Name;
+			person.UserVoting = flag;
 			
-			gggg.VotingDetails.UserInfo.Add(ishPerson);
+			entry.VotingDetails.UserInfo.Add(person);
 
                     if (flag == "已签到" || flag == "赞成" || flag == "第一候选人" || flag=="第一级") {
 
-                        gggg.VotingDetails.Votes_1 = gggg.VotingDetails.Votes_1 + 1;
+                        entry.VotingDetails.Votes_1 = entry.VotingDetails.Votes_1 + 1;
 			}else if (flag == "未签到" || flag == "弃权" || flag == "第二候选人" || flag=="第二级") {
 			
-				gggg.VotingDetails.Votes_2 = gggg.VotingDetails.Votes_2+1;
+				entry.VotingDetails.Votes_2 = entry.VotingDetails.Votes_2+1;
 			}
 			else if (flag == "反对" || flag == "第三候选人" || flag == "第三级") {
 				
-				gggg.VotingDetails.Votes_3 = gggg.VotingDetails.Votes_3+1;
+				entry.VotingDetails.Votes_3 = entry.VotingDetails.Votes_3+1;
 			}
 			else if (flag == "第四候选人"||flag == "第四级") {
 				
-				gggg.VotingDetails.Votes_4 = gggg.VotingDetails.Votes_4+1;
+				entry.VotingDetails.Votes_4 = entry.VotingDetails.Votes_4+1;
 			}
 			else if (flag == "第五候选人" || flag == "第五级") {
 				
-				gggg.VotingDetails.Votes_5 = gggg.VotingDetails.Votes_5+1;
+				entry.VotingDetails.Votes_5 = entry.VotingDetails.Votes_5+1;
 			}
 		}
 
@@ -185,11 +185,11 @@ namespace Code
 						continue;
 					}
 					
-					var gggg = Common.ReportListInformation[Int32.Parse(device_pid_temp)-1];
+					var entry = Common.ReportListInformation[Int32.Parse(device_pid_temp)-1];
 					
 					//设备请求次数
-					gggg.ActualNumber = (Int32.Parse(gggg.ActualNumber)+1).ToString();
-					TallyRow(gggg, item);
+					entry.ActualNumber = (Int32.Parse(entry.ActualNumber)+1).ToString();
+					TallyRow(entry, item);
 	
 				}
 				

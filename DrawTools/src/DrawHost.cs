@@ -367,8 +367,8 @@ namespace DrawTools
 
         void itemIP_Click(object sender, EventArgs e)
         {
-            HostSetupDialog Hto = new HostSetupDialog(this,SendConfigList,ip,ipBak,"",ParentControl.GetHostList());
-            Hto.ShowDialog();
+            HostSetupDialog setupDialog = new HostSetupDialog(this,SendConfigList,ip,ipBak,"",ParentControl.GetHostList());
+            setupDialog.ShowDialog();
         }
 
 

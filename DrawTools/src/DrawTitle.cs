@@ -215,12 +215,12 @@ namespace DrawTools
             // The byte count is half the hex length, so an odd-length string drops its last
             // nibble.
             stream.Write(ConverHex.StrToHexByte(strHex), 0, strHex.Length / 2);
-            byte[] buty = stream.ToArray();
+            byte[] packet = stream.ToArray();
 
             // Each command goes as one datagram to port 8889 on the board's ip; a null or bad ip
             // throws, and the menu handler shows that error.
             UdpClient udpSend = new UdpClient(ip, 8889);
-            udpSend.Client.Send(buty);
+            udpSend.Client.Send(packet);
         }
         #endregion
         /// <summary>

@@ -886,11 +886,11 @@ namespace DrawTools
                     DrawButton draw = item as DrawButton;
                     // discussionName is "prefix-page". With no dash, the prefix is empty and the
                     // whole name is compared.
-                    string chushi = draw.discussionName.Substring(0, draw.discussionName.IndexOf("-") + 1);
-                    string houcan = draw.discussionName.Substring(draw.discussionName.IndexOf("-") + 1);
-                    if (houcan == oldName)
+                    string prefix = draw.discussionName.Substring(0, draw.discussionName.IndexOf("-") + 1);
+                    string linkedPage = draw.discussionName.Substring(draw.discussionName.IndexOf("-") + 1);
+                    if (linkedPage == oldName)
                     {
-                        draw.discussionName = chushi + newName;
+                        draw.discussionName = prefix + newName;
                         draw.pagename = newName;
                     }
                 }
@@ -4540,7 +4540,7 @@ namespace DrawTools
             else if (matstr == 1)
             {
                 DrawRectangle tmpRt = null;
-                int sun = 0;
+                int matchCount = 0;
                 foreach (DrawObject item in graphicsList)
                 {
                     if (item.Type == "Rect")
@@ -4549,13 +4549,13 @@ namespace DrawTools
                         //模糊查找
                         if (tmpRt.personName.ToString().ToLower().Contains(word.ToLower()))
                         {
-                            sun++;
+                            matchCount++;
                             tmpRt.Selected = true;
                         }
 
                     }
                 }
-                return sun != 0;
+                return matchCount != 0;
             }
             return false;
         }

@@ -692,24 +692,24 @@ namespace Code.DataInfo
             DataTable dt = RootNodeSingle.GetInstance().CurMeet.Sqlite.GetTableTB_PERSON_INFO("");
             DataRow[] ri = dt.Select("ID = " + micID);
             DataRow[] rio = dt.Select("ID = " + old1);
-            string nana = "";
-            string nio = "";
+            string newText = "";
+            string oldText = "";
             if (ri != null && ri.Length > 0)
             {
-                nana = Convert.ToString(ri[0]["name"]) + "\r\n" + Convert.ToString(ri[0]["job"]);
+                newText = Convert.ToString(ri[0]["name"]) + "\r\n" + Convert.ToString(ri[0]["job"]);
 
             }
 
             if (rio != null && rio.Length > 0)
             {
-                nio = Convert.ToString(rio[0]["name"]) + "\r\n" + Convert.ToString(rio[0]["job"]);
+                oldText = Convert.ToString(rio[0]["name"]) + "\r\n" + Convert.ToString(rio[0]["job"]);
             }
 
-            if (nana.Equals(nio))
+            if (newText.Equals(oldText))
             {
                 return;
             }
-            RootNodeSingle.GetInstance().CurMeet.m_MyEvent.OnChangeUserInf(new string[] { nana, nio });
+            RootNodeSingle.GetInstance().CurMeet.m_MyEvent.OnChangeUserInf(new string[] { newText, oldText });
             RootNodeSingle.GetInstance().CurMeet.m_MyEvent.OnChangeUserInf(null);
 
             var sqlmanage = RootNodeSingle.GetInstance().CurMeet.Sqlite;
@@ -1981,26 +1981,26 @@ namespace Code.DataInfo
                                 Boolean isfree = pers[2].ToLower().Trim().Equals("true");
                                 Boolean canVote = pers[3].ToLower().Trim().Equals("true");
 
-                                var satr = ConverHex.ConverToHex(3, num1); //单位编号
+                                var unitIdHex = ConverHex.ConverToHex(3, num1); //单位编号
                                 if (forbid)//禁止
                                 {
-                                    m_RootNode.CurMeet?.SendAll(ProtocolAssembly.MikeRight(satr, "0"));//禁止单位使用  
+                                    m_RootNode.CurMeet?.SendAll(ProtocolAssembly.MikeRight(unitIdHex, "0"));//禁止单位使用  
                                 }
                                 else
                                 {
                                     if (canSpeek)
                                     {
-                                        var str = ProtocolAssembly.MikeRight(satr, IdMsg[0]);//1允许单位发言
+                                        var str = ProtocolAssembly.MikeRight(unitIdHex, IdMsg[0]);//1允许单位发言
                                         m_RootNode.CurMeet?.SendAll(str);                  //允许单位发言
                                     }
                                     if (isfree)
                                     {
-                                        var str = ProtocolAssembly.MikeRight(satr, IdMsg[2]);//3允许单位签到
+                                        var str = ProtocolAssembly.MikeRight(unitIdHex, IdMsg[2]);//3允许单位签到
                                         m_RootNode.CurMeet?.SendAll(str);                  //允许单位签到
                                     }
                                     if (canVote)
                                     {
-                                        var str = ProtocolAssembly.MikeRight(satr, IdMsg[4]);//5允许单位投票
+                                        var str = ProtocolAssembly.MikeRight(unitIdHex, IdMsg[4]);//5允许单位投票
                                         m_RootNode.CurMeet?.SendAll(str);                  //允许单位投票
                                     }
                                 }
