@@ -760,9 +760,9 @@ namespace DrawTools
             return micNum;
         }
 
-        public string Matct(bool isarg, string id_N)
+        public string MatchUnit(bool isarg, string id_N)
         {
-            return drawAreaDoc.GraphicsList.MatchSeed(isarg, id_N);
+            return drawAreaDoc.GraphicsList.MatchUnit(isarg, id_N);
         }
 
         public void WaterImage(string id)

@@ -3400,7 +3400,7 @@ namespace DrawTools
         /// <param name="isarg"></param>
         /// <param name="Id_N"></param>
         /// <returns></returns>
-        public string MatchSeed(bool isarg, string Id_N)
+        public string MatchUnit(bool isarg, string Id_N)
         {
             if (isarg)
             {

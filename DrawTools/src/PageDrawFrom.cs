@@ -217,7 +217,7 @@ namespace DrawTools
         public override int OnApplyListIsonly() { return drawArea.OnApplyListIsonly(); }
         public override void OnVoteStatis(string msg, bool 显示投票结果 = false) { drawArea.OnVoteStatis(msg); }
         public override void OnMickFunction(string msg, int n) { drawArea.OnMickFunc(msg, n); }
-        public override string MatchUnit(bool Arg, string id_name) { return drawArea.Matct(Arg, id_name); }
+        public override string MatchUnit(bool Arg, string id_name) { return drawArea.MatchUnit(Arg, id_name); }
         public override void ChangeWaterImage(string id) { drawArea.WaterImage(id); }
         public override List<ShowData> GetMikeInfo(List<ShowData> listinfo) { return drawArea.MikeInfo(listinfo); }
         public override void MikeTotal() { drawArea.MikeTotal(); }
