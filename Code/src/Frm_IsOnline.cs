@@ -256,10 +256,12 @@ namespace Code
                 textBox2.Enabled = true;
                 setAndSendBreakDown();
             }
+            else
+            {
+                timer1.Start();
+            }
 
             newdata = false;
-            if (sendsum != lst_contaner.Count())
-                timer1.Start();
             mainfrm.RefreshMain();
         }
 

@@ -113,8 +113,7 @@ namespace DrawTools
                     {
                         Image oldMap = this.BackgroundImage;
                         this.BackgroundImage = newMap;
-                        if (oldMap != null && oldMap != newMap)
-                            oldMap.Dispose();
+                        oldMap?.Dispose();
                     });
                 }
             }
