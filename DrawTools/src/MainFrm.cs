@@ -276,6 +276,8 @@ namespace DrawTools
                 m_shortMsgForm = new ShortMsgForm(lists);
                 m_shortMsgForm.Show(this);
             }
+            // A closed tea window is only hidden (its Dispose hides it): show it again.
+            m_shortMsgForm.Show();
             m_shortMsgForm.Activate();
         }
 

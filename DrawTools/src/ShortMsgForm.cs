@@ -50,21 +50,18 @@ namespace DrawTools
         }
 
         /// <summary>
-        /// The list is rebuilt from the sending client's WaterMsgLisg alone, so rows shown for
-        /// other clients are dropped. Any failure, such as a sender that is not a MyNetClient, is
-        /// swallowed.
+        /// The list is rebuilt from the pending requests of every connected client, as on load.
+        /// Any failure is swallowed.
         /// </summary>
         private void N_Client_CancelWaterEvent(object sender, EventArgs e)
         {
-            MyNetClient netclient = sender as MyNetClient;
-
             try
             {
                 this.Invoke(new EventHandler(delegate
                 {
                     this.MS_listBox.Items.Clear();
                 }));
-                foreach (var item in netclient.WaterMsgLisg)
+                foreach (var item in m_RootNodeSingle.CurMeet.ClientList.Where(c => c.Client != null).SelectMany(c => c.WaterMsgLisg))
                 {
                     string se = MatchSeat(item);
                     string nm = MatchName(item);
@@ -170,8 +167,8 @@ namespace DrawTools
                     this.MS_listBox.Items.Clear();
                 }));
                 // str holds ids separated by ';'. The list is cleared once. Then, for each id, the
-                // first matching entry is removed from every client holding it, and that client's
-                // remaining entries are listed.
+                // first matching entry is removed from every client holding it, and the remaining
+                // entries of every connected client are listed once.
                 string[] strIDs = str.Split(';');
                 for (int j = 0; j < strIDs.Count(); j++)
                 {
@@ -196,20 +193,22 @@ namespace DrawTools
                                     }
 
                                 }
-                                foreach (var item in netClient.WaterMsgLisg)
-                                {
-                                    string s = MatchSeat(item);
-                                    string sn = MatchName(item);
-                                    string str1 = string.Empty;
-                                    // Only the text before the first ':' of an entry is shown as
-                                    // its id.
-                                    str1 = string.Format(LanguageHelper.get("short_msg_form_apply_for_tea"), item.Split(':')[0], s, sn);
-                                    ShowText(str1);
-                                    this.MS_listBox.Refresh();
-                                }
                             }
                         }
 
+                    }
+                }
+                foreach (MyNetClient netClient in m_RootNodeSingle.CurMeet.ClientList.Where(c => c.Client != null))
+                {
+                    foreach (var item in netClient.WaterMsgLisg)
+                    {
+                        string s = MatchSeat(item);
+                        string sn = MatchName(item);
+                        string str1 = string.Empty;
+                        // Only the text before the first ':' of an entry is shown as its id.
+                        str1 = string.Format(LanguageHelper.get("short_msg_form_apply_for_tea"), item.Split(':')[0], s, sn);
+                        ShowText(str1);
+                        this.MS_listBox.Refresh();
                     }
                 }
             }
@@ -252,9 +251,9 @@ namespace DrawTools
         //全部处理
         private void button1_Click(object sender, EventArgs e)
         {
-            // Every pending id of every client is redrawn, and one acknowledgement is sent per
-            // node in ListNodes. The clients' lists are left unchanged; rows are only marked
-            // served, for button2 to clear.
+            // Every pending id of every client is redrawn on each node in ListNodes, and one
+            // acknowledgement is sent per id. The clients' lists are left unchanged; rows are only
+            // marked served, for button2 to clear.
             foreach (var item_client in m_RootNodeSingle.CurMeet.ClientList)
             {
                 foreach (var item in item_client.WaterMsgLisg)
@@ -262,8 +261,8 @@ namespace DrawTools
                     foreach (BDigForm item2 in m_RootNodeSingle.CurMeet.ListNodes)
                     {
                         item2.ChangeWaterImage(item);
-                        item_client.SendData(ProtocolAssembly.ApplyWaterDealWith(int.Parse(item)));
                     }
+                    item_client.SendData(ProtocolAssembly.ApplyWaterDealWith(int.Parse(item)));
                 }
             }
             for (int i = 0; i < MS_listBox.Items.Count; i++)
@@ -303,7 +302,7 @@ namespace DrawTools
                         item.ChangeWaterImage(strSeletedItem.Substring(3, subThroughF - 3));
                     }
                     string strsendTCPIp = ConverHex.ConverToHex(4, int.Parse(strSeletedItem.Substring(3, subThroughF - 3)));
-                    m_RootNodeSingle.CurMeet?.SendAll(ProtocolAssembly.ApplyWaterDealWith(int.Parse(strsendTCPIp)));
+                    m_RootNodeSingle.CurMeet?.SendAll(ProtocolAssembly.ApplyWaterDealWith(Convert.ToInt32(strsendTCPIp, 16)));
                     foreach (MyNetClient item in m_RootNodeSingle.CurMeet.ClientList)
                     {
                         foreach (var item2 in item.WaterMsgLisg)
