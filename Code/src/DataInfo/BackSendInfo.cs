@@ -469,8 +469,9 @@ namespace Code.DataInfo
         }
 
         /// <summary>
-        /// The Task serialises restarts under backSendLock: the old loop is stopped first, so only
-        /// one polling thread runs this path. Each cycle lasts about seven seconds plus send time.
+        /// The Task serialises restarts under backSendLock: the old loop is stopped first and ends
+        /// once it sees that th_backSend is no longer its own thread, so only one polling thread
+        /// runs this path. Each cycle lasts about seven seconds plus send time.
         /// </summary>
         public void StartBackSendMechineid()
         {
@@ -483,7 +484,7 @@ namespace Code.DataInfo
                     backFlag = true;
                     th_backSend = new Thread(delegate ()
                     {
-                        while (backFlag)
+                        while (backFlag && th_backSend == Thread.CurrentThread)
                         {
                             // Paired with the decrement in backSendMechineid when there is no
                             // connection, so CheckCount grows only on cycles that reached the
@@ -735,9 +736,9 @@ namespace Code.DataInfo
             if (m_RootNode.CurMeet == null) return false;
             int num = int.Parse(MarkStart);
             int num2 = int.Parse(MarkEnd);
+            // Only the unit scan, whose cycle counted up, counts down when there is no connection.
             if (!m_RootNode.CurMeet.ExistConnecton())
             {
-                CheckCount--;
                 ClientIsNullCount++;
                 return false;
             }
