@@ -137,6 +137,7 @@ namespace Code
 					                 	time = timeTemp,
 					                 	discussionName = title,
 					                 	MEETINGNAME = meetname,
+					                 	SHOULDARRIVE = int.Parse(shouldarrive),
 					                 	PASSSTATUS = status,
 					                 	TionName_1 = content1,
 					                 	TionName_2 = content2,

@@ -1674,7 +1674,7 @@ namespace DrawTools
                 {
                     dt = meet.Sqlite.GetTableTB_UNIT_VOLUME(pageid);
                 }
-                catch (Exception ex) { Console.WriteLine(ex.ToString()); LogHelper.WriteLog(ex); }
+                catch (Exception ex) { dt = null; Console.WriteLine(ex.ToString()); LogHelper.WriteLog(ex); }
                 if (dt != null)
                 {
                     foreach (DataRow row in dt.Rows)
@@ -1956,7 +1956,7 @@ namespace DrawTools
                                 }
                                 else if (j==txtlist.Length-1)
                                 {
-                                    txt=","+txtlist[j];
+                                    txt+=","+txtlist[j];
                                 }
                                 else
                                 {
@@ -2050,10 +2050,8 @@ namespace DrawTools
                     // added without a picture.
                     if (pic != null && pic.Length > 0)  
                     {
-                        using (MemoryStream ms = new MemoryStream(pic))
-                        {
-                            image = new Bitmap(ms);
-                        }
+                        // The stream stays open while the bitmap lives, as GDI+ reads from it.
+                        image = new Bitmap(new MemoryStream(pic));
                     }
 
                     rectbase = new DrawRectangleBase(x, y, width, height, drawArea,image);

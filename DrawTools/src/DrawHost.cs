@@ -649,6 +649,7 @@ namespace DrawTools
                     moreThanString += "3";
                     break;
             }
+            SendConfigList.Add(ProtocolAssembly.MikeAttribute(moreThanString));
         }
         
         /// <summary>

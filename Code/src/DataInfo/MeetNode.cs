@@ -2429,7 +2429,7 @@ namespace Code.DataInfo
             if (dt != null && dt.Rows.Count > 0)
             {
                 ret = Convert.ToInt32(dt.Rows[0][4]);
-                return ret;
+                return ret == 0 ? 1 : ret;
             }
             else
             {
