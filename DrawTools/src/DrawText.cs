@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Code;
 using Code.Sqlite;
@@ -114,9 +115,10 @@ namespace DrawTools
                 TEMP1 = null;
                 return;
             }
-            // Only name plates with DY_TYPE1 equal to 1 take part; line breaks are ignored when
-            // comparing, so "Li\r\nChair" matches "LiChair".
-            if (DY_TYPE1 == 1)
+            // Only name plates with DY_TYPE1 equal to 1 that are still on their page take part (a
+            // deleted plate stays subscribed); line breaks are ignored when comparing, so
+            // "Li\r\nChair" matches "LiChair".
+            if (DY_TYPE1 == 1 && ParentControl.drawAreaDoc.GraphicsList.AllObject.Contains(this))
                 if (text.Replace("\r\n", "").Equals(e.names1[0].Replace("\r\n", "")) || text.Replace("\r\n", "").Equals(e.names1[1].Replace("\r\n", "")))
                 {
                     // The first matching plate waits in the static TEMP1; the second match swaps

@@ -664,7 +664,7 @@ namespace DrawTools
                             // picks the smallest.
                             if (item.Y > obj.Y)
                             {
-                                obj.Y = item.Y;
+                                obj = item;
                             }
                         }
                         break;
@@ -673,7 +673,7 @@ namespace DrawTools
                         {
                             if (item.Y < obj.Y)
                             {
-                                obj.Y = item.Y;
+                                obj = item;
                             }
                         }
                         break;
@@ -682,7 +682,7 @@ namespace DrawTools
                         {
                             if (item.X < obj.X)
                             {
-                                obj.X = item.X;
+                                obj = item;
                             }
                         }
                         break;
@@ -691,7 +691,7 @@ namespace DrawTools
                         {
                             if (item.X > obj.X)
                             {
-                                obj.X = item.X;
+                                obj = item;
                             }
                         }
                         break;

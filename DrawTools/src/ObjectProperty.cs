@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
@@ -203,7 +204,12 @@ namespace DrawTools
             }
             else
             {
-                SendThread();
+                // The rights are sent and stored for each selected unit, this dialog's unit first.
+                foreach (DrawRectangle selected in new[] { unit }.Concat(unit.ParentControl.drawAreaDoc.GraphicsList.Selection.OfType<DrawRectangle>().Where(r => r != unit)).ToList())
+                {
+                    unit = selected;
+                    SendThread();
+                }
                 Close();
             }
         }
@@ -331,10 +337,9 @@ namespace DrawTools
                      break;
                 }
             }
-            // Every selected DrawRectangle gets the new can* flags, but the commands and stored
-            // rows above cover only unit. The foreach cast throws InvalidCastException if the
-            // selection holds another type.
-            foreach (DrawRectangle item1 in unit.ParentControl.drawAreaDoc.GraphicsList.Selection)
+            // Every selected DrawRectangle gets the new can* flags; the OK handler sends and stores
+            // the rights of each one. Other selected shapes are left alone.
+            foreach (DrawRectangle item1 in unit.ParentControl.drawAreaDoc.GraphicsList.Selection.OfType<DrawRectangle>())
             {
                 if (item1.Selected)
                 {

@@ -715,6 +715,8 @@ namespace DrawTools
                 {
                     this.ip = (string)this.Invoke(new Func<string>(() => ipTextBox.Text));
                     UdpClient sock_logo = new UdpClient(ip, 8889);
+                    // A board that does not answer ends the upload with an error instead of a hang.
+                    sock_logo.Client.ReceiveTimeout = 3000;
                     int boxCount = (int)this.Invoke(new Func<int>(() => int.Parse(textBoxNum.Text)));
                     for (int i = 0; i < boxCount; i++)
                     {
@@ -753,8 +755,9 @@ namespace DrawTools
                         byte[] sendbytes = m.ToArray();
                         sock_logo.Client.Send(sendbytes);
                         byte[] res_info = new byte[128];
-                        // Socket.Receive blocks this worker until a datagram arrives, so modules
-                        // go out strictly one at a time, each waiting for a reply.
+                        // Socket.Receive blocks this worker until a datagram arrives or the
+                        // timeout passes, so modules go out strictly one at a time, each waiting
+                        // for a reply.
                         sock_logo.Client.Receive(res_info);
                         string s = ConverHex.byteToHexStr(res_info).ToUpper();
                         // The reply is compared as a hex string, so characters 2–3 are its second
