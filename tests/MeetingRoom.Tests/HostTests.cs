@@ -209,6 +209,15 @@ namespace MeetingRoom.Tests
             Assert.False(queue.ContainsKey(5));
             Assert.Empty(client.WaterMsgLisg);
             water.Close();
+            // The closed window shows again for new requests, and handling a row acknowledges its id.
+            Send("FE0F0010FC" + "FE0F0011FC");
+            ListBox rows = Ui.Find<ListBox>(water, "MS_listBox");
+            Until(() => water.Visible && rows.Items.Count == 2);
+            rows.SelectedIndex = 0;
+            Ui.Call(water, "ToolStripMenuItem_Click", null, EventArgs.Empty);
+            Until(() => Sent(ProtocolAssembly.ApplyWaterDealWith(16)));
+            Assert.Equal(new[] { "17" }, client.WaterMsgLisg);
+            water.Close();
 
             // A queue longer than the list's 40 rows goes on in a second column.
             Send(string.Concat(Enumerable.Range(10, 41).Select(id => "FE1102" + id.ToString("X2") + "FC")));
@@ -246,6 +255,11 @@ namespace MeetingRoom.Tests
             online.Close();
             BackSendInfo.getInstance().StopSendMechineid();
             BackSendInfo.getInstance().StopSendSignalid();
+            // With the host gone, a signal scan, whose cycle never counted up, does not count down.
+            client.SocketClose();
+            BackSendInfo.getInstance().CheckCount = 1;
+            Ui.Call(BackSendInfo.getInstance(), "backSendSignalid");
+            Assert.Equal(1, BackSendInfo.getInstance().CheckCount);
         }
 
         [Fact]
@@ -386,10 +400,18 @@ namespace MeetingRoom.Tests
         }
 
         [Fact]
-        public void OnConnectChannelLanguagesReachTheirChannels()
+        public void OnConnectTheMicModeAndChannelLanguagesReachTheHost()
         {
             // Channel count, then the language of channels 1-31 (channel k speaks language k).
-            Connect(() => BackSendInfo.getInstance().TongDao = "30/" + string.Join("/", Enumerable.Range(1, 31)));
+            Connect(() =>
+            {
+                BackSendInfo.getInstance().TongDao = "30/" + string.Join("/", Enumerable.Range(1, 31));
+                drawHost.mickmode = 1;
+                drawHost.maxtall = 2;
+                drawHost.SendHostConfigure();
+                Ui.Call(drawHost, "ThreadSendInfo");
+            });
+            Until(() => Sent(ProtocolAssembly.MikeAttribute("12")));
             Until(() => Sent("0006000B1701FCFC"));
             Until(() => Sent("0006000BFE1FFCFC"));
             Assert.True(Sent("0006000BF70FFCFC") && Sent("0006000B0E10FCFC"));

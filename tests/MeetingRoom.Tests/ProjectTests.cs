@@ -149,6 +149,7 @@ namespace MeetingRoom.Tests
             AddScenePage(second);
             AddPerson(first, 1, "张三");
             AddPerson(second, 2, "李四");
+            first.Comargs.SignVoteList.Add("2026-12-17 10:00:00", new VoteInfomation { mode = "投票", discussionName = "预算", SHOULDARRIVE = 4 });
             Ui.Call(p.Main, "menuSave_Click", null, EventArgs.Empty);
             Assert.True(File.Exists(dig));
 
@@ -165,6 +166,10 @@ namespace MeetingRoom.Tests
             Assert.Equal("张三", reopened.Sqlite.GetTableTB_PERSON_INFO("").Rows[0]["name"]);
             Assert.Equal("李四", ((MeetNode)p.Root.ListNodeFindChirdByName("第二次会议")).Sqlite.GetTableTB_PERSON_INFO("").Rows[0]["name"]);
             Assert.Equal(new[] { "root", "system", "user" }, p.Root.OperuserList.Select(u => u.UserName));
+            // A stored vote saved again keeps its number of those who should attend.
+            Ui.Call(p.Main, "menuSave_Click", null, EventArgs.Empty);
+            DataTable votes = reopened.Sqlite.GetTableVote_Notes("");
+            Assert.Equal(new[] { "4" }, votes.Rows.Cast<DataRow>().Select(r => r["SHOULDARRIVE"].ToString()).Distinct());
         }
 
         [Fact]

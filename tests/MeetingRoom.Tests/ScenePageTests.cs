@@ -197,6 +197,8 @@ namespace MeetingRoom.Tests
             Click(page.drawArea, 420, 150);
             Tool(page, "toolImageDynamic");
             Click(page.drawArea, 600, 150);
+            // A topic whose name holds a comma keeps the button's text and countdown.
+            doc.GraphicsList.Add(new DrawButton(10, 500, page.drawArea) { pageid = page.PageId, showText = "表决", discussionName = "预算,决算", countdownTS = TimeSpan.FromMinutes(5) });
             string[] objects = Shapes(doc);
             Ui.Call(p.Main, "menuSave_Click", null, EventArgs.Empty);
 
@@ -211,6 +213,8 @@ namespace MeetingRoom.Tests
             Assert.Equal(Color.LightYellow.ToArgb(), back.ToArgb());
             Assert.Equal(box, doc.drawing.BoundingBox);
             Assert.Equal(objects, Shapes(doc));
+            DrawButton button = doc.GraphicsList.AllObject.OfType<DrawButton>().Single();
+            Assert.Equal(("表决", "预算决算", TimeSpan.FromMinutes(5)), (button.showText, button.discussionName, button.countdownTS));
             // The first paint after opening gives the projector each object's place on the background.
             page.drawArea.Refresh();
             DrawRectangle seat = doc.GraphicsList.AllObject.OfType<DrawRectangle>().Single();

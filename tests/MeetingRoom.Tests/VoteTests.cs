@@ -109,6 +109,8 @@ namespace MeetingRoom.Tests
             Common.TotalPeople = 4;
             BackSendInfo.getInstance().LastVoteMode = "投票";
             // Vote mode, then unit 1 (weight 3) for, unit 2 against, unit 3 (weight 2) for and then abstains.
+            // Unit 2's stored weight of 0 counts as 1.
+            meet.Sqlite.ExecuteSql("insert into TB_PERSON_INFO(ID,name,vote_weight) values(2,'乙',0)");
             Receive("FE020000FC", "FE020200FC", "FE120101FC", "FE120302FC", "FE120103FC", "FE120203FC");
 
             Assert.Equal(new[] { 3f, 2f, 1f }, Counts(histogram));
