@@ -338,8 +338,9 @@ namespace DrawTools
                 }
             }
             // Every selected DrawRectangle gets the new can* flags; the OK handler sends and stores
-            // the rights of each one. Other selected shapes are left alone.
-            foreach (DrawRectangle item1 in unit.ParentControl.drawAreaDoc.GraphicsList.Selection.OfType<DrawRectangle>())
+            // the rights of each one. The foreach cast throws InvalidCastException if the selection
+            // holds another type.
+            foreach (DrawRectangle item1 in unit.ParentControl.drawAreaDoc.GraphicsList.Selection)
             {
                 if (item1.Selected)
                 {

@@ -350,7 +350,8 @@ namespace MeetingRoom.Tests
             Connect();
             Common.ListUnitPermissions.Clear();
             page.drawArea.Refresh();
-            // 单元属性 from the seat's own menu.
+            // 单元属性 from the menu of seat 4, with seats 3 and 4 selected: both are barred.
+            Seat(3).Selected = Seat(4).Selected = true;
             Ui.Answer<Form>(f => f.GetType().Name == "ObjectProperty", f =>
             {
                 Ui.Find<CheckBox>(f, "checkBoxVote").Checked = true;
@@ -358,7 +359,7 @@ namespace MeetingRoom.Tests
             });
             Seat(4).InitContextMenu();
             Seat(4).contextMenu.Items[0].PerformClick();
-            Until(() => Sent(ProtocolAssembly.MikeRight("004", "4")));
+            Until(() => Sent(ProtocolAssembly.MikeRight("004", "4")) && Sent(ProtocolAssembly.MikeRight("003", "4")));
 
             Common.is_SignBeforeForm = false;
             Common.TotalPeople = 8;
@@ -376,7 +377,7 @@ namespace MeetingRoom.Tests
             Until(() => Sent(ProtocolAssembly.QuitVoting));
             Send("FE020100FC");
             Until(() => VoteTests.Stored(meet).Length == 8);
-            Assert.Equal(new[] { "1:赞成", "2:未表决", "3:未表决", "4:禁止投票" }, VoteTests.Stored(meet).Take(4));
+            Assert.Equal(new[] { "1:赞成", "2:未表决", "3:禁止投票", "4:禁止投票" }, VoteTests.Stored(meet).Take(4));
         }
 
         [Fact]
