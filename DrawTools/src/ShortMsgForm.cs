@@ -198,18 +198,15 @@ namespace DrawTools
 
                     }
                 }
-                foreach (MyNetClient netClient in m_RootNodeSingle.CurMeet.ClientList.Where(c => c.Client != null))
+                foreach (var item in m_RootNodeSingle.CurMeet.ClientList.Where(c => c.Client != null).SelectMany(c => c.WaterMsgLisg))
                 {
-                    foreach (var item in netClient.WaterMsgLisg)
-                    {
-                        string s = MatchSeat(item);
-                        string sn = MatchName(item);
-                        string str1 = string.Empty;
-                        // Only the text before the first ':' of an entry is shown as its id.
-                        str1 = string.Format(LanguageHelper.get("short_msg_form_apply_for_tea"), item.Split(':')[0], s, sn);
-                        ShowText(str1);
-                        this.MS_listBox.Refresh();
-                    }
+                    string s = MatchSeat(item);
+                    string sn = MatchName(item);
+                    string str1 = string.Empty;
+                    // Only the text before the first ':' of an entry is shown as its id.
+                    str1 = string.Format(LanguageHelper.get("short_msg_form_apply_for_tea"), item.Split(':')[0], s, sn);
+                    ShowText(str1);
+                    this.MS_listBox.Refresh();
                 }
             }
             catch (Exception ex)
